@@ -741,7 +741,7 @@ namespace ClientInterface
             this.lbDate = new System.Windows.Forms.Label();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.pictureBox3 = new System.Windows.Forms.PictureBox();
-            this.meterWnd1 = new GalraRo.MeterWnd();
+            this.meterWnd1 = new ClientInterface.MeterWnd();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();

@@ -23,7 +23,7 @@ namespace ClientInterface
 		private VstLabelV02 lbPassword;
 		private VstLabelV02 lbUsername;
 		private VstTextBoxV01 tbFakePassword;
-		private VstComboBoxV03 cbServer;
+		private DorrezoComboBoxV03 cbServer;
 		private System.Windows.Forms.Label lbCmdLineServerName;
 		private VstButtonV03 BtnPlayback;
 
@@ -212,7 +212,7 @@ namespace ClientInterface
 
 			ApplyCheckRememberMe();
 
-			SimpleEventArgs oArgs = new SimpleEventArgs(bChecked);
+			SimpleEventArgs oArgs = new SimpleEventArgs(bChecked, false);
 			OnCheckRememberMe(oArgs);
 		}
 
@@ -514,7 +514,7 @@ namespace ClientInterface
 			this.BtnLogin = new GalraRo.VstButtonV03();
 			this.BtnLogoff = new GalraRo.VstButtonV03();
 			this.imageList1 = new System.Windows.Forms.ImageList(this.components);
-			this.cbServer = new GalraRo.VstComboBoxV03();
+			this.cbServer = new GalraRo.DorrezoComboBoxV03();
 			this.lbCmdLineServerName = new System.Windows.Forms.Label();
 			this.panelNamePass.SuspendLayout();
 			this.panelButtons.SuspendLayout();
@@ -591,7 +591,7 @@ namespace ClientInterface
 			// 
 			// checkRememberMe
 			// 
-			this.checkRememberMe.Alignment = System.Windows.Forms.HorizontalAlignment.Left;
+			this.checkRememberMe.Alignment = (int)System.Windows.Forms.HorizontalAlignment.Left;
 			this.checkRememberMe.BackColor = System.Drawing.Color.FromArgb(99, 99, 99);
 			this.checkRememberMe.CheckBoxFont = new System.Drawing.Font("Tahoma", 9.75F);
 			this.checkRememberMe.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -1,3 +1,4 @@
+using VstPublicDelegates;
 using System;
 using System.Linq;
 using System.Windows.Forms;

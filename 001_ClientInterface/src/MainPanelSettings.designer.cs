@@ -1,3 +1,4 @@
+using VstPublicDelegates;
 namespace ClientInterface
 {
     partial class MainPanelSettings

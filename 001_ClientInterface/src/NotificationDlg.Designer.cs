@@ -168,9 +168,9 @@ namespace ClientInterface
             this.notificationPanel1.TabIndex = 0;
             this.notificationPanel1.NotificationSelected += new VstPublicDelegates.NotificationEventHandler(this.notificationPanel1_NotificationSelected);
             this.notificationPanel1.ButtonOptions += new System.EventHandler(this.notificationPanel1_ButtonOptions);
-            this.notificationPanel1.OpenWithClient += new ClientInterface.SimpleEventHandler(this.notificationPanel1_OpenWithClient);
-            this.notificationPanel1.ButtonIgnoreServer += new ClientInterface.SimpleEventHandler(this.notificationPanel1_ButtonIgnoreServer);
-            this.notificationPanel1.IgnoreEvents += new ClientInterface.SimpleEventHandler(this.notificationPanel1_IgnoreEvents);
+            this.notificationPanel1.OpenWithClient += new VstPublicDelegates.SimpleEventHandler(this.notificationPanel1_OpenWithClient);
+            this.notificationPanel1.ButtonIgnoreServer += new VstPublicDelegates.SimpleEventHandler(this.notificationPanel1_ButtonIgnoreServer);
+            this.notificationPanel1.IgnoreEvents += new VstPublicDelegates.SimpleEventHandler(this.notificationPanel1_IgnoreEvents);
             // 
             // NotificationDlg
             // 

@@ -1,3 +1,4 @@
+using VstPublicDelegates;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -49,7 +49,7 @@ namespace ClientInterface
         private VstButtonV03 BtnAlerts;
         private GalraRo.VstGroupBoxV01 groupAudio;
         private System.Windows.Forms.Label lbAudioDesc;
-        private GalraRo.VstComboBoxV03 cbAudio;
+        private GalraRo.DorrezoComboBoxV03 cbAudio;
         private GalraRo.VstButtonV03 BtnTestAudio;
         private GalraRo.VstGroupBoxV01 groupPassword;
         private System.Windows.Forms.Label label1;
@@ -94,7 +94,7 @@ namespace ClientInterface
         private GalraRo.VstGroupBoxV01 groupCommLost;
         private GalraRo.VstCheckBoxV01 checkEmailCommLost;
         private System.Windows.Forms.Label lbCommLostDelay;
-        private GalraRo.VstComboBoxV03 comboAlertDelay;
+        private GalraRo.DorrezoComboBoxV03 comboAlertDelay;
         private GalraRo.VstButtonV03 BtnEmailSettings;
 
         private GalraRo.VstGroupBoxV01 groupIgnoredEvents;
@@ -870,7 +870,7 @@ namespace ClientInterface
             this.groupAudio = new GalraRo.VstGroupBoxV01();
             this.checkLoopAudio = new GalraRo.VstCheckBoxV01();
             this.BtnTestAudio = new GalraRo.VstButtonV03();
-            this.cbAudio = new GalraRo.VstComboBoxV03();
+            this.cbAudio = new GalraRo.DorrezoComboBoxV03();
             this.lbAudioDesc = new System.Windows.Forms.Label();
             this.groupPassword = new GalraRo.VstGroupBoxV01();
             this.tbConfirmPassword = new GalraRo.VstTextBoxV01();
@@ -881,7 +881,7 @@ namespace ClientInterface
             this.BtnPassword2 = new GalraRo.VstButtonV03();
             this.groupCommLost = new GalraRo.VstGroupBoxV01();
             this.BtnEmailSettings = new GalraRo.VstButtonV03();
-            this.comboAlertDelay = new GalraRo.VstComboBoxV03();
+            this.comboAlertDelay = new GalraRo.DorrezoComboBoxV03();
             this.checkEmailCommLost = new GalraRo.VstCheckBoxV01();
             this.lbCommLostDelay = new System.Windows.Forms.Label();
             this.groupIgnoredEvents = new GalraRo.VstGroupBoxV01();

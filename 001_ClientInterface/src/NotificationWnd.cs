@@ -70,7 +70,7 @@ namespace ClientInterface
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.PictureBox emptyListBox1;
-        private GalraRo.VstListBoxV01 ListBox1;
+        private GalraRo.DorrezoListBoxV01 ListBox1;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem MenuOpen;
         private System.Windows.Forms.ToolStripMenuItem MenuAck;
@@ -1392,7 +1392,7 @@ namespace ClientInterface
             this.MenuAck = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuOpen = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuIgnore = new System.Windows.Forms.ToolStripMenuItem();
-            this.ListBox1 = new GalraRo.VstListBoxV01();
+            this.ListBox1 = new GalraRo.DorrezoListBoxV01();
             ((System.ComponentModel.ISupportInitialize)(this.emptyListBox1)).BeginInit();
             this.contextMenuStrip1.SuspendLayout();
             this.SuspendLayout();

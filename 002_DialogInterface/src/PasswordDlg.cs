@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using VstTools;
-using VstDialogDLL;
+using VstDialogDLL = GalraRo;
 using VstPublicDelegates;
 using GalraRo;
 

@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DorrezoTools;
-using DorrezoPublicDelegates;
+using VstTools;
+using VstPublicDelegates;
+using DorrezoPublicDelegates = VstPublicDelegates;
 using System.Threading;
 
 namespace DialogInterface
@@ -488,15 +489,15 @@ namespace DialogInterface
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.lbStreamProfile = new GalraRo.DorrezoLabelV02(this.components);
+            this.lbStreamProfile = new GalraRo.VstLabelV02(this.components);
             this.comboStreamProfile = new GalraRo.DorrezoComboBoxV03();
-            this.lbVideoID = new GalraRo.DorrezoLabelV02(this.components);
+            this.lbVideoID = new GalraRo.VstLabelV02(this.components);
             this.comboStreamID = new GalraRo.DorrezoComboBoxV03();
             this.comboAlign1 = new GalraRo.DorrezoComboBoxV03();
             this.comboAlign2 = new GalraRo.DorrezoComboBoxV03();
-            this.lbSubStreamProfile = new GalraRo.DorrezoLabelV02(this.components);
+            this.lbSubStreamProfile = new GalraRo.VstLabelV02(this.components);
             this.comboSubStreamProfile = new GalraRo.DorrezoComboBoxV03();
-            this.lbMainStreamProfile = new GalraRo.DorrezoLabelV02(this.components);
+            this.lbMainStreamProfile = new GalraRo.VstLabelV02(this.components);
             this.SuspendLayout();
             // 
             // lbStreamProfile
@@ -725,14 +726,14 @@ namespace DialogInterface
 
         // Controls
         private System.ComponentModel.IContainer components;
-        private GalraRo.DorrezoLabelV02 lbStreamProfile;
+        private GalraRo.VstLabelV02 lbStreamProfile;
         private GalraRo.DorrezoComboBoxV03 comboStreamProfile;
-        private GalraRo.DorrezoLabelV02 lbVideoID;
+        private GalraRo.VstLabelV02 lbVideoID;
         private GalraRo.DorrezoComboBoxV03 comboStreamID;
         private GalraRo.DorrezoComboBoxV03 comboAlign1;
         private GalraRo.DorrezoComboBoxV03 comboAlign2;
-        private GalraRo.DorrezoLabelV02 lbSubStreamProfile;
+        private GalraRo.VstLabelV02 lbSubStreamProfile;
         private GalraRo.DorrezoComboBoxV03 comboSubStreamProfile;
-        private GalraRo.DorrezoLabelV02 lbMainStreamProfile;
+        private GalraRo.VstLabelV02 lbMainStreamProfile;
     }
 }

@@ -1,3 +1,6 @@
+using DorrezoPublicDelegates = VstPublicDelegates;
+using DorrezoTools = VstTools;
+
 namespace DialogInterface
 {
     using System;

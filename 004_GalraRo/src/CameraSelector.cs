@@ -1,3 +1,4 @@
+using DorrezoButtonV03 = GalraRo.VstButtonV03;
 using System;
 using System.Collections.Generic;
 using System.Collections;

@@ -28,7 +28,7 @@ namespace GalraRo
         /// </summary>
         private void InitializeComponent()
         {
-            this.TheButton = new GalraRo.DorrezoButtonV02();
+            this.TheButton = new GalraRo.VstButtonV03();
             this.SuspendLayout();
             // 
             // TheButton
@@ -47,7 +47,7 @@ namespace GalraRo
             this.TheButton.Tag = "";
             this.TheButton.Text = "Button";
             this.TheButton.TextFont = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
-            this.TheButton.ButtonClick += new DorrezoButtonV02.ButtonClickHandler(this.TheButton_ButtonClick);
+            this.TheButton.ButtonClick += new VstButtonV03.ButtonClickHandler(this.TheButton_ButtonClick);
             // 
             // DorrezoButtonV01
             // 
@@ -66,6 +66,6 @@ namespace GalraRo
 
         #endregion
 
-        private DorrezoButtonV02 TheButton;
+        private VstButtonV03 TheButton;
     }
 }

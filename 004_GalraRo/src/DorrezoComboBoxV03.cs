@@ -84,7 +84,7 @@ namespace GalraRo
 
         private int m_nSelectedIndex = -1;
 
-        private DorrezoComboBoxDropV03 m_oDropForm = null;
+        private VstComboBoxDropV03 m_oDropForm = null;
         private bool m_bAutoAdjustDropWidth = true;
         private bool m_bLoaded = false;
         private bool m_bFocused = false;
@@ -156,7 +156,7 @@ namespace GalraRo
                 m_oDropForm = null;
             }
 
-            m_oDropForm = new DorrezoComboBoxDropV03(oPos, this.Width + 1, this.Height);
+            m_oDropForm = new VstComboBoxDropV03(oPos, this.Width + 1, this.Height);
             m_oDropForm.SelectionChanged += 
                 new DorrezoPublicDelegates.SimpleEventHandler(m_oDropForm_SelectionChanged);
             m_oDropForm.AutoAdjustDropWidth = this.m_bAutoAdjustDropWidth;

@@ -1,5 +1,5 @@
 using System;
-using DorrezoPublicDelegates;
+using VstPublicDelegates;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,3 +1,6 @@
+using DorrezoLabelV01 = GalraRo.VstLabelV01;
+using DorrezoCheckBoxV01 = GalraRo.VstCheckBoxV01;
+using DorrezoTextBoxV01 = GalraRo.VstTextBoxV01;
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -213,8 +213,8 @@ namespace GalraRo
 
             /// <summary>
             /// Scrollbar messages are not passed to the base list. They only report the current
-            /// position to Scrolled as EndScroll. The wheel is turned into posted line-up or
-            /// line-down messages and is not passed on either.
+            /// position to Scrolled as EndScroll. The wheel scrolls the list and is followed by
+            /// posted line-up or line-down messages.
             /// </summary>
             protected override void WndProc(ref System.Windows.Forms.Message msg)
             {
@@ -237,8 +237,10 @@ namespace GalraRo
                 }
                 else if (msg.Msg == WM_MOUSEWHEEL)
                 {
+                    // The list scrolls itself; the posted messages then move the themed bar to it.
                     // The wheel delta is the signed high word of wParam; negative means the wheel
                     // turned toward the user.
+                    base.WndProc(ref msg);
                     int fwKeys = HiWord(msg.WParam);
                     if (fwKeys < 0)
                     {
@@ -275,6 +277,7 @@ namespace GalraRo
             {
                 // Required for Windows Form Designer support
                 InitializeComponent();
+                NativeMessageCalls.Register();
             }
 
             protected override void Dispose(bool disposing)
@@ -1928,8 +1931,8 @@ namespace GalraRo
 
         private void InitializeComponent()
         {
-            this.VScroll1 = new GalraRo.DorrezoScrollbarV01();
-            this.HScroll1 = new GalraRo.DorrezoScrollbarV01();
+            this.VScroll1 = new GalraRo.VstScrollbarV01();
+            this.HScroll1 = new GalraRo.VstScrollbarV01();
             this.SuspendLayout();
             // 
             // VScroll1
@@ -1946,7 +1949,7 @@ namespace GalraRo
             this.VScroll1.Size = new System.Drawing.Size(19, 133);
             this.VScroll1.TabIndex = 1;
             this.VScroll1.Value = 0;
-            this.VScroll1.Scroll += new GalraRo.DorrezoPublicDelegates.SimpleEventHandler(this.VScroll1_Scroll);
+            this.VScroll1.Scroll += new DorrezoPublicDelegates.SimpleEventHandler(this.VScroll1_Scroll);
             // 
             // HScroll1
             //             
@@ -1962,7 +1965,7 @@ namespace GalraRo
             this.HScroll1.Size = new System.Drawing.Size(147, 19);
             this.HScroll1.TabIndex = 2;
             this.HScroll1.Value = 0;
-            this.HScroll1.Scroll += new GalraRo.DorrezoPublicDelegates.SimpleEventHandler(this.HScroll1_Scroll);
+            this.HScroll1.Scroll += new DorrezoPublicDelegates.SimpleEventHandler(this.HScroll1_Scroll);
             // 
             // DorrezoListBoxV01
             // 
@@ -1983,8 +1986,8 @@ namespace GalraRo
 
         }
 
-        private DorrezoScrollbarV01 VScroll1;
-        private DorrezoScrollbarV01 HScroll1;
+        private VstScrollbarV01 VScroll1;
+        private VstScrollbarV01 HScroll1;
 
         #endregion
     }

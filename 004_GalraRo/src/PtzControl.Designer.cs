@@ -27,7 +27,7 @@ namespace GalraRo
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PtzControl));
             this.panel1 = new System.Windows.Forms.Panel();
-            this.Slider1 = new GalraRo.DorrezoSliderV01();
+            this.Slider1 = new GalraRo.VstSliderV01();
             this.bullseye1 = new GalraRo.Bullseye();
             this.rosace1 = new GalraRo.Rosace();
             this.panel1.SuspendLayout();
@@ -108,7 +108,7 @@ namespace GalraRo
 
         private Rosace rosace1;
         private Bullseye bullseye1;
-        private DorrezoSliderV01 Slider1;
+        private VstSliderV01 Slider1;
         private System.Windows.Forms.Panel panel1;
     }
 }

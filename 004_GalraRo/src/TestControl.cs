@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using System.Windows.Forms.Design.Behavior;
 using GalraRo.Properties;
-using DorrezoPublicDelegates;
+using VstPublicDelegates;
 
 namespace GalraRo
 {

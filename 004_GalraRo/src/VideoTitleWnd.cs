@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using DorrezoPublicDelegates;
+using VstPublicDelegates;
 
 namespace GalraRo
 {
@@ -12,6 +12,24 @@ namespace GalraRo
 	/// </summary>
 	public class VideoTitleWnd : System.Windows.Forms.UserControl
 	{
+		/// <summary>
+		/// Names for the values of CameraType, MousePtzMode and SelectionRectMode.
+		/// </summary>
+		public static class VideoWndDisplayType
+		{
+			public const int FishEye = 1;
+		}
+
+		public static class MousePtzModeType
+		{
+			public const int MousePtzOff = 0;
+		}
+
+		public static class SelectionRectModeType
+		{
+			public const int SelectionRectOn = 1;
+		}
+
 		//event
 		public event PositionEventHandler VideoWndRightClick; 
 		/// <summary>

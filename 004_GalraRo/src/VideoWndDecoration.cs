@@ -7,6 +7,14 @@ namespace GalraRo
     public partial class VideoWndDecoration : UserControl
     {
         /// <summary>
+        /// Names for the values of ThicknessStyle.
+        /// </summary>
+        public static class VideoWndDecorationStyleType
+        {
+            public const int VideoWndSelectionThickness = 1;
+        }
+
+        /// <summary>
         /// Any value other than 1 selects the large pieces; only 1 selects the medium pieces, and
         /// only for the left column (pieces 0 to 3).
         /// </summary>

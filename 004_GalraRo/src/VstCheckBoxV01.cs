@@ -12,6 +12,19 @@ namespace GalraRo
 	[ DefaultEvent( "CheckedChanged" ), Designer( typeof( VstCheckBoxV01.UserControlDesigner ) ) ]
 	public class VstCheckBoxV01 : System.Windows.Forms.UserControl
 	{
+		/// <summary>
+		/// Names for the values of Alignment.
+		/// </summary>
+		public static class CheckAlignment
+		{
+			public const int Left = 0;
+		}
+
+		public static class CheckBoxAlignment
+		{
+			public const int SquareBoxAtLeft = 0;
+		}
+
 		const int COLOR_NORMAL = 60;
 		const int COLOR_HOVER = 85;
 		const int COLOR_DOWN = 105;

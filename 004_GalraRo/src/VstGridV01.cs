@@ -1,3 +1,4 @@
+using VstGridLineV01 = GalraRo.DorrezoGridLineV01;
 namespace GalraRo {
     using System;
     using System.Collections.Generic;

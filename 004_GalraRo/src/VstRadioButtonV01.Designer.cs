@@ -32,7 +32,7 @@ namespace GalraRo
             // 
             // check1
             // 
-            this.check1.Alignment = System.Windows.Forms.HorizontalAlignment.Left;
+            this.check1.Alignment = (int)System.Windows.Forms.HorizontalAlignment.Left;
             this.check1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(99)))), ((int)(((byte)(99)))), ((int)(((byte)(99)))));
             this.check1.CheckBoxFont = new System.Drawing.Font("Tahoma", 9.75F);
             this.check1.Checked = true;

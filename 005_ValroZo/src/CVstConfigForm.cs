@@ -240,7 +240,7 @@ public abstract partial class CVstConfigForm: System.Windows.Forms.Form
 
 	protected unsafe int SaveConfigToServer()
 	{
-		return SaveConfigToServer(bUpdatingCheck: false, 0);
+		return SaveConfigToServer(bUpdatingCheck: false, null);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]

@@ -14,8 +14,8 @@ unsafe internal partial class Module1
     {
         // This stores the details for bbs. The two flags go through as given. When the guard
         // fails, the call is dropped silently.
-        if (b->__fieldvar2__ != 0)
-            VSCSetConnectionInfo(b->__fieldvar1__, nNetworkType, pAddress, nPort, pUsername, pPassword, bLogConnectEvent, bReceiveNotifications);
+        if (b->IsValid)
+            VSCSetConnectionInfo(b->nSystem, nNetworkType, pAddress, nPort, pUsername, pPassword, bLogConnectEvent, bReceiveNotifications);
     }
 
     /// <summary>
@@ -24,10 +24,10 @@ unsafe internal partial class Module1
     internal static unsafe int bbs(CVstSystemConnectionWrapper* b)
     {
         // -1 marks a failed guard. All the int Request and Open wrappers in this file use it.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return -1;
 
-        return VSCOpen(b->__fieldvar1__);
+        return VSCOpen(b->nSystem);
     }
 
     /// <summary>
@@ -36,8 +36,8 @@ unsafe internal partial class Module1
     internal static unsafe void bbt(CVstSystemConnectionWrapper* b)
     {
         // Close is skipped when the guard fails.
-        if (b->__fieldvar2__ != 0)
-            VSCClose(b->__fieldvar1__);
+        if (b->IsValid)
+            VSCClose(b->nSystem);
     }
 
     /// <summary>
@@ -47,10 +47,10 @@ unsafe internal partial class Module1
     internal static unsafe bool bbu(CVstSystemConnectionWrapper* b)
     {
         // A failed guard reads as "not connected".
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return false;
 
-        return VSCbIsConnected(b->__fieldvar1__);
+        return VSCbIsConnected(b->nSystem);
     }
 
     /// <summary>
@@ -60,10 +60,10 @@ unsafe internal partial class Module1
     internal static unsafe bool bbv(CVstSystemConnectionWrapper* b, int nCamNo, sbyte* pName, int nDim, bool* bEnabled, bool* bAbsolute, int* nType, bool* bUseCameraPresets)
     {
         // nDim is the size of pName. None of the five outputs are written when false is returned.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return false;
 
-        return VSCGetCamera(b->__fieldvar1__, nCamNo, pName, nDim, bEnabled, bAbsolute, nType, bUseCameraPresets);
+        return VSCGetCamera(b->nSystem, nCamNo, pName, nDim, bEnabled, bAbsolute, nType, bUseCameraPresets);
     }
 
     /// <summary>
@@ -73,10 +73,10 @@ unsafe internal partial class Module1
     {
         // This fallback is 0, while bau on the live viewer uses -1 for the same idea. Check for
         // the right one.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return 0;
 
-        return VSCGetCameraType(b->__fieldvar1__, nCamNo);
+        return VSCGetCameraType(b->nSystem, nCamNo);
     }
 
     /// <summary>
@@ -85,10 +85,10 @@ unsafe internal partial class Module1
     internal static unsafe uint bbx(CVstSystemConnectionWrapper* b)
     {
         // A failed guard returns 0, meaning no permission bits are set.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return 0;
 
-        return VSCGetGlobalPermissions(b->__fieldvar1__);
+        return VSCGetGlobalPermissions(b->nSystem);
     }
 
     /// <summary>
@@ -97,10 +97,10 @@ unsafe internal partial class Module1
     internal static unsafe uint bby(CVstSystemConnectionWrapper* b, int nCamNo)
     {
         // Permissions are per camera. 0 also comes back when the guard fails.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return 0;
 
-        return VSCGetCameraPermissions(b->__fieldvar1__, nCamNo);
+        return VSCGetCameraPermissions(b->nSystem, nCamNo);
     }
 
     /// <summary>
@@ -109,10 +109,10 @@ unsafe internal partial class Module1
     internal static unsafe int bbz(CVstSystemConnectionWrapper* b)
     {
         // -1 separates a failed guard from a real count of 0 inputs.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return -1;
 
-        return VSCGetAlarmInputCount(b->__fieldvar1__);
+        return VSCGetAlarmInputCount(b->nSystem);
     }
 
     /// <summary>
@@ -121,10 +121,10 @@ unsafe internal partial class Module1
     internal static unsafe int bca(CVstSystemConnectionWrapper* b)
     {
         // -1 separates a failed guard from a real count of 0 outputs.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return -1;
 
-        return VSCGetAlarmOutputCount(b->__fieldvar1__);
+        return VSCGetAlarmOutputCount(b->nSystem);
     }
 
     /// <summary>
@@ -134,10 +134,10 @@ unsafe internal partial class Module1
     internal static unsafe bool bcb(CVstSystemConnectionWrapper* b, stStreamProfilesDesc* pStreamProfilesDesc)
     {
         // pStreamProfilesDesc is not written when the guard fails.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return false;
 
-        return VSCGetStreamProfiles(b->__fieldvar1__, pStreamProfilesDesc);
+        return VSCGetStreamProfiles(b->nSystem, pStreamProfilesDesc);
     }
 
     /// <summary>
@@ -146,10 +146,10 @@ unsafe internal partial class Module1
     internal static unsafe int bcc(CVstSystemConnectionWrapper* b, stServerInfo* pServerInfo)
     {
         // pServerInfo is not written when -1 comes from the guard.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return -1;
 
-        return VSCRequestServerInfo(b->__fieldvar1__, pServerInfo);
+        return VSCRequestServerInfo(b->nSystem, pServerInfo);
     }
 
     /// <summary>
@@ -158,10 +158,10 @@ unsafe internal partial class Module1
     internal static unsafe int bcd(CVstSystemConnectionWrapper* b, sbyte* pCamPackVersion, int nDim)
     {
         // nDim is the size of the pCamPackVersion buffer.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return -1;
 
-        return VSCRequestServerDetails(b->__fieldvar1__, pCamPackVersion, nDim);
+        return VSCRequestServerDetails(b->nSystem, pCamPackVersion, nDim);
     }
 
     /// <summary>
@@ -170,10 +170,10 @@ unsafe internal partial class Module1
     internal static unsafe int bce(CVstSystemConnectionWrapper* b, stSmtpSettings* pSmtpSettings, sbyte* pSubject, sbyte* pBody, short* nSmtpErrorCode)
     {
         // nSmtpErrorCode is an output. It is not written when the guard fails.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return -1;
 
-        return VSCRequestTestEmail(b->__fieldvar1__, pSmtpSettings, pSubject, pBody, nSmtpErrorCode);
+        return VSCRequestTestEmail(b->nSystem, pSmtpSettings, pSubject, pBody, nSmtpErrorCode);
     }
 
     /// <summary>
@@ -182,10 +182,10 @@ unsafe internal partial class Module1
     internal static unsafe int bcf(CVstSystemConnectionWrapper* b, stLicenseInfo* pLicenseInfo, stRegInfo* pRegInfo)
     {
         // Both output structures stay unwritten when the guard fails.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return -1;
 
-        return VSCRequestLicenseInfo(b->__fieldvar1__, pLicenseInfo, pRegInfo);
+        return VSCRequestLicenseInfo(b->nSystem, pLicenseInfo, pRegInfo);
     }
 
     /// <summary>
@@ -194,10 +194,10 @@ unsafe internal partial class Module1
     internal static unsafe int bcg(CVstSystemConnectionWrapper* b, sbyte* pCertificateCode, sbyte* pActivationCode1, sbyte* pActivationCode2)
     {
         // The three codes are passed as given. None of them is checked here.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return -1;
 
-        return VSCRequestActivateByPhone(b->__fieldvar1__, pCertificateCode, pActivationCode1, pActivationCode2);
+        return VSCRequestActivateByPhone(b->nSystem, pCertificateCode, pActivationCode1, pActivationCode2);
     }
 
     /// <summary>
@@ -208,10 +208,10 @@ unsafe internal partial class Module1
     {
         // All the registration fields go through in the native order. bUpdateRegistration chooses
         // whether they are used.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return -1;
 
-        return VSCRequestActivateOnline(b->__fieldvar1__, pCertificateCode, bUpdateRegistration, pFirstName, pLastName, pEmail, pCompany, pPhoneNumber,
+        return VSCRequestActivateOnline(b->nSystem, pCertificateCode, bUpdateRegistration, pFirstName, pLastName, pEmail, pCompany, pPhoneNumber,
             pAddress, pCity, pCountry, pState, pZipCode, pPurchasedFrom);
     }
 
@@ -221,10 +221,10 @@ unsafe internal partial class Module1
     internal static unsafe int bci(CVstSystemConnectionWrapper* b, sbyte* pCertificateCode, sbyte* pActivationCode1, sbyte* pActivationCode2, sbyte* pConfirmationCode, int nConfirmationCodeDim)
     {
         // nConfirmationCodeDim is the size of the output buffer pConfirmationCode.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return -1;
 
-        return VSCRequestRemoveByPhone(b->__fieldvar1__, pCertificateCode, pActivationCode1, pActivationCode2, pConfirmationCode, nConfirmationCodeDim);
+        return VSCRequestRemoveByPhone(b->nSystem, pCertificateCode, pActivationCode1, pActivationCode2, pConfirmationCode, nConfirmationCodeDim);
     }
 
     /// <summary>
@@ -233,10 +233,10 @@ unsafe internal partial class Module1
     internal static unsafe int bcj(CVstSystemConnectionWrapper* b, sbyte* pCertificateCode)
     {
         // Only the certificate code is sent. The result goes through unchanged.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return -1;
 
-        return VSCRequestRemoveOnline(b->__fieldvar1__, pCertificateCode);
+        return VSCRequestRemoveOnline(b->nSystem, pCertificateCode);
     }
 
     /// <summary>
@@ -245,10 +245,10 @@ unsafe internal partial class Module1
     internal static unsafe int bck(CVstSystemConnectionWrapper* b, sbyte* pCertificateCode)
     {
         // This has the same guard and return convention as bcj.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return -1;
 
-        return VSCRequestValidateOnline(b->__fieldvar1__, pCertificateCode);
+        return VSCRequestValidateOnline(b->nSystem, pCertificateCode);
     }
 
     /// <summary>
@@ -257,10 +257,10 @@ unsafe internal partial class Module1
     internal static unsafe int bcl(CVstSystemConnectionWrapper* b, int nCamNo, stSupportedRecordRes* pSupportedRecordRes)
     {
         // pSupportedRecordRes is filled for the given camera only when the guard passes.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return -1;
 
-        return VSCRequestSupportedRecordRes(b->__fieldvar1__, nCamNo, pSupportedRecordRes);
+        return VSCRequestSupportedRecordRes(b->nSystem, nCamNo, pSupportedRecordRes);
     }
 
     /// <summary>
@@ -270,10 +270,10 @@ unsafe internal partial class Module1
     {
         // This is the first call of an enumeration, which goes on with bcn. nDim is the size of
         // pCertificateCode. pCounters is an output.
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return -1;
 
-        return VSCRequestFirstCertificate(b->__fieldvar1__, pCertificateCode, nDim, pCounters);
+        return VSCRequestFirstCertificate(b->nSystem, pCertificateCode, nDim, pCounters);
     }
 
     /// <summary>
@@ -281,10 +281,10 @@ unsafe internal partial class Module1
     /// </summary>
     internal static unsafe int bcn(CVstSystemConnectionWrapper* b, sbyte* pCertificateCode, int nDim, int* pCounters)
     {
-        if (b->__fieldvar2__ == 0)
+        if (!b->IsValid)
             return -1;
 
         // This is called after bcm, using the same buffer size rules.
-        return VSCRequestNextCertificate(b->__fieldvar1__, pCertificateCode, nDim, pCounters);
+        return VSCRequestNextCertificate(b->nSystem, pCertificateCode, nDim, pCounters);
     }
 }

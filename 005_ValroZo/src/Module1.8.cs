@@ -163,7 +163,7 @@ internal partial class Module1
                     if ((nTickCount - *(UInt32*)((int)pDisplayWindowList + 56)) < 1500) {
                         nDisplayHandle = *(UInt32*)((int)pDisplayWindowList + 60);
                         if (((nDisplayHandle != 0) && (bUpdateOverlayText != false))) {
-                            azy(nDisplayHandle, pOverlayText);
+                            azy((CVideoDisplaySystem*)nDisplayHandle, pOverlayText);
                         }
                         continue;
                     }
@@ -196,7 +196,7 @@ internal partial class Module1
                     continue;
                 }
                 if ((bUpdateOverlayText != false)) {
-                    azy(nDisplayHandle, pOverlayText);
+                    azy((CVideoDisplaySystem*)nDisplayHandle, pOverlayText);
                 }
                 // A current entry of zero gets its overlay text but no picture.
                 if ((*(int*)pCurrentDCD == 0)) {
@@ -205,19 +205,19 @@ internal partial class Module1
                 // The format code selects the draw routine. Codes not listed here draw nothing.
                 switch (nFrameFormat) {
                     case 1:
-                        bad(*(int*)((int)pDisplayWindowList + 60), pDisplayFrame, width, nDisplayHeight, 0, 0, 640, 480, SrcPaintW, SrcPaintH, nMaxStretchPercent);
+                        bad((CVideoDisplaySystem*)*(int*)((int)pDisplayWindowList + 60), pDisplayFrame, width, nDisplayHeight, 0, 0, 640, 480, SrcPaintW, SrcPaintH, nMaxStretchPercent);
                         break;
                     case 2:
-                        bac(*(int*)((int)pDisplayWindowList + 60), pDisplayFrame, width, nDisplayHeight, 0, 0, 640, 480, SrcPaintW, SrcPaintH, nMaxStretchPercent);
+                        bac((CVideoDisplaySystem*)*(int*)((int)pDisplayWindowList + 60), pDisplayFrame, width, nDisplayHeight, 0, 0, 640, 480, SrcPaintW, SrcPaintH, nMaxStretchPercent);
                         break;
                     case 3:
-                        bab(*(int*)((int)pDisplayWindowList + 60), pDisplayFrame, width, nDisplayHeight, 0, 0, 640, 480, SrcPaintW, SrcPaintH, nMaxStretchPercent);
+                        bab((CVideoDisplaySystem*)*(int*)((int)pDisplayWindowList + 60), pDisplayFrame, width, nDisplayHeight, 0, 0, 640, 480, SrcPaintW, SrcPaintH, nMaxStretchPercent);
                         break;
                     case 6:
-                        azz(*(int*)((int)pDisplayWindowList + 60), pDisplayFrame, width, nDisplayHeight, 0, 0, 640, 480, SrcPaintW, SrcPaintH, nMaxStretchPercent);
+                        azz((CVideoDisplaySystem*)*(int*)((int)pDisplayWindowList + 60), pDisplayFrame, width, nDisplayHeight, 0, 0, 640, 480, SrcPaintW, SrcPaintH, nMaxStretchPercent);
                         break;
                     case 7:
-                        baa(*(int*)((int)pDisplayWindowList + 60), pDisplayFrame, width, nDisplayHeight, 0, 0, 640, 480, SrcPaintW, SrcPaintH, nMaxStretchPercent);
+                        baa((CVideoDisplaySystem*)*(int*)((int)pDisplayWindowList + 60), pDisplayFrame, width, nDisplayHeight, 0, 0, 640, 480, SrcPaintW, SrcPaintH, nMaxStretchPercent);
                         break;
                 }
             }
@@ -267,7 +267,7 @@ internal partial class Module1
             FreeDownsampleBuffer(pDisplayWindowList);
             {
                 *(int*)((int)pDisplayWindowList + 76) = nDownsampleBufferSize;
-                *(int*)((int)pDisplayWindowList + 72) = cgx(cgw(20000000, false), nDownsampleBufferSize);
+                *(int*)((int)pDisplayWindowList + 72) = (int)cgx(cgw(20000000, false), nDownsampleBufferSize);
             }
         }
     }
@@ -280,7 +280,7 @@ internal partial class Module1
     {
         UInt32 pMemoryToDelete = *(UInt32*)((int)pDisplayWindowList + 72);
         if ((pMemoryToDelete != 0)) {
-            cgy(cgw(20000000, false), pMemoryToDelete);
+            cgy(cgw(20000000, false), (void*)pMemoryToDelete);
             *(int*)((int)pDisplayWindowList + 72) = 0;
         }
         *(int*)((int)pDisplayWindowList + 76) = 0;
@@ -307,8 +307,8 @@ internal partial class Module1
                 if ((*(int*)pCurrentDCD != 0)) {
                     nDisplayHandle = *(UInt32*)((int)pDisplayWindowList + 60);
                     if ((nDisplayHandle != 0)) {
-                        azy(nDisplayHandle, null);
-                        bae(*(int*)((int)pDisplayWindowList + 60));
+                        azy((CVideoDisplaySystem*)nDisplayHandle, null);
+                        bae((CVideoDisplaySystem*)*(int*)((int)pDisplayWindowList + 60));
                     }
                 }
             }

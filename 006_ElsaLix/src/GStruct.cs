@@ -3,36 +3,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Security;
 
-[StructLayout(LayoutKind.Sequential, Size = 4)]
-unsafe public struct stCameraStatus
-{
-    public byte status;
-};
-
-[StructLayout(LayoutKind.Explicit)]
-unsafe public struct CPlaybackSyncHelper
-{
-    /// <summary>
-    /// The explicit offsets follow a native layout of 144 bytes. Arrays hold one slot per camera,
-    /// for up to four cameras; times are in 100 ns ticks.
-    /// </summary>
-    [FieldOffset(0)] public fixed bool bActivated[4];
-    [FieldOffset(8)] public fixed long dUTCTime[4];
-    [FieldOffset(40)] public fixed long m_nStartFramePlayTime[4];
-    [FieldOffset(72)] public fixed int m_nResyncCount[4];
-    [FieldOffset(88)] public long m_nMasterTime;
-    [FieldOffset(96)] public bool m_bForceDelay;
-    [FieldOffset(100)] public int m_nCurrentSpeed;
-    [FieldOffset(104)] public bool m_bIsReverse;
-    [FieldOffset(108)] public uint m_nFrameDropCount;
-    [FieldOffset(112)] public byte m_nWaitForMotion;
-    [FieldOffset(116)] public uint m_nWaitStartTime;
-    [FieldOffset(120)] public int m_nActivateCount;
-    [FieldOffset(124)] public int m_nUseMasterCam;
-    [FieldOffset(128)] public int m_nStepPlay;
-    [FieldOffset(136)] public long m_nStartPlayTime;
-}
-
 [StructLayout(LayoutKind.Explicit)]
 unsafe public struct CStatusManager
 {
@@ -46,14 +16,6 @@ unsafe public struct CStatusManager
     /// </summary>
     [FieldOffset(24)] public fixed uint m_arrCameraStatus[32];
     [FieldOffset(664)] public fixed char m_szPlaybackFilePath[260];
-}
-
-[StructLayout(LayoutKind.Explicit)]
-unsafe public struct CUserPermissionManager
-{
-    [FieldOffset(4)] public uint m_nGlobalPermission;
-    [FieldOffset(8)] public fixed uint m_nCameraPermission[32];
-    [FieldOffset(136)] public fixed bool m_bCameraOption[32];
 }
 
 internal partial class Module1
@@ -240,54 +202,54 @@ internal partial class Module1
     {
         // With one camera or none, the master clock is the current time; with more, the shared
         // play clock is.
-        if (pHelper->m_nActivateCount <= 1)
-            return pHelper->m_nMasterTime;
+        if (pHelper->nEnabledCamCount <= 1)
+            return pHelper->lCurMasterTime;
 
-        return pHelper->m_nStartPlayTime;
+        return pHelper->lFakeCurMasterTime;
     }
 
     internal static unsafe bool SyncHelperActivateCamera(CPlaybackSyncHelper* pHelper, int nIdx, bool bEnable)
     {
         // nIdx must be between 0 and 3; the fixed buffer is not range-checked.
-        pHelper->bActivated[nIdx] = bEnable;
+        pHelper->bUseCam[nIdx] = (sbyte)(bEnable ? 1 : 0);
 
         int nCount = 0;
         for (int i = 0; i < 4; i++)
         {
-            if (pHelper->bActivated[i])
+            if (pHelper->bUseCam[i] != 0)
                 nCount++;
         }
-        pHelper->m_nActivateCount = nCount;
+        pHelper->nEnabledCamCount = nCount;
 
         return true;
     }
 
     internal static unsafe void SyncHelperSetMasterCam(CPlaybackSyncHelper* pHelper, bool bUseMasterCam, int nMasterIdx)
     {
-        int nPrevMasterCam = pHelper->m_nUseMasterCam;
+        int nPrevMasterCam = pHelper->nMasterCamIdx;
 
         // Any index outside 0 to 3 turns master mode off (-1).
         if (bUseMasterCam && nMasterIdx >= 0 && nMasterIdx <= 3)
-            pHelper->m_nUseMasterCam = nMasterIdx;
+            pHelper->nMasterCamIdx = nMasterIdx;
         else
-            pHelper->m_nUseMasterCam = -1;
+            pHelper->nMasterCamIdx = -1;
 
         // Resync counters start again only when the master camera really changes.
-        if (pHelper->m_nUseMasterCam != nPrevMasterCam)
+        if (pHelper->nMasterCamIdx != nPrevMasterCam)
         {
             for (int i = 0; i < 4; i++)
-                pHelper->m_nResyncCount[i] = 0;
+                pHelper->nMasterSyncData[i] = 0;
         }
     }
 
     internal static unsafe bool SyncHelperIsMultiChannel(CPlaybackSyncHelper* pHelper)
     {
-        return pHelper->m_nActivateCount > 1;
+        return pHelper->nEnabledCamCount > 1;
     }
 
     internal static unsafe bool SyncHelperIsSpeedChanged(CPlaybackSyncHelper* pHelper)
     {
-        return pHelper->m_nCurrentSpeed != 0;
+        return pHelper->nSlowSpeed != 0;
     }
 
     /// <summary>
@@ -300,50 +262,50 @@ internal partial class Module1
         switch (nCommand)
         {
             case 1: //pause
-                pHelper->m_nStepPlay = 0;
-                pHelper->m_nCurrentSpeed = 1;
-                pHelper->m_bIsReverse = false;
+                pHelper->nStepState = 0;
+                pHelper->nSlowSpeed = 1;
+                pHelper->bSlowBackward = 0;
                 break;
             case 2: //play
-                pHelper->m_nStepPlay = 0;
-                pHelper->m_nCurrentSpeed = 0;
+                pHelper->nStepState = 0;
+                pHelper->nSlowSpeed = 0;
 
                 break;
             case 3: //fastplay
-                pHelper->m_nStepPlay = 0;
-                pHelper->m_nCurrentSpeed = nSpeed;
-                pHelper->m_bIsReverse = false;
+                pHelper->nStepState = 0;
+                pHelper->nSlowSpeed = nSpeed;
+                pHelper->bSlowBackward = 0;
 
                 break;
             case 4: //fastreverse
-                pHelper->m_nStepPlay = 0;
-                pHelper->m_nCurrentSpeed = nSpeed;
-                pHelper->m_bIsReverse = true;
+                pHelper->nStepState = 0;
+                pHelper->nSlowSpeed = nSpeed;
+                pHelper->bSlowBackward = 1;
 
                 break;
             case 5:     //stepplay
-                if (pHelper->m_nCurrentSpeed == 0)
+                if (pHelper->nSlowSpeed == 0)
                 {
-                    pHelper->m_bIsReverse = false;
-                    pHelper->m_nWaitForMotion = 0;
-                    pHelper->m_nWaitStartTime = 0;
-                    pHelper->m_nStepPlay = 1;
+                    pHelper->bSlowBackward = 0;
+                    pHelper->nSlowStatus = 0;
+                    pHelper->nSlowStatusStartTime = 0;
+                    pHelper->nStepState = 1;
                 }
 
                 break;
             case 6:
-                if (pHelper->m_nCurrentSpeed == 0)
+                if (pHelper->nSlowSpeed == 0)
                 {
-                    pHelper->m_bIsReverse = true;
-                    pHelper->m_nWaitForMotion = 0;
-                    pHelper->m_nWaitStartTime = 0;
-                    pHelper->m_nStepPlay = 1;
+                    pHelper->bSlowBackward = 1;
+                    pHelper->nSlowStatus = 0;
+                    pHelper->nSlowStatusStartTime = 0;
+                    pHelper->nStepState = 1;
                 }
                 
                 break;
         }
      
-        pHelper->m_bForceDelay = true;
+        pHelper->bCommandChanged = 1;
     }
 
     internal static unsafe void SyncHelperSetResetUTC(CPlaybackSyncHelper* pHelper, long nUtcTime)
@@ -352,27 +314,27 @@ internal partial class Module1
         {
             // Start times for each camera are cleared so that frames from before the seek do not
             // count.
-            pHelper->m_nStartFramePlayTime[i] = 0;
+            pHelper->lLastShownTime[i] = 0;
         }
-        pHelper->m_nStartPlayTime = nUtcTime;
+        pHelper->lFakeCurMasterTime = nUtcTime;
     }
 
     internal static unsafe void SyncHelperUpdateUTCFromCamera(CPlaybackSyncHelper* pHelper, int nCamNo, long nFrameTime)
     {
-        pHelper->dUTCTime[nCamNo] = nFrameTime;
+        pHelper->nLastFrameTime[nCamNo] = nFrameTime;
     }
 
     internal static unsafe void SyncHelperCalculateWaitingTime(CPlaybackSyncHelper* pHelper, uint* nSleepTime, int* nCheckCameraIdx, long* nMustResyncTime)
     {
         *nMustResyncTime = 0;
 
-        if (pHelper->m_nActivateCount <= 1)
+        if (pHelper->nEnabledCamCount <= 1)
         {
             SyncHelperCalculateWaitingTimeForOneChannel(pHelper, nSleepTime, nCheckCameraIdx);
         }
         else
         {
-            if (pHelper->m_nUseMasterCam == -1) //비마스터모드
+            if (pHelper->nMasterCamIdx == -1) //비마스터모드
             {
                 SyncHelperCalculateWaitingTimeForMulti(pHelper, nSleepTime, nCheckCameraIdx, nMustResyncTime);
             }
@@ -381,9 +343,9 @@ internal partial class Module1
                 // Master mode runs the multi-channel pass only to use up frames from non-master
                 // cameras, and the play clock is restored so it does not move. Timing then comes
                 // from the master camera alone.
-                long nTempTime = pHelper->m_nStartPlayTime;
+                long nTempTime = pHelper->lFakeCurMasterTime;
                 SyncHelperCalculateWaitingTimeForMulti(pHelper, nSleepTime, nCheckCameraIdx, nMustResyncTime);
-                pHelper->m_nStartPlayTime = nTempTime;
+                pHelper->lFakeCurMasterTime = nTempTime;
 
                 *nSleepTime = 0;
                 if (*nCheckCameraIdx == -1)
@@ -394,7 +356,7 @@ internal partial class Module1
                     {
                         // When the master camera gives a frame, the shared play clock follows the
                         // master's time.
-                        pHelper->m_nStartPlayTime = pHelper->m_nMasterTime;
+                        pHelper->lFakeCurMasterTime = pHelper->lCurMasterTime;
                     }
                 }
             }
@@ -418,52 +380,52 @@ internal partial class Module1
             *nSleepTime = 50;
             
             //==========시뮬레이션 시간 업데이트
-            if (pHelper->m_bIsReverse)
-                pHelper->m_nStartPlayTime -= (uint)(pHelper->m_nCurrentSpeed * 500 * 1000);
+            if (pHelper->bSlowBackward != 0)
+                pHelper->lFakeCurMasterTime -= (uint)(pHelper->nSlowSpeed * 500 * 1000);
             else
-                pHelper->m_nStartPlayTime += (uint)(pHelper->m_nCurrentSpeed * 500 * 1000);
+                pHelper->lFakeCurMasterTime += (uint)(pHelper->nSlowSpeed * 500 * 1000);
             
         }
         else if (claculateState == 1)
         {
             //==========시간차 획득
-            long dWaitTime = Math.Abs(pHelper->dUTCTime[*nReadyCamIdx] - pHelper->m_nStartPlayTime);
+            long dWaitTime = Math.Abs(pHelper->nLastFrameTime[*nReadyCamIdx] - pHelper->lFakeCurMasterTime);
 
             //==========배속 딜레이 적용(rMotionTime)
             *nSleepTime = (uint)(dWaitTime / 1000 / 10); //10msec   //2010.07.30 단위수정
             // Worked example: a 300 ms gap is 3,000,000 ticks, which gives 3,000,000 / 1000 / 10 =
             // 300; at speed 3 that becomes 100. The result is capped at 1000 below.
-            if (pHelper->m_nCurrentSpeed > 0)
+            if (pHelper->nSlowSpeed > 0)
             {
-                *nSleepTime /= (uint)pHelper->m_nCurrentSpeed;
+                *nSleepTime /= (uint)pHelper->nSlowSpeed;
             }
 
             //==========시뮬레이션 시간 업데이트
-            pHelper->m_nStartPlayTime = pHelper->dUTCTime[*nReadyCamIdx];
+            pHelper->lFakeCurMasterTime = pHelper->nLastFrameTime[*nReadyCamIdx];
             // Clearing the slot marks that frame as used, so the same time is not counted again on
             // the next pass.
-            pHelper->dUTCTime[*nReadyCamIdx] = 0;
+            pHelper->nLastFrameTime[*nReadyCamIdx] = 0;
         }
         else if (claculateState == 2)
         {
-            pHelper->dUTCTime[*nReadyCamIdx] = 0;
+            pHelper->nLastFrameTime[*nReadyCamIdx] = 0;
         }
         else if (claculateState == 3)
         {
             // In step play only the first frame (state 1) moves the play clock; after that the
             // state becomes 2, and SyncHelperIsMotionReady stops waiting.
-            if (pHelper->m_nStepPlay == 1)
+            if (pHelper->nStepState == 1)
             {
-                pHelper->m_nStartPlayTime = pHelper->dUTCTime[*nReadyCamIdx];
-                pHelper->m_nStepPlay = 2;
+                pHelper->lFakeCurMasterTime = pHelper->nLastFrameTime[*nReadyCamIdx];
+                pHelper->nStepState = 2;
             }
 
-            pHelper->dUTCTime[*nReadyCamIdx] = 0;
+            pHelper->nLastFrameTime[*nReadyCamIdx] = 0;
         }
         else if (claculateState == 4)
         {
-            *nMustResyncTime = pHelper->m_nStartPlayTime;
-            pHelper->dUTCTime[*nReadyCamIdx] = 0;
+            *nMustResyncTime = pHelper->lFakeCurMasterTime;
+            pHelper->nLastFrameTime[*nReadyCamIdx] = 0;
         }
 
         if (*nSleepTime > 1000)   //1초이상 딜레이시 1초만 딜레이한다.
@@ -478,23 +440,23 @@ internal partial class Module1
 
         // The checks run from highest to lowest index, so the lowest active camera wins; if none
         // is active, camera 0 is checked.
-        if (pHelper->bActivated[3] == true) nCheckCameraIdx = 3;
-        if (pHelper->bActivated[2] == true) nCheckCameraIdx = 2;
-        if (pHelper->bActivated[1] == true) nCheckCameraIdx = 1;
-        if (pHelper->bActivated[0] == true) nCheckCameraIdx = 0;
+        if (pHelper->bUseCam[3] != 0) nCheckCameraIdx = 3;
+        if (pHelper->bUseCam[2] != 0) nCheckCameraIdx = 2;
+        if (pHelper->bUseCam[1] != 0) nCheckCameraIdx = 1;
+        if (pHelper->bUseCam[0] != 0) nCheckCameraIdx = 0;
 
         //Master로 설정된 카메라가 있으면 그것이 기준이 된다.
-        if (pHelper->m_nUseMasterCam != -1)
+        if (pHelper->nMasterCamIdx != -1)
         {
-            nCheckCameraIdx = pHelper->m_nUseMasterCam;
+            nCheckCameraIdx = pHelper->nMasterCamIdx;
 
             // If the master camera is not active, nCheckCameraIdx stays -1, so no frame is shown.
-            if (pHelper->bActivated[nCheckCameraIdx] == false)
+            if (pHelper->bUseCam[nCheckCameraIdx] == 0)
                 return;
         }
 
         // A time of zero means the camera has not yet given a frame, so poll again in 5 ms.
-        if (pHelper->dUTCTime[nCheckCameraIdx] == 0)
+        if (pHelper->nLastFrameTime[nCheckCameraIdx] == 0)
         {
             *nSleepTime = 5;
             return;
@@ -504,15 +466,15 @@ internal partial class Module1
         long dDelayTime;
         // Frame times are in 100 ns units, so dividing by 10000 gives milliseconds. In reverse the
         // time difference runs the other way.
-        if (pHelper->m_bIsReverse == true)
-            dDelayTime = (pHelper->m_nMasterTime - pHelper->dUTCTime[nCheckCameraIdx]) / 10000; //10msec
+        if (pHelper->bSlowBackward != 0)
+            dDelayTime = (pHelper->lCurMasterTime - pHelper->nLastFrameTime[nCheckCameraIdx]) / 10000; //10msec
         else
-            dDelayTime = (pHelper->dUTCTime[nCheckCameraIdx] - pHelper->m_nMasterTime) / 10000; //10msec
+            dDelayTime = (pHelper->nLastFrameTime[nCheckCameraIdx] - pHelper->lCurMasterTime) / 10000; //10msec
 
         //==========배속 딜레이 적용(rMotionTime)
-        if (pHelper->m_nCurrentSpeed > 0)
+        if (pHelper->nSlowSpeed > 0)
         {
-            dDelayTime = dDelayTime / pHelper->m_nCurrentSpeed;
+            dDelayTime = dDelayTime / pHelper->nSlowSpeed;
         }
 
         // The sleep is held between 2 and 500 ms. For example, a gap of 1200 ms at speed 2 gives
@@ -531,9 +493,9 @@ internal partial class Module1
         }
 
         // Set by every speed command, so the first frame after a change shows at once.
-        if (pHelper->m_bForceDelay == true)
+        if (pHelper->bCommandChanged != 0)
         {
-            pHelper->m_bForceDelay = false;
+            pHelper->bCommandChanged = 0;
             *nSleepTime = 0;
         }
 
@@ -541,7 +503,7 @@ internal partial class Module1
         // waited; once it reaches the needed sleep, the frame shows with no more delay. Example: a
         // 200 ms wait takes 75 + 75, then 150 < 200 gives another 75, then 225 >= 200 shows the
         // frame.
-        if (pHelper->m_nFrameDropCount >= *nSleepTime)
+        if (pHelper->nSleepOverCount >= *nSleepTime)
         {
             *nSleepTime = 0;
         }
@@ -552,26 +514,26 @@ internal partial class Module1
             if (nTimeToDrop > 100)
             {
                 *nSleepTime = 75;
-                pHelper->m_nFrameDropCount += 75;
+                pHelper->nSleepOverCount += 75;
                 return;
             }
         }
 
-        pHelper->m_nFrameDropCount = 0;
+        pHelper->nSleepOverCount = 0;
 
         //==========시뮬레이션 시간 업데이트
         *nReadyCamIdx = nCheckCameraIdx;
         // The master clock moves to the shown frame, and its slot is cleared so the frame is used
         // once.
-        pHelper->m_nMasterTime = pHelper->dUTCTime[nCheckCameraIdx];
-        pHelper->m_nStartFramePlayTime[nCheckCameraIdx] = pHelper->dUTCTime[nCheckCameraIdx];
-        pHelper->dUTCTime[nCheckCameraIdx] = 0;
+        pHelper->lCurMasterTime = pHelper->nLastFrameTime[nCheckCameraIdx];
+        pHelper->lLastShownTime[nCheckCameraIdx] = pHelper->nLastFrameTime[nCheckCameraIdx];
+        pHelper->nLastFrameTime[nCheckCameraIdx] = 0;
     }
 
     internal static unsafe void SyncHelperSetStepPlayState(CPlaybackSyncHelper* pHelper)
     {
-        pHelper->m_nWaitForMotion = 0;
-        pHelper->m_nWaitStartTime = 0;
+        pHelper->nSlowStatus = 0;
+        pHelper->nSlowStatusStartTime = 0;
     }
 
     internal static unsafe bool SyncHelperIsMotionReady(CPlaybackSyncHelper* pHelper)
@@ -582,9 +544,9 @@ internal partial class Module1
         for (int i = 0; i < 4; i++)
         {
             // The master camera is left out, because only the other cameras can hold up playback.
-            if (pHelper->bActivated[i] && i != pHelper->m_nUseMasterCam)
+            if (pHelper->bUseCam[i] != 0 && i != pHelper->nMasterCamIdx)
             {
-                if (pHelper->dUTCTime[i] == 0)
+                if (pHelper->nLastFrameTime[i] == 0)
                     bNeedToWait = true;
                 else
                     bReady = true;
@@ -593,8 +555,8 @@ internal partial class Module1
 
         if (false == bNeedToWait)
         {
-            pHelper->m_nWaitForMotion = 0;
-            pHelper->m_nWaitStartTime = 0;
+            pHelper->nSlowStatus = 0;
+            pHelper->nSlowStatusStartTime = 0;
             return false;
         }
 
@@ -604,26 +566,26 @@ internal partial class Module1
             return true;
 
         uint dCurrentTime = GetTickCount();
-        if (pHelper->m_nWaitForMotion == 0)
+        if (pHelper->nSlowStatus == 0)
         {
-            pHelper->m_nWaitForMotion = 1;
-            pHelper->m_nWaitStartTime = dCurrentTime;
+            pHelper->nSlowStatus = 1;
+            pHelper->nSlowStatusStartTime = dCurrentTime;
         }
 
         // Normal playback (speed 0, not stepping) and step play past its first frame never wait
         // for the slower cameras.
-        if (pHelper->m_nCurrentSpeed == 0 && pHelper->m_nStepPlay == 0)
+        if (pHelper->nSlowSpeed == 0 && pHelper->nStepState == 0)
         {
             return false;
         }
 
-        if (pHelper->m_nStepPlay > 1)
+        if (pHelper->nStepState > 1)
         {
             return false;
         }
 
         // Unsigned subtraction gives the right elapsed time even when GetTickCount wraps around.
-        return (dCurrentTime - pHelper->m_nWaitStartTime) < 3000;
+        return (dCurrentTime - pHelper->nSlowStatusStartTime) < 3000;
     }
 
     internal static unsafe void StatusManagerSetPlaybackFilePath(CStatusManager* pManager, char* pPath)
@@ -711,38 +673,38 @@ internal partial class Module1
 
     internal static unsafe void SetGlobalPermission(CUserPermissionManager* pManager, uint nGlobalPermission)
     {
-        pManager->m_nGlobalPermission = nGlobalPermission;
+        pManager->nGlobalPerMask = nGlobalPermission;
     }
 
     internal static unsafe uint GetGlobalPermission(CUserPermissionManager* pManager)
     {
-        return pManager->m_nGlobalPermission;
+        return pManager->nGlobalPerMask;
     }
 
     internal static unsafe void SetCameraPermission(CUserPermissionManager* pManager, int nCamNo, uint nCameraPermission)
     {
         // nCamNo must be between 0 and 31; the fixed buffers are not range-checked.
-        pManager->m_nCameraPermission[nCamNo] = nCameraPermission;
+        pManager->nCameraPerMask[nCamNo] = nCameraPermission;
     }
 
     internal static unsafe uint GetCameraPermission(CUserPermissionManager* pManager, int nCamNo)
     {
-        return pManager->m_nCameraPermission[nCamNo];
+        return pManager->nCameraPerMask[nCamNo];
     }
 
     internal static unsafe void SetCameraOption(CUserPermissionManager* pManager, int nCamNo, bool bEnabled)
     {
-        pManager->m_bCameraOption[nCamNo] = bEnabled;
+        pManager->bCameraEnabled[nCamNo] = (sbyte)(bEnabled ? 1 : 0);
     }
 
     internal static unsafe bool IsEnableCamera(CUserPermissionManager* pManager, int nCamNo)
     {
-        return pManager->m_bCameraOption[nCamNo];
+        return pManager->bCameraEnabled[nCamNo] != 0;
     }
 
     internal static unsafe bool CheckCameraOption(CUserPermissionManager* pManager, int nCamNo)
     {
-        return pManager->m_bCameraOption[nCamNo];
+        return pManager->bCameraEnabled[nCamNo] != 0;
     }
 
     internal static unsafe bool IsGlobalRecAdvanced(CUserPermissionManager* pManager)
@@ -750,94 +712,94 @@ internal partial class Module1
         // Bit layout, shared with the per-camera words: 0 Rec, 1 RecAdvanced, 2 PTZ, 3 Playback, 4
         // PackExport, 5 LogExport, 6 RemoteRec, 7 Backup; per-camera bit 8 is the extended
         // permission.
-        return (byte)((pManager->m_nGlobalPermission >> 1) & 1) != 0;
+        return (byte)((pManager->nGlobalPerMask >> 1) & 1) != 0;
     }
 
     internal static unsafe bool IsGlobalRec(CUserPermissionManager* pManager)
     {
-        return (byte)(pManager->m_nGlobalPermission & 1) != 0;
+        return (byte)(pManager->nGlobalPerMask & 1) != 0;
     }
 
     internal static unsafe bool IsGlobalPTZ(CUserPermissionManager* pManager)
     {
-        return (byte)((pManager->m_nGlobalPermission >> 2) & 1) != 0;
+        return (byte)((pManager->nGlobalPerMask >> 2) & 1) != 0;
     }
 
     internal static unsafe bool IsGlobalPlayback(CUserPermissionManager* pManager)
     {
-        return (byte)((pManager->m_nGlobalPermission >> 3) & 1) != 0;
+        return (byte)((pManager->nGlobalPerMask >> 3) & 1) != 0;
     }
 
     internal static unsafe bool IsGlobalPackExport(CUserPermissionManager* pManager)
     {
-        return (byte)((pManager->m_nGlobalPermission >> 4) & 1) != 0;
+        return (byte)((pManager->nGlobalPerMask >> 4) & 1) != 0;
     }
 
     internal static unsafe bool IsGlobalLogExport(CUserPermissionManager* pManager)
     {
-        return (byte)((pManager->m_nGlobalPermission >> 5) & 1) != 0;
+        return (byte)((pManager->nGlobalPerMask >> 5) & 1) != 0;
     }
 
     internal static unsafe bool IsGlobalRemoteRec(CUserPermissionManager* pManager)
     {
-        return (byte)((pManager->m_nGlobalPermission >> 6) & 1) != 0;
+        return (byte)((pManager->nGlobalPerMask >> 6) & 1) != 0;
     }
 
     internal static unsafe bool IsGlobalBackup(CUserPermissionManager* pManager)
     {
-        return (byte)((pManager->m_nGlobalPermission >> 7) & 1) != 0;
+        return (byte)((pManager->nGlobalPerMask >> 7) & 1) != 0;
     }
 
     internal static unsafe bool CheckCameraRec(CUserPermissionManager* pManager, int nCamNo)
     {
-        return (byte)(pManager->m_nCameraPermission[nCamNo] & 1) != 0;
+        return (byte)(pManager->nCameraPerMask[nCamNo] & 1) != 0;
     }
 
     internal static unsafe bool CheckCameraRecAdvanced(CUserPermissionManager* pManager, int nCamNo)
     {
-        return (byte)((pManager->m_nCameraPermission[nCamNo] >> 1) & 1) != 0;
+        return (byte)((pManager->nCameraPerMask[nCamNo] >> 1) & 1) != 0;
     }
 
     internal static unsafe bool CheckCameraPTZ(CUserPermissionManager* pManager, int nCamNo)
     {
-        return (byte)((pManager->m_nCameraPermission[nCamNo] >> 2) & 1) != 0;
+        return (byte)((pManager->nCameraPerMask[nCamNo] >> 2) & 1) != 0;
     }
 
     internal static unsafe bool CheckCameraPlayback(CUserPermissionManager* pManager, int nCamNo)
     {
-        return (byte)((pManager->m_nCameraPermission[nCamNo] >> 3) & 1) != 0;
+        return (byte)((pManager->nCameraPerMask[nCamNo] >> 3) & 1) != 0;
     }
 
     internal static unsafe bool CheckCameraPackExport(CUserPermissionManager* pManager, int nCamNo)
     {
-        return (byte)((pManager->m_nCameraPermission[nCamNo] >> 4) & 1) != 0;
+        return (byte)((pManager->nCameraPerMask[nCamNo] >> 4) & 1) != 0;
     }
 
     internal static unsafe bool CheckCameraLogExport(CUserPermissionManager* pManager, int nCamNo)
     {
-        return (byte)((pManager->m_nCameraPermission[nCamNo] >> 5) & 1) != 0;
+        return (byte)((pManager->nCameraPerMask[nCamNo] >> 5) & 1) != 0;
     }
 
     internal static unsafe bool CheckCameraRemoteRec(CUserPermissionManager* pManager, int nCamNo)
     {
-        return (byte)((pManager->m_nCameraPermission[nCamNo] >> 6) & 1) != 0;
+        return (byte)((pManager->nCameraPerMask[nCamNo] >> 6) & 1) != 0;
     }
 
     internal static unsafe bool CheckCameraBackup(CUserPermissionManager* pManager, int nCamNo)
     {
-        return (byte)((pManager->m_nCameraPermission[nCamNo] >> 7) & 1) != 0;
+        return (byte)((pManager->nCameraPerMask[nCamNo] >> 7) & 1) != 0;
     }
 
     internal static unsafe bool CheckCameraExtendedPermission(CUserPermissionManager* pManager, int nCamNo)
     {
-        return (byte)((pManager->m_nCameraPermission[nCamNo] >> 8) & 1) != 0;
+        return (byte)((pManager->nCameraPerMask[nCamNo] >> 8) & 1) != 0;
     }
 
     internal static unsafe bool IsEnableCameraPTZ(CUserPermissionManager* pManager, int nCamNo)
     {
         // The feature is on only when the camera is enabled, the global RecAdvanced bit is set,
         // and the camera has both the Rec bit and the feature bit.
-        if (false == pManager->m_bCameraOption[nCamNo] || false == IsGlobalRecAdvanced(pManager) || false == CheckCameraRec(pManager, nCamNo) || false == CheckCameraPTZ(pManager, nCamNo))
+        if (0 == pManager->bCameraEnabled[nCamNo] || false == IsGlobalRecAdvanced(pManager) || false == CheckCameraRec(pManager, nCamNo) || false == CheckCameraPTZ(pManager, nCamNo))
             return false;
 
         return true;
@@ -845,7 +807,7 @@ internal partial class Module1
 
     internal static unsafe bool IsEnableCameraPlayback(CUserPermissionManager* pManager, int nCamNo)
     {
-        if (false == pManager->m_bCameraOption[nCamNo] || false == IsGlobalRecAdvanced(pManager) || false == CheckCameraRec(pManager, nCamNo) || false == CheckCameraPlayback(pManager, nCamNo))
+        if (0 == pManager->bCameraEnabled[nCamNo] || false == IsGlobalRecAdvanced(pManager) || false == CheckCameraRec(pManager, nCamNo) || false == CheckCameraPlayback(pManager, nCamNo))
             return false;
 
         return true;
@@ -853,7 +815,7 @@ internal partial class Module1
 
     internal static unsafe bool IsEnableCameraPackExport(CUserPermissionManager* pManager, int nCamNo)
     {
-        if (false == pManager->m_bCameraOption[nCamNo] || false == IsGlobalRecAdvanced(pManager) || false == CheckCameraRec(pManager, nCamNo) || false == CheckCameraPackExport(pManager, nCamNo))
+        if (0 == pManager->bCameraEnabled[nCamNo] || false == IsGlobalRecAdvanced(pManager) || false == CheckCameraRec(pManager, nCamNo) || false == CheckCameraPackExport(pManager, nCamNo))
             return false;
 
         return true;
@@ -861,7 +823,7 @@ internal partial class Module1
 
     internal static unsafe bool IsEnableCameraLogExport(CUserPermissionManager* pManager, int nCamNo)
     {
-        if (false == pManager->m_bCameraOption[nCamNo] || false == IsGlobalRecAdvanced(pManager) || false == CheckCameraRec(pManager, nCamNo) || false == CheckCameraLogExport(pManager, nCamNo))
+        if (0 == pManager->bCameraEnabled[nCamNo] || false == IsGlobalRecAdvanced(pManager) || false == CheckCameraRec(pManager, nCamNo) || false == CheckCameraLogExport(pManager, nCamNo))
             return false;
 
         return true;

@@ -1,7 +1,7 @@
-using Puffin;
+using GalraRo;
 using System.Windows.Forms;
 using ClientInterface;
-using VSTConTrol;
+using GalraRo;
 
 internal partial class Module1
 {

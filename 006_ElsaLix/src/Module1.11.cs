@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Net.Sockets;
-using GalraRoLib;
+using GalraRo;
  
 partial class Module1
 {

@@ -1451,7 +1451,7 @@ internal partial class Module1
     {
         // Compares the time values stored at offset 240 of each object. The result is -1, 0 or 1,
         // in the way CompareFileTime reports.
-        return CompareFileTime(*(int*)((long)self + (long)240), *(int*)((long)pVstTime + (long)240));
+        return CompareFileTime((_FILETIME*)((byte*)self + 240), (_FILETIME*)((byte*)pVstTime + 240));
     }
 
     internal unsafe static void OutputDebugWideString(sbyte* pString)

@@ -1,3 +1,4 @@
+using CDorrezoSystemConnectionWrapper = CVstSystemConnectionWrapper;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;

@@ -1,3 +1,4 @@
+using CDorrezoSystemConnectionWrapper = CVstSystemConnectionWrapper;
 using System;
 using System.Runtime.InteropServices;
 
@@ -707,8 +708,9 @@ internal partial class Module1
     /// 20000000 after it. The second result is passed to cvp.
     /// </summary>
     [STAThread]
-    internal static unsafe int main(string[] args)
+    internal static unsafe int Main(string[] args)
     {
+        StandInWindows.Register();
         Module1.cvm(200000000u, false);
         System.Windows.Forms.Application.EnableVisualStyles();
         System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);

@@ -6,20 +6,15 @@ using std;
 
 partial class Module1
 {
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr80.dll", EntryPoint = "??3@YAXPAX@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity()]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe void delete(void* pointer);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [SuppressUnmanagedCodeSecurity()]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    internal static extern UInt32 GetTickCount();
-
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [SuppressUnmanagedCodeSecurity()]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    internal static extern void ThrowBadAlloc();
+    internal static void ThrowBadAlloc()
+    {
+        throw new OutOfMemoryException();
+    }
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity()]

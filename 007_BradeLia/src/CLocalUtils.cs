@@ -1,5 +1,5 @@
 using System;
-using DorrezoDefines;
+using VstDefines;
 using GalraRo;
 using System.Windows.Forms;
 

@@ -937,7 +937,7 @@ partial class Module1
     /// </summary>
     static unsafe internal int CompareTime(CDorrezoTime* b, CDorrezoTime* pDorrezoTime)
     {
-        return CompareFileTime((FILETIME*)((byte*)b + 240), (FILETIME*)((byte*)pDorrezoTime + 240));
+        return CompareFileTime((_FILETIME*)((byte*)b + 240), (_FILETIME*)((byte*)pDorrezoTime + 240));
     }
     /// <summary>
     /// Returns 0 without touching the display when m_bInit is 0, so to the caller "not initialized"

@@ -627,13 +627,13 @@ internal partial class Module1
         return result;
     }
 
-    internal static void SystemConnectionSetConnectionInfo(ref CDorrezoSystemConnectionWrapper b, int nNetworkType, ref sbyte pAddress, int nPort, ref sbyte pUsername, ref sbyte pPassword, bool bLogConnectEvent, bool bReceiveNotifications)
+    internal static void SystemConnectionSetConnectionInfo(ref CVstSystemConnectionWrapper b, int nNetworkType, ref sbyte pAddress, int nPort, ref sbyte pUsername, ref sbyte pPassword, bool bLogConnectEvent, bool bReceiveNotifications)
     {
-        if (b.nObjCreated != 0)
+        if (b.IsValid)
         {
             // Unlike the viewer connection calls, this one takes no camera number. The two flags
             // are passed through unchanged.
-            VSCSetConnectionInfo(b.hObj, nNetworkType, ref pAddress, nPort, ref pUsername, ref pPassword, bLogConnectEvent, bReceiveNotifications);
+            VSCSetConnectionInfo(b.nSystem, nNetworkType, ref pAddress, nPort, ref pUsername, ref pPassword, bLogConnectEvent, bReceiveNotifications);
         }
     }
 }

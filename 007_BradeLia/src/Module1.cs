@@ -876,19 +876,19 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VVDSClientToScreen(int p0, tagPOINT* p1);
+    internal static extern unsafe bool VVDSClientToScreen(int p0, ref tagPOINT p1);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSGetClientRect@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VVDSGetClientRect(int p0, tagRECT* p1);
+    internal static extern unsafe bool VVDSGetClientRect(int p0, ref tagRECT p1);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSGetWindowRect@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VVDSGetWindowRect(int p0, tagRECT* p1);
+    internal static extern unsafe bool VVDSGetWindowRect(int p0, ref tagRECT p1);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSResize@20", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -908,7 +908,7 @@ internal partial class Module1
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSDrawRGB16@40", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VVDSDrawRGB16(int p0, byte* p1, int p2, int p3, int p4, int p5, int p6, int p7, uint p8, uint p9, uint p10);
+    internal static extern unsafe int VVDSDrawRGB16(int p0, ref byte p1, int p2, int p3, int p4, int p5, int p6, int p7, uint p8, uint p9, uint p10);
 
     /// <summary>
     /// 24-bit RGB rows take 3 bytes per pixel, 1920 for a 640-pixel row.
@@ -916,7 +916,7 @@ internal partial class Module1
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSDrawRGB24@40", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VVDSDrawRGB24(int p0, byte* p1, int p2, int p3, int p4, int p5, int p6, int p7, uint p8, uint p9, uint p10);
+    internal static extern unsafe int VVDSDrawRGB24(int p0, ref byte p1, int p2, int p3, int p4, int p5, int p6, int p7, uint p8, uint p9, uint p10);
 
     /// <summary>
     /// 32-bit RGB rows take 4 bytes per pixel, 2560 for a 640-pixel row.
@@ -924,12 +924,12 @@ internal partial class Module1
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSDrawRGB32@40", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VVDSDrawRGB32(int p0, byte* p1, int p2, int p3, int p4, int p5, int p6, int p7, uint p8, uint p9, uint p10);
+    internal static extern unsafe int VVDSDrawRGB32(int p0, ref byte p1, int p2, int p3, int p4, int p5, int p6, int p7, uint p8, uint p9, uint p10);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSDrawYV12B@40", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VVDSDrawYV12B(int p0, byte* p1, int p2, int p3, int p4, int p5, int p6, int p7, uint p8, uint p9, uint p10);
+    internal static extern unsafe int VVDSDrawYV12B(int p0, ref byte p1, int p2, int p3, int p4, int p5, int p6, int p7, uint p8, uint p9, uint p10);
 
     /// <summary>
     /// A YV12 frame is a full Y plane followed by V and then U at half width and half height.
@@ -938,25 +938,25 @@ internal partial class Module1
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSDrawYV12@40", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VVDSDrawYV12(int p0, byte* p1, int p2, int p3, int p4, int p5, int p6, int p7, uint p8, uint p9, uint p10); 
+    internal static extern unsafe int VVDSDrawYV12(int p0, ref byte p1, int p2, int p3, int p4, int p5, int p6, int p7, uint p8, uint p9, uint p10); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSClientToScreen2@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VVDSClientToScreen2(int p0, int p1, tagPOINT* p2);
+    internal static extern unsafe bool VVDSClientToScreen2(int p0, int p1, ref tagPOINT p2);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSGetClientRect2@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VVDSGetClientRect2(int p0, int p1, tagRECT* p2);
+    internal static extern unsafe bool VVDSGetClientRect2(int p0, int p1, ref tagRECT p2);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSGetWindowRect2@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VVDSGetWindowRect2(int p0, int p1, tagRECT* p2);
+    internal static extern unsafe bool VVDSGetWindowRect2(int p0, int p1, ref tagRECT p2);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSResizeAll@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -972,7 +972,7 @@ internal partial class Module1
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSSetTextOverlay2@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void VVDSSetTextOverlay2(int p0, int p1, char* p2); 
+    internal static extern unsafe void VVDSSetTextOverlay2(int p0, int p1, ref char p2); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSEnableTextOverlay2@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1015,7 +1015,7 @@ internal partial class Module1
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSGetHwnd2@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe HWND__* VVDSGetHwnd(int p0, int p1); 
+    internal static extern unsafe IntPtr VVDSGetHwnd(int p0, int p1); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSGetWndCount@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1038,7 +1038,7 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VVDSRemoveByHandle(int p0, HWND__* p1);
+    internal static extern unsafe bool VVDSRemoveByHandle(int p0, IntPtr p1);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSRemove@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1049,12 +1049,12 @@ internal partial class Module1
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSAdd@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VVDSAdd(int p0, HWND__* p1);
+    internal static extern unsafe int VVDSAdd(int p0, IntPtr p1);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSSetTextOverlay@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void VVDSSetTextOverlay(int p0, char* p1); 
+    internal static extern unsafe void VVDSSetTextOverlay(int p0, ref char p1); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSEnableTextOverlay@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1172,7 +1172,7 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VLVGetPresetName(int p0, int p1, SByte* p2, int p3); 
+    internal static extern unsafe bool VLVGetPresetName(int p0, int p1, ref SByte p2, int p3); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetPresetCount@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1183,7 +1183,7 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VLVGetCameraStatus(int p0, stCameraStatus* p1); 
+    internal static extern unsafe bool VLVGetCameraStatus(int p0, ref stCameraStatus p1); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetManualMode@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1199,19 +1199,19 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VLVGetPtzInfo(int p0, int* p1, SByte* p2, int p3, int* p4, SByte* p5, int p6, int* p7, short* p8);
+    internal static extern unsafe bool VLVGetPtzInfo(int p0, ref int p1, ref SByte p2, int p3, ref int p4, ref SByte p5, int p6, ref int p7, ref short p8);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetPtzPositionEx@24", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VLVGetPtzPositionEx(int p0, float* p1, float* p2, float* p3, float* p4, float* p5, [MarshalAs(UnmanagedType.U1)]bool p6); 
+    internal static extern unsafe bool VLVGetPtzPositionEx(int p0, ref float p1, ref float p2, ref float p3, ref float p4, ref float p5, [MarshalAs(UnmanagedType.U1)]bool p6); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetPtzPosition@20", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VLVGetPtzPosition(int p0, float* p1, float* p2, float* p3, [MarshalAs(UnmanagedType.U1)]bool p4); 
+    internal static extern unsafe bool VLVGetPtzPosition(int p0, ref float p1, ref float p2, ref float p3, [MarshalAs(UnmanagedType.U1)]bool p4); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VLVbUseCameraPresets@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1235,7 +1235,7 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VLVGetCameraName(int p0, SByte* p1, int p2); 
+    internal static extern unsafe bool VLVGetCameraName(int p0, ref SByte p1, int p2); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetCameraType@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1281,7 +1281,7 @@ internal partial class Module1
     [DllImport("ClientInterface.dll", EntryPoint = "_VLVSetConnectionInfo@28", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void VLVSetConnectionInfo(int p0, int p1, SByte* p2, int p3, int p4, SByte* p5, SByte* p6); 
+    internal static extern unsafe void VLVSetConnectionInfo(int p0, int p1, ref SByte p2, int p3, int p4, ref SByte p5, ref SByte p6); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VLVDelete@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1305,7 +1305,7 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VPVPeekNextFrameTime(int p0, long* p1); 
+    internal static extern unsafe bool VPVPeekNextFrameTime(int p0, ref long p1); 
 
     /// <summary>
     /// This takes the same handle and a byte* of the kind VPVGetNextFrame writes into its p1. Pass
@@ -1314,13 +1314,13 @@ internal partial class Module1
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVReleaseFrame@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void VPVReleaseFrame(int p0, byte* p1); 
+    internal static extern unsafe void VPVReleaseFrame(int p0, ref byte p1); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVGetNextFrame@40", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VPVGetNextFrame(int p0, byte** p1, int* p2, int* p3, int* p4, int* p5, long* p6, long* p7, stObjectElement* p8, int* p9);
+    internal static extern unsafe bool VPVGetNextFrame(int p0, ref IntPtr p1, ref int p2, ref int p3, ref int p4, ref int p5, ref long p6, ref long p7, ref stObjectElement p8, ref int p9);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVExportStop@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1334,27 +1334,27 @@ internal partial class Module1
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVExportStart@36", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void VPVExportStart(int p0, long p1, long p2, SByte* p3, [MarshalAs(UnmanagedType.U1)]bool p4, [MarshalAs(UnmanagedType.U1)]bool p5, int p6, int p7, int p8); 
+    internal static extern unsafe void VPVExportStart(int p0, long p1, long p2, ref SByte p3, [MarshalAs(UnmanagedType.U1)]bool p4, [MarshalAs(UnmanagedType.U1)]bool p5, int p6, int p7, int p8); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVRequestLogFileDone@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VPVRequestLogFileDone(int p0, SByte* p1, int p2); 
+    internal static extern unsafe int VPVRequestLogFileDone(int p0, ref SByte p1, int p2); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVRequestLogFileContinue@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VPVRequestLogFileContinue(int p0, int* p1); 
+    internal static extern unsafe int VPVRequestLogFileContinue(int p0, ref int p1); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVRequestLogFileBegin@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VPVRequestLogFileBegin(int p0, long p1, int* p2); 
+    internal static extern unsafe int VPVRequestLogFileBegin(int p0, long p1, ref int p2); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVRequestLogFile@20", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VPVRequestLogFile(int p0, long p1, SByte* p2, int p3, [MarshalAs(UnmanagedType.U1)]bool p4); 
+    internal static extern unsafe int VPVRequestLogFile(int p0, long p1, ref SByte p2, int p3, [MarshalAs(UnmanagedType.U1)]bool p4); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVSyncToTime@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1374,7 +1374,7 @@ internal partial class Module1
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVGetCameraName@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void VPVGetCameraName(int p0, SByte* p1, int p2); 
+    internal static extern unsafe void VPVGetCameraName(int p0, ref SByte p1, int p2); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVGetCameraType@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1385,7 +1385,7 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VPVGetServerInfo(int p0, stServerInfo* p1); 
+    internal static extern unsafe bool VPVGetServerInfo(int p0, ref stServerInfo p1); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVbIsConnected@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1406,7 +1406,7 @@ internal partial class Module1
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVSetConnectionInfo@28", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void VPVSetConnectionInfo(int p0, int p1, SByte* p2, int p3, int p4, SByte* p5, SByte* p6); 
+    internal static extern unsafe void VPVSetConnectionInfo(int p0, int p1, ref SByte p2, int p3, int p4, ref SByte p5, ref SByte p6); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVSetCallbackMode@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1432,7 +1432,7 @@ internal partial class Module1
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCPtzTourTestStart@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCPtzTourTestStart(int p0, int p1, [MarshalAs(UnmanagedType.U1)]bool p2, int p3, int* p4); 
+    internal static extern unsafe int VSCPtzTourTestStart(int p0, int p1, [MarshalAs(UnmanagedType.U1)]bool p2, int p3, ref int p4); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCPtzPresetTest@24", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1452,12 +1452,12 @@ internal partial class Module1
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCTestMotionDetector@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCTestMotionDetector(int p0, int p1, [MarshalAs(UnmanagedType.U1)]bool p2, byte* p3, byte* p4); 
+    internal static extern unsafe int VSCTestMotionDetector(int p0, int p1, [MarshalAs(UnmanagedType.U1)]bool p2, ref byte p3, ref byte p4); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCChangePtzSettings@52", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCChangePtzSettings(int p0, int p1, [MarshalAs(UnmanagedType.U1)]bool p2, int p3, int p4, int p5, int p6, int p7, int p8, int p9, int p10, int p11, int p12, SByte* p13, ushort p14, SByte* p15, SByte* p16, int p17, int p18, int p19, int p20, ushort p21);
+    internal static extern unsafe int VSCChangePtzSettings(int p0, int p1, [MarshalAs(UnmanagedType.U1)]bool p2, int p3, int p4, int p5, int p6, int p7, int p8, int p9, int p10, int p11, int p12, ref SByte p13, ushort p14, ref SByte p15, ref SByte p16, int p17, int p18, int p19, int p20, ushort p21);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCVideoAdjust@32", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1467,36 +1467,36 @@ internal partial class Module1
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCChangeVideoSource@84", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCChangeVideoSource(int p0, [MarshalAs(UnmanagedType.U1)]bool p1, int p2, int p3, int p4, SByte* p5, ushort p6, SByte* p7, SByte* p8, SByte* p9, [MarshalAs(UnmanagedType.U1)]bool p10, SByte* p11, int p12, int p13, int p14, [MarshalAs(UnmanagedType.U1)]bool p15, int p16, [MarshalAs(UnmanagedType.U1)]bool p17, int p18, int p19, int p20, int p21);
+    internal static extern unsafe int VSCChangeVideoSource(int p0, [MarshalAs(UnmanagedType.U1)]bool p1, int p2, int p3, int p4, ref SByte p5, ushort p6, ref SByte p7, ref SByte p8, ref SByte p9, [MarshalAs(UnmanagedType.U1)]bool p10, ref SByte p11, int p12, int p13, int p14, [MarshalAs(UnmanagedType.U1)]bool p15, int p16, [MarshalAs(UnmanagedType.U1)]bool p17, int p18, int p19, int p20, int p21);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestCfgFullSave@32", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestCfgFullSave(int p0, SByte* p1, [MarshalAs(UnmanagedType.U1)]bool p2, int p3, int p4, int p5, int p6, stNetworkSettings* p7); 
+    internal static extern unsafe int VSCRequestCfgFullSave(int p0, ref SByte p1, [MarshalAs(UnmanagedType.U1)]bool p2, int p3, int p4, int p5, int p6, ref stNetworkSettings p7); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCfgLicenseInfo@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetCfgLicenseInfo(int p0, stLicenseInfo* p1); 
+    internal static extern unsafe bool VSCGetCfgLicenseInfo(int p0, ref stLicenseInfo p1); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetNetworkSettings@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetNetworkSettings(int p0, stNetworkSettings* p1); 
+    internal static extern unsafe bool VSCGetNetworkSettings(int p0, ref stNetworkSettings p1); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCfgPorts@20", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetCfgPorts(int p0, int* p1, int* p2, int* p3, int* p4); 
+    internal static extern unsafe bool VSCGetCfgPorts(int p0, ref int p1, ref int p2, ref int p3, ref int p4); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCfgVideoSource@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetCfgVideoSource(int p0, int p1, SByte* p2, int p3); 
+    internal static extern unsafe bool VSCGetCfgVideoSource(int p0, int p1, ref SByte p2, int p3); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCfgVideoSourceCount@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1512,13 +1512,13 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetCfgProtocolById(int p0, int p1, SByte* p2, int p3, bool* p4, bool* p5, bool* p6); 
+    internal static extern unsafe bool VSCGetCfgProtocolById(int p0, int p1, ref SByte p2, int p3, [MarshalAs(UnmanagedType.U1)] ref bool p4, [MarshalAs(UnmanagedType.U1)] ref bool p5, [MarshalAs(UnmanagedType.U1)] ref bool p6); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCfgProtocol@32", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetCfgProtocol(int p0, int p1, int* p2, SByte* p3, int p4, bool* p5, bool* p6, bool* p7);
+    internal static extern unsafe bool VSCGetCfgProtocol(int p0, int p1, ref int p2, ref SByte p3, int p4, [MarshalAs(UnmanagedType.U1)] ref bool p5, [MarshalAs(UnmanagedType.U1)] ref bool p6, [MarshalAs(UnmanagedType.U1)] ref bool p7);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCfgProtocolCount@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1529,7 +1529,7 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetCfgCalibration(int p0, int p1, int* p2, int* p3, SByte* p4, int p5, bool* p6, bool* p7, int* p8, short* p9, int* p10, int* p11); 
+    internal static extern unsafe bool VSCGetCfgCalibration(int p0, int p1, ref int p2, ref int p3, ref SByte p4, int p5, [MarshalAs(UnmanagedType.U1)] ref bool p6, [MarshalAs(UnmanagedType.U1)] ref bool p7, ref int p8, ref short p9, ref int p10, IntPtr p11); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCfgCalibrationCount@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1540,13 +1540,13 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetCfgBrandById(int p0, int p1, SByte* p2, int p3, bool* p4, bool* p5, bool* p6); 
+    internal static extern unsafe bool VSCGetCfgBrandById(int p0, int p1, ref SByte p2, int p3, [MarshalAs(UnmanagedType.U1)] ref bool p4, [MarshalAs(UnmanagedType.U1)] ref bool p5, [MarshalAs(UnmanagedType.U1)] ref bool p6); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCfgBrand@32", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetCfgBrand(int p0, int p1, int* p2, SByte* p3, int p4, bool* p5, bool* p6, bool* p7); 
+    internal static extern unsafe bool VSCGetCfgBrand(int p0, int p1, ref int p2, ref SByte p3, int p4, [MarshalAs(UnmanagedType.U1)] ref bool p5, [MarshalAs(UnmanagedType.U1)] ref bool p6, [MarshalAs(UnmanagedType.U1)] ref bool p7); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCfgBrandCount@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1557,7 +1557,7 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetCfgFile(int p0, SByte* p1, int p2); 
+    internal static extern unsafe bool VSCGetCfgFile(int p0, ref SByte p1, int p2); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestCfgFull@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1582,52 +1582,52 @@ internal partial class Module1
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestNextCertificate@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestNextCertificate(int p0, SByte* p1, int p2, int* p3); 
+    internal static extern unsafe int VSCRequestNextCertificate(int p0, ref SByte p1, int p2, IntPtr p3); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestFirstCertificate@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestFirstCertificate(int p0, SByte* p1, int p2, int* p3); 
+    internal static extern unsafe int VSCRequestFirstCertificate(int p0, ref SByte p1, int p2, IntPtr p3); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestSupportedRecordRes@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestSupportedRecordRes(int p0, int p1, stSupportedRecordRes* p2); 
+    internal static extern unsafe int VSCRequestSupportedRecordRes(int p0, int p1, ref stSupportedRecordRes p2); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestValidateOnline@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestValidateOnline(int p0, SByte* p1); 
+    internal static extern unsafe int VSCRequestValidateOnline(int p0, ref SByte p1); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestRemoveOnline@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestRemoveOnline(int p0, SByte* p1); 
+    internal static extern unsafe int VSCRequestRemoveOnline(int p0, ref SByte p1); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestRemoveByPhone@20", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestRemoveByPhone(int p0, SByte* p1, SByte* p2, SByte* p3, SByte* p4, int p5); 
+    internal static extern unsafe int VSCRequestRemoveByPhone(int p0, ref SByte p1, ref SByte p2, ref SByte p3, ref SByte p4, int p5); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestActivateOnline@56", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestActivateOnline(int p0, SByte* p1, [MarshalAs(UnmanagedType.U1)]bool p2, SByte* p3, SByte* p4, SByte* p5, SByte* p6, SByte* p7, SByte* p8, SByte* p9, SByte* p10, SByte* p11, SByte* p12, SByte* p13); 
+    internal static extern unsafe int VSCRequestActivateOnline(int p0, ref SByte p1, [MarshalAs(UnmanagedType.U1)]bool p2, ref SByte p3, ref SByte p4, ref SByte p5, ref SByte p6, ref SByte p7, ref SByte p8, ref SByte p9, ref SByte p10, ref SByte p11, ref SByte p12, ref SByte p13); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestActivateByPhone@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestActivateByPhone(int p0, SByte* p1, SByte* p2, SByte* p3); 
+    internal static extern unsafe int VSCRequestActivateByPhone(int p0, ref SByte p1, ref SByte p2, ref SByte p3); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestLicenseUpdate@20", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestLicenseUpdate(int p0, int p1, SByte* p2, SByte* p3, int p4); 
+    internal static extern unsafe int VSCRequestLicenseUpdate(int p0, int p1, ref SByte p2, ref SByte p3, int p4); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestLicenseInfo@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestLicenseInfo(int p0, stLicenseInfo* p1, stRegInfo* p2); 
+    internal static extern unsafe int VSCRequestLicenseInfo(int p0, ref stLicenseInfo p1, IntPtr p2); 
 
     /// <summary>
     /// p4 is a 16-bit out value, so it needs a short.
@@ -1635,35 +1635,35 @@ internal partial class Module1
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestTestEmail@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestTestEmail(int p0, stSmtpSettings* p1, SByte* p2, SByte* p3, short* p4); 
+    internal static extern unsafe int VSCRequestTestEmail(int p0, ref stSmtpSettings p1, ref SByte p2, ref SByte p3, ref short p4); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestServerDetails@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestServerDetails(int p0, SByte* p1, int p2); 
+    internal static extern unsafe int VSCRequestServerDetails(int p0, ref SByte p1, int p2); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestServerInfo@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestServerInfo(int p0, stServerInfo* p1); 
+    internal static extern unsafe int VSCRequestServerInfo(int p0, ref stServerInfo p1); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetStreamProfiles@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetStreamProfiles(int p0, stStreamProfilesDesc* p1); 
+    internal static extern unsafe bool VSCGetStreamProfiles(int p0, ref stStreamProfilesDesc p1); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetLastNotification@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetLastNotification(int p0, stNotificationEvent* p1); 
+    internal static extern unsafe bool VSCGetLastNotification(int p0, ref stNotificationEvent p1); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCameraBandwidth@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetCameraBandwidth(int p0, int p1, stBandwidthInfo* p2); 
+    internal static extern unsafe bool VSCGetCameraBandwidth(int p0, int p1, ref stBandwidthInfo p2); 
 
     /// <summary>
     /// The result is unsigned. Holding it in an int turns values above 2147483647 negative.
@@ -1677,7 +1677,7 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetMetersInfo(int p0, stMetersInfo* p1); 
+    internal static extern unsafe bool VSCGetMetersInfo(int p0, ref stMetersInfo p1); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCEnableBandwidthTransmission@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1692,7 +1692,7 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetAlarmPinStates(int p0, uint* p1, uint* p2, uint* p3, uint* p4); 
+    internal static extern unsafe bool VSCGetAlarmPinStates(int p0, ref uint p1, ref uint p2, ref uint p3, ref uint p4); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCSetAlarmPinState@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1703,13 +1703,13 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetAlarmOutputName(int p0, int p1, SByte* p2, int p3); 
+    internal static extern unsafe bool VSCGetAlarmOutputName(int p0, int p1, ref SByte p2, int p3); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetAlarmInputName@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetAlarmInputName(int p0, int p1, SByte* p2, int p3); 
+    internal static extern unsafe bool VSCGetAlarmInputName(int p0, int p1, ref SByte p2, int p3); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetAlarmOutputType@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1730,7 +1730,7 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetPreset(int p0, int p1, int p2, SByte* p3, int p4); 
+    internal static extern unsafe bool VSCGetPreset(int p0, int p1, int p2, ref SByte p3, int p4); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetPresetCount@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1764,7 +1764,7 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetCamera(int p0, int p1, SByte* p2, int p3, bool* p4, bool* p5, int* p6, bool* p7); 
+    internal static extern unsafe bool VSCGetCamera(int p0, int p1, ref SByte p2, int p3, [MarshalAs(UnmanagedType.U1)] ref bool p4, [MarshalAs(UnmanagedType.U1)] ref bool p5, ref int p6, [MarshalAs(UnmanagedType.U1)] ref bool p7); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCameraCount@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1793,12 +1793,12 @@ internal partial class Module1
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetConnectionInfo@32", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void VSCGetConnectionInfo(int p0, int* p1, SByte* p2, int p3, int* p4, SByte* p5, int p6, SByte* p7, int p8); 
+    internal static extern unsafe void VSCGetConnectionInfo(int p0, ref int p1, ref SByte p2, int p3, ref int p4, ref SByte p5, int p6, ref SByte p7, int p8); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCSetConnectionInfo@28", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void VSCSetConnectionInfo(int p0, int p1, SByte* p2, int p3, SByte* p4, SByte* p5, [MarshalAs(UnmanagedType.U1)]bool p6, [MarshalAs(UnmanagedType.U1)]bool p7); 
+    internal static extern unsafe void VSCSetConnectionInfo(int p0, int p1, ref SByte p2, int p3, ref SByte p4, ref SByte p5, [MarshalAs(UnmanagedType.U1)]bool p6, [MarshalAs(UnmanagedType.U1)]bool p7); 
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCDelete@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]

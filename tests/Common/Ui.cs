@@ -17,17 +17,21 @@ namespace Tests.Common
 
         static Ui()
         {
+            // The thread must not touch this class's statics while the static constructor waits for it.
+            Form oPump = null;
+            ManualResetEvent oReady = s_oReady;
             Thread t = new Thread(() =>
             {
                 Application.EnableVisualStyles();
-                s_oPump = new Form { ShowInTaskbar = false, Opacity = 0, Size = new Size(1, 1) };
-                s_oPump.Load += (s, e) => s_oReady.Set();
-                Application.Run(s_oPump);
+                oPump = new Form { ShowInTaskbar = false, Opacity = 0, Size = new Size(1, 1) };
+                oPump.Load += (s, e) => oReady.Set();
+                Application.Run(oPump);
             });
             t.IsBackground = true;
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
             s_oReady.WaitOne();
+            s_oPump = oPump;
         }
 
         /// <summary>Runs the action on the UI thread and rethrows what it threw.</summary>

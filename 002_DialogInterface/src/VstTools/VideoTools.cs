@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using GalraRo;
 using System.Globalization;
+using VstButtonV01 = GalraRo.DorrezoButtonV01;
 
 namespace VstTools
 {
@@ -11,6 +12,17 @@ namespace VstTools
         /// Shared upper bound for the number of cameras.
         /// </summary>
         public const int MAX_CAM = 32;
+
+        /// <summary>
+        /// Cell kinds and alignments of the alarm grids (the _CONTROL and _ALIGNMENT values of
+        /// BriveVan.aofc and aovc).
+        /// </summary>
+        public const int CONTROL_LABEL = 1;
+        public const int CONTROL_COMBOBOX = 2;
+        public const int CONTROL_CHECKBOX = 3;
+        public const int CONTROL_CHECKLIST = 5;
+        public const int GRID_ALIGNMENT_LEFT = 0;
+        public const int GRID_ALIGNMENT_CENTER = 1;
 
         /// <summary>
         /// Returns 0 for text that is not an integer, including null and out-of-range numbers. This

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DialogInterface;
-using DorrezoPublicDelegates;
+using VstPublicDelegates;
 
 namespace ValroZo
 {
@@ -114,14 +114,14 @@ namespace ValroZo
             while (nCamNo < m_nCamCount)
             {
                 // A camera is locked when boy returns false for it.
-                byte bLocked = (byte)(!Module1.boy(m_pUserPermissionManager, nCamNo) ? 1 : 0);
+                byte bLocked = (byte)(!Module1.HasCameraAccess(m_pUserPermissionManager, nCamNo) ? 1 : 0);
                 cameraDlg1.LockCamera(nCamNo, bLocked != 0);
                 int nLastAllowed;
 
                 // nAllowedCount keeps the highest camera number for which bor is true, not a
                 // count, and stays 0 if none is. With eight cameras and bor true for 0, 2 and 5 it
                 // ends at 5.
-                if (Module1.bor(m_pUserPermissionManager, nCamNo))
+                if (Module1.IsCameraEnabled(m_pUserPermissionManager, nCamNo))
                 {
                     nLastAllowed = nCamNo;
                 }

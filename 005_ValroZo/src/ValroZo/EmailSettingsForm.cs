@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DialogInterface;
-using DorrezoPublicDelegates;
+using VstPublicDelegates;
 
 namespace ValroZo
 {
@@ -112,18 +112,18 @@ namespace ValroZo
             }
 
             // Each text field gets at most 256 bytes.
-            Module1.atj((sbyte*)m_pEmailSettingsTemp + 2, 256, emailSettingsDlg1.SmtpServer);
+            Module1.CopyAnsiString((sbyte*)m_pEmailSettingsTemp + 2, 256, emailSettingsDlg1.SmtpServer);
             *((short*)((sbyte*)m_pEmailSettingsTemp + 258)) = (short)emailSettingsDlg1.SmtpPort;
-            Module1.atj((sbyte*)m_pEmailSettingsTemp + 1028, 256, emailSettingsDlg1.SendTo);
-            Module1.atj((sbyte*)m_pEmailSettingsTemp + 1540, 256, emailSettingsDlg1.SendToCC);
-            Module1.atj((sbyte*)m_pEmailSettingsTemp + 516, 256, emailSettingsDlg1.SendFrom);
+            Module1.CopyAnsiString((sbyte*)m_pEmailSettingsTemp + 1028, 256, emailSettingsDlg1.SendTo);
+            Module1.CopyAnsiString((sbyte*)m_pEmailSettingsTemp + 1540, 256, emailSettingsDlg1.SendToCC);
+            Module1.CopyAnsiString((sbyte*)m_pEmailSettingsTemp + 516, 256, emailSettingsDlg1.SendFrom);
             *((short*)((sbyte*)m_pEmailSettingsTemp + 2312)) = (short)emailSettingsDlg1.Resolution;
             *((short*)((sbyte*)m_pEmailSettingsTemp + 2314)) = (short)emailSettingsDlg1.Compression;
             *((sbyte*)((sbyte*)m_pEmailSettingsTemp + 2309)) = emailSettingsDlg1.IncludeScreenshot ? (sbyte)(1) : (sbyte)(0);
             *((sbyte*)((sbyte*)m_pEmailSettingsTemp + 2310)) = emailSettingsDlg1.IncludeDetectionBoxes ? (sbyte)(1) : (sbyte)(0);
             *((sbyte*)((sbyte*)m_pEmailSettingsTemp + 1796)) = emailSettingsDlg1.UseSSL ? (sbyte)(1) : (sbyte)(0);
-            Module1.atj((sbyte*)m_pEmailSettingsTemp + 1797, 256, emailSettingsDlg1.Username);
-            Module1.atj((sbyte*)m_pEmailSettingsTemp + 2053, 256, emailSettingsDlg1.Password);
+            Module1.CopyAnsiString((sbyte*)m_pEmailSettingsTemp + 1797, 256, emailSettingsDlg1.Username);
+            Module1.CopyAnsiString((sbyte*)m_pEmailSettingsTemp + 2053, 256, emailSettingsDlg1.Password);
         }
 
         protected unsafe void FillGUI()

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DorrezoPublicDelegates;
+using VstPublicDelegates;
 
 
 namespace ValroZo

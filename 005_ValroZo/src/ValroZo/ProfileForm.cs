@@ -6,7 +6,7 @@ namespace ValroZo
     using System.Drawing;
     using System.Runtime.ExceptionServices;
     using System.Windows.Forms;
-    using DorrezoPublicDelegates;
+    using VstPublicDelegates;
 
     public partial class ProfileForm : CDorrezoConfigCamForm
     {

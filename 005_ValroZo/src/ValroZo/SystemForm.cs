@@ -91,8 +91,8 @@ namespace ValroZo
 					m_bSelectedWizard = false;
 					Module1.bdd(m_pSystemConnection, m_pLicenseInfo);
 					Module1.bdc(m_pSystemConnection, m_pNetworkSettings);
-					Module1.auq(m_pConfigTemp, m_pEmailSettingsTemp);
-					Module1.aus(m_pConfigTemp, m_pFtpSettingsTemp);
+					Module1.ServerSystemGetEmailSettings(m_pConfigTemp, m_pEmailSettingsTemp);
+					Module1.ServerSystemGetFtpSettings(m_pConfigTemp, m_pFtpSettingsTemp);
 					// The GUI is filled only after license, network, e-mail and FTP data have been
 					// copied in, and updating starts only after that.
 					FillGUI();

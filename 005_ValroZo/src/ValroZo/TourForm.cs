@@ -110,11 +110,11 @@ namespace ValroZo
                 // The element sizes set here must match what is later copied in and out: 0x20
                 // bytes per tour entry, 0x120 bytes per preset record (stCfgFilePreset) and 4
                 // bytes per preset number.
-                Module1.bnv(this.m_pTourPresetList, 0x20);
+                Module1.SetNodeSize(this.m_pTourPresetList, 0x20);
                 Module1.bny(this.m_pTourPresetList);
-                Module1.bnv(this.m_pPresetList, 0x120);
+                Module1.SetNodeSize(this.m_pPresetList, 0x120);
                 Module1.bny(this.m_pPresetList);
-                Module1.bnv(this.m_pPresetNumberList, 4);
+                Module1.SetNodeSize(this.m_pPresetNumberList, 4);
                 Module1.bny(this.m_pPresetNumberList);
                 constructed = true;
             }
@@ -282,15 +282,15 @@ namespace ValroZo
             this.SetCameraTypes();
             // bpe may replace the requested camera number, so the result is written back before
             // the camera is selected.
-            int num1 = Module1.bpe(this.m_pUserPermissionManager, this.m_nCamNo);
+            int num1 = Module1.FindControlActionCamera(this.m_pUserPermissionManager, this.m_nCamNo);
             this.m_nCamNo = num1;
             this.tourDlg1.SelectCamera(num1);
             for (int num3 = 0; num3 < this.m_nCamCount; num3++)
             {
-                this.tourDlg1.LockCamera(num3, !Module1.bov(this.m_pUserPermissionManager, num3));
+                this.tourDlg1.LockCamera(num3, !Module1.CanControlAction(this.m_pUserPermissionManager, num3));
                 // num2 ends up as the highest camera index for which bor is true, or 0 if there is
                 // none. The visible camera count then becomes that index plus one.
-                num2 = Module1.bor(this.m_pUserPermissionManager, num3) ? num3 : num2;
+                num2 = Module1.IsCameraEnabled(this.m_pUserPermissionManager, num3) ? num3 : num2;
             }
             this.tourDlg1.CameraCount = num2 + 1;
         }
@@ -329,7 +329,7 @@ namespace ValroZo
             int num1 = nCurrentTourPos + 1;
             // Tour positions wrap around: with 5 tour entries, position 4 is followed by 0. With
             // an empty tour list, the result is always 0.
-            return ((num1 >= Module1.bnx(this.m_pTourPresetList)) ? 0 : num1);
+            return ((num1 >= Module1.GetCount(this.m_pTourPresetList)) ? 0 : num1);
         }
 
         private void TourForm_Load(object sender, EventArgs e)

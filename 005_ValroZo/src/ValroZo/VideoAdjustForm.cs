@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DorrezoPublicDelegates;
+using VstPublicDelegates;
 
 namespace ValroZo
 {
@@ -122,7 +122,7 @@ namespace ValroZo
 		public unsafe void GetModifiedConfig(CConfigServerSystem** pConfigServerSystem)
 		{
 			
-			*((int*)(pConfigServerSystem)) = ((int)(m_pConfigTemp));
+			*pConfigServerSystem = m_pConfigTemp;
 		}
 
 		public bool bSelectedAccept()

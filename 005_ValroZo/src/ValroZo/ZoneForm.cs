@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using DorrezoPublicDelegates;
+using VstPublicDelegates;
 
 namespace ValroZo
 {
@@ -120,7 +120,7 @@ namespace ValroZo
 
                 // Initial count 1 and maximum 1 make this a binary semaphore: one thread at a time
                 // may touch m_pCurrentFrame and its size fields.
-                m_hSemaphore = Module1.CreateSemaphoreW(0, 1, 1, 0);
+                m_hSemaphore = (void*)Module1.CreateSemaphoreW(0, 1, 1, 0);
 
                 m_bThreadStop = false;
                 m_pVideoThread = null;
@@ -395,7 +395,7 @@ namespace ValroZo
 
             // The camera number given by the permission manager replaces m_nCamNo before it is
             // selected.
-            int nCamNo = Module1.bph(m_pUserPermissionManager, m_nCamNo);
+            int nCamNo = Module1.FindLiveViewCamera(m_pUserPermissionManager, m_nCamNo);
             m_nCamNo = nCamNo;
             this.zoneDlg1.SelectCamera(nCamNo);
 
@@ -407,9 +407,9 @@ namespace ValroZo
             {
                 // bAvailable is 1 when bos returns false; that inverted value is what goes to
                 // LockCamera.
-                byte bAvailable = (byte)(!Module1.bos(m_pUserPermissionManager, i) ? 1 : 0);
+                byte bAvailable = (byte)(!Module1.CanLiveView(m_pUserPermissionManager, i) ? 1 : 0);
                 this.zoneDlg1.LockCamera(i, bAvailable != 0);
-                if (Module1.bor(m_pUserPermissionManager, i))
+                if (Module1.IsCameraEnabled(m_pUserPermissionManager, i))
                 {
                     nLastCamNo = i;
                 }

@@ -258,7 +258,7 @@ namespace ElsaLix
 		} // UILocalSetupDlg_ButtonCancel
 
 
-		private unsafe void UILocalSetupDlg_ButtonDeleteGroup(object sender, GalraRo.VstPublicDelegates.SimpleEventArgs e)
+		private unsafe void UILocalSetupDlg_ButtonDeleteGroup(object sender, VstPublicDelegates.SimpleEventArgs e)
 		{
 			int nId = (int)e.nParam1;
 
@@ -273,7 +273,7 @@ namespace ElsaLix
 		} // UILocalSetupDlg_ButtonDeleteGroup
 
 
-		private unsafe void UILocalSetupDlg_ButtonDeleteServer(object sender, GalraRo.VstPublicDelegates.SimpleEventArgs e)
+		private unsafe void UILocalSetupDlg_ButtonDeleteServer(object sender, VstPublicDelegates.SimpleEventArgs e)
 		{
 
 			int nId = (int)e.nParam1;
@@ -287,7 +287,7 @@ namespace ElsaLix
 		} // UILocalSetupDlg_ButtonDeleteServer
 
 
-		private void UILocalSetupDlg_ButtonModifyGroup(object sender, GalraRo.VstPublicDelegates.SimpleEventArgs e)
+		private void UILocalSetupDlg_ButtonModifyGroup(object sender, VstPublicDelegates.SimpleEventArgs e)
 		{
 			int nId = (int)e.nParam1;
 
@@ -354,16 +354,16 @@ namespace ElsaLix
 			this.UILocalSetupDlg.Name = "UILocalSetupDlg";
 			this.UILocalSetupDlg.Size = new System.Drawing.Size(430, 379);
 			this.UILocalSetupDlg.TabIndex = 0;
-			this.UILocalSetupDlg.ButtonDeleteGroup += new ClientInterface.SimpleEventHandler(this.UILocalSetupDlg_ButtonDeleteGroup);
+			this.UILocalSetupDlg.ButtonDeleteGroup += new VstPublicDelegates.SimpleEventHandler(this.UILocalSetupDlg_ButtonDeleteGroup);
 			this.UILocalSetupDlg.ButtonCancel += new System.EventHandler(this.UILocalSetupDlg_ButtonCancel);
 			this.UILocalSetupDlg.ButtonAddServer += new System.EventHandler(this.UILocalSetupDlg_ButtonAddServer);
 			this.UILocalSetupDlg.ButtonAddGroup += new System.EventHandler(this.UILocalSetupDlg_ButtonAddGroup);
-			this.UILocalSetupDlg.ButtonModifyGroup += new ClientInterface.SimpleEventHandler(this.UILocalSetupDlg_ButtonModifyGroup);
+			this.UILocalSetupDlg.ButtonModifyGroup += new VstPublicDelegates.SimpleEventHandler(this.UILocalSetupDlg_ButtonModifyGroup);
 			this.UILocalSetupDlg.ButtonAccept += new System.EventHandler(this.UILocalSetupDlg_ButtonAccept);
-			this.UILocalSetupDlg.ButtonDeleteServer += new ClientInterface.SimpleEventHandler(this.UILocalSetupDlg_ButtonDeleteServer);
-			this.UILocalSetupDlg.ButtonModifyServer += new ClientInterface.SimpleEventHandler(this.UILocalSetupDlg_ButtonModifyServer);
-			this.UILocalSetupDlg.SwitchOrderServer += new ClientInterface.SimpleEventHandler(this.UILocalSetupDlg_SwitchOrderServer);
-			this.UILocalSetupDlg.SwitchOrderGroup += new ClientInterface.SimpleEventHandler(this.UILocalSetupDlg_SwitchOrderGroup);
+			this.UILocalSetupDlg.ButtonDeleteServer += new VstPublicDelegates.SimpleEventHandler(this.UILocalSetupDlg_ButtonDeleteServer);
+			this.UILocalSetupDlg.ButtonModifyServer += new VstPublicDelegates.SimpleEventHandler(this.UILocalSetupDlg_ButtonModifyServer);
+			this.UILocalSetupDlg.SwitchOrderServer += new VstPublicDelegates.SimpleEventHandler(this.UILocalSetupDlg_SwitchOrderServer);
+			this.UILocalSetupDlg.SwitchOrderGroup += new VstPublicDelegates.SimpleEventHandler(this.UILocalSetupDlg_SwitchOrderGroup);
 			// 
 			// LocalSetupForm
 			// 

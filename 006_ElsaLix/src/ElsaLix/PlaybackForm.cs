@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Runtime.ExceptionServices;
 
 using VstPublicDelegates;
-using VstDotNetTypes;
+using VstPublicEnums;
 using GalraRo;
 using ClientInterface;
 
@@ -113,26 +113,26 @@ namespace ElsaLix
             this.UIPlaybackDlg1.Name = "UIPlaybackDlg1";
             this.UIPlaybackDlg1.Size = new System.Drawing.Size(934, 703);
             this.UIPlaybackDlg1.TabIndex = 0;
-            this.UIPlaybackDlg1.WndPosChanged += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_WndPosChanged);
-            this.UIPlaybackDlg1.CheckShowDetectionBoxes += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_CheckShowDetectionBoxes);
-            this.UIPlaybackDlg1.ScreenshotWndRightClick += new ClientInterface.PositionEventHandler(this.UIPlaybackDlg1_ScreenshotWndRightClick);
-            this.UIPlaybackDlg1.ScreenshotVisibilityChanged += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_ScreenshotVisibilityChanged);
+            this.UIPlaybackDlg1.WndPosChanged += new VstPublicDelegates.SimpleEventHandler(this.UIPlaybackDlg1_WndPosChanged);
+            this.UIPlaybackDlg1.CheckShowDetectionBoxes += new VstPublicDelegates.SimpleEventHandler(this.UIPlaybackDlg1_CheckShowDetectionBoxes);
+            this.UIPlaybackDlg1.ScreenshotWndRightClick += new VstPublicDelegates.PositionEventHandler(this.UIPlaybackDlg1_ScreenshotWndRightClick);
+            this.UIPlaybackDlg1.ScreenshotVisibilityChanged += new VstPublicDelegates.SimpleEventHandler(this.UIPlaybackDlg1_ScreenshotVisibilityChanged);
             this.UIPlaybackDlg1.ButtonRefresh += new System.EventHandler(this.UIPlaybackDlg1_ButtonRefresh);
-            this.UIPlaybackDlg1.ButtonCamera += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_ButtonCamera);
+            this.UIPlaybackDlg1.ButtonCamera += new VstPublicDelegates.SimpleEventHandler(this.UIPlaybackDlg1_ButtonCamera);
             this.UIPlaybackDlg1.Load += new System.EventHandler(this.UIPlaybackDlg1_Load);
-            this.UIPlaybackDlg1.SliderQualityChanged += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_SliderQualityChanged);
-            this.UIPlaybackDlg1.ButtonPlayback += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_ButtonPlayback);
-            this.UIPlaybackDlg1.DateTimeChanged += new ClientInterface.DayTimeEventHandler(this.UIPlaybackDlg1_DateTimeChanged);
-            this.UIPlaybackDlg1.ButtonImageMove += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_ButtonImageMove);
-            this.UIPlaybackDlg1.ComboResolutionChanged += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_ComboResolutionChanged);
+            this.UIPlaybackDlg1.SliderQualityChanged += new VstPublicDelegates.SimpleEventHandler(this.UIPlaybackDlg1_SliderQualityChanged);
+            this.UIPlaybackDlg1.ButtonPlayback += new VstPublicDelegates.SimpleEventHandler(this.UIPlaybackDlg1_ButtonPlayback);
+            this.UIPlaybackDlg1.DateTimeChanged += new VstPublicDelegates.DayTimeEventHandler(this.UIPlaybackDlg1_DateTimeChanged);
+            this.UIPlaybackDlg1.ButtonImageMove += new VstPublicDelegates.SimpleEventHandler(this.UIPlaybackDlg1_ButtonImageMove);
+            this.UIPlaybackDlg1.ComboResolutionChanged += new VstPublicDelegates.SimpleEventHandler(this.UIPlaybackDlg1_ComboResolutionChanged);
             this.UIPlaybackDlg1.PrepareDateTimeChange += new System.EventHandler(this.UIPlaybackDlg1_PrepareDateTimeChange);
-            this.UIPlaybackDlg1.CheckShowTimestamp += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_CheckShowTimestamp);
-            this.UIPlaybackDlg1.ScreenshotWndRectDrawn += new ClientInterface.PositionEventHandler(this.UIPlaybackDlg1_ScreenshotWndRectDrawn);
-            this.UIPlaybackDlg1.SplitChanged += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_SplitChanged);
+            this.UIPlaybackDlg1.CheckShowTimestamp += new VstPublicDelegates.SimpleEventHandler(this.UIPlaybackDlg1_CheckShowTimestamp);
+            this.UIPlaybackDlg1.ScreenshotWndRectDrawn += new VstPublicDelegates.PositionEventHandler(this.UIPlaybackDlg1_ScreenshotWndRectDrawn);
+            this.UIPlaybackDlg1.SplitChanged += new VstPublicDelegates.SimpleEventHandler(this.UIPlaybackDlg1_SplitChanged);
             this.UIPlaybackDlg1.ButtonClose += new System.EventHandler(this.UIPlaybackDlg1_ButtonClose);
             this.UIPlaybackDlg1.ButtonExportImage += new System.EventHandler(this.UIPlaybackDlg1_ButtonExportImage);
             this.UIPlaybackDlg1.FilterChanged += new System.EventHandler(this.UIPlaybackDlg1_FilterChanged);
-            this.UIPlaybackDlg1.CameraSwitchFromLog += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_CameraSwitchFromLog);
+            this.UIPlaybackDlg1.CameraSwitchFromLog += new VstPublicDelegates.SimpleEventHandler(this.UIPlaybackDlg1_CameraSwitchFromLog);
             this.UIPlaybackDlg1.ButtonExportVideo += new System.EventHandler(this.UIPlaybackDlg1_ButtonExportVideo);
             // 
             // panelHider

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 
-namespace ValneRel
-{
     partial class Module1
     {
         /// <summary>
@@ -947,4 +945,3 @@ namespace ValneRel
         }
 
     }
-}

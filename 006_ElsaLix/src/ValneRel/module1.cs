@@ -9,26 +9,41 @@ using System.Security;
 
 using GalraRo;
 
-namespace ValneRel
-{
     internal unsafe partial class Module1
     {
         #region "VstPkgForm.cpp::cvm, cvn, cvo"
 
-        [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-        [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
-        internal static extern unsafe CVstMemManager* cvm(uint p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+        // The memory pool of the client: one manager for the process (its size is fixed by the
+        // first call), blocks from the C runtime heap, which keeps them below 2 GB.
+        private static CVstMemManager* s_pMemManager;
 
-        [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
-        [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
-        internal static extern unsafe void* cvn(CVstMemManager* p0, Int32 p1);
+        internal static unsafe CVstMemManager* cvm(uint p0, [MarshalAs(UnmanagedType.U1)] bool p1)
+        {
+            if (s_pMemManager == null)
+            {
+                s_pMemManager = (CVstMemManager*)@new((uint)sizeof(CVstMemManager));
+                s_pMemManager->unused = (int)p0;
+            }
+            return s_pMemManager;
+        }
 
-        [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
-        [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
-        internal static extern unsafe void cvo(CVstMemManager* p0, void* p1);
+        internal static unsafe void* cvn(CVstMemManager* p0, Int32 p1)
+        {
+            void* pBlock = @new((uint)p1);
+            for (int i = 0; i < p1; i++)
+            {
+                ((byte*)pBlock)[i] = 0;
+            }
+            return pBlock;
+        }
+
+        internal static unsafe void cvo(CVstMemManager* p0, void* p1)
+        {
+            if (p1 != null)
+            {
+                delete(p1);
+            }
+        }
 
         #endregion
 
@@ -38,7 +53,7 @@ namespace ValneRel
         {
             // A camera needs a nonzero field_0x88 entry and bit 1 of dwFlags set before its
             // authority word is even read.
-            if (0 == b->field_0x88[nCamNo] || 0 == ((b->dwFlags >> 1) & 1))
+            if (0 == b->bCameraEnabled[nCamNo] || 0 == ((b->nGlobalPerMask >> 1) & 1))
             {
                 return false;
             }
@@ -58,7 +73,7 @@ namespace ValneRel
 
         internal static bool ccy(CUserPermissionManager* b, Int32 nCamNo)
         {
-            if (0 == b->field_0x88[nCamNo] || 0 == ((b->dwFlags >> 1) & 1))
+            if (0 == b->bCameraEnabled[nCamNo] || 0 == ((b->nGlobalPerMask >> 1) & 1))
             {
                 return false;
             }
@@ -75,7 +90,7 @@ namespace ValneRel
         {
             // This passes with just the base conditions: field_0x88 set, dwFlags bit 1, and
             // authority bit 0.
-            if (0 == b->field_0x88[nCamNo] || 0 == ((b->dwFlags >> 1) & 1) || 0 == (((UInt32*)((Byte*)b + 8))[nCamNo] & 1))
+            if (0 == b->bCameraEnabled[nCamNo] || 0 == ((b->nGlobalPerMask >> 1) & 1) || 0 == (((UInt32*)((Byte*)b + 8))[nCamNo] & 1))
             {
                 return false;
             }
@@ -88,7 +103,7 @@ namespace ValneRel
         /// </summary>
         internal static bool cda(CUserPermissionManager* b, Int32 nCamNo)
         {
-            UInt32 dwFlags = b->dwFlags;
+            UInt32 dwFlags = b->nGlobalPerMask;
             if (0 != ((dwFlags >> 1) & 1) && 0 != ((dwFlags >> 3) & 1))
             {
                 return true;
@@ -99,11 +114,11 @@ namespace ValneRel
 
         internal static bool cdb(CUserPermissionManager* b, Int32 nCamNo)
         {
-            if (0 == b->field_0x88[nCamNo])
+            if (0 == b->bCameraEnabled[nCamNo])
             {
                 return false;
             }
-            UInt32 dwFlags = b->dwFlags;
+            UInt32 dwFlags = b->nGlobalPerMask;
             // This combines the per-camera base test with the global dwFlags bit 5 from cdl.
             if (0 != ((dwFlags >> 1) & 1) && 0 != (((UInt32*)((Byte*)b + 8))[nCamNo] & 1) && 0 != ((dwFlags >> 5) & 1))
             {
@@ -114,11 +129,11 @@ namespace ValneRel
 
         internal static bool cdc(CUserPermissionManager* b, Int32 nCamNo)
         {
-            if (0 == b->field_0x88[nCamNo])
+            if (0 == b->bCameraEnabled[nCamNo])
             {
                 return false;
             }
-            UInt32 dwFlags = b->dwFlags;
+            UInt32 dwFlags = b->nGlobalPerMask;
             // This combines the per-camera base test with the global dwFlags bit 6 from cdm.
             if (0 != ((dwFlags >> 1) & 1) && 0 != (((UInt32*)((Byte*)b + 8))[nCamNo] & 1) && 0 != ((dwFlags >> 6) & 1))
             {
@@ -131,7 +146,7 @@ namespace ValneRel
         {
             // Unlike the others, this gate uses dwFlags bit 0 instead of bit 1, then needs
             // authority bits 0 and 1.
-            if (0 == b->field_0x88[nCamNo] || 0 == (b->dwFlags & 1))
+            if (0 == b->bCameraEnabled[nCamNo] || 0 == (b->nGlobalPerMask & 1))
             {
                 return false;
             }
@@ -163,7 +178,7 @@ namespace ValneRel
         internal static bool cdf(CUserPermissionManager* b, Int32 nCamNo)
         {
             // There is no dwFlags test here, only the camera entry and authority bit 0.
-            if (0 == b->field_0x88[nCamNo] || 0 == (((UInt32*)((Byte*)b + 8))[nCamNo] & 1))
+            if (0 == b->bCameraEnabled[nCamNo] || 0 == (((UInt32*)((Byte*)b + 8))[nCamNo] & 1))
             {
                 return false;
             }
@@ -175,7 +190,7 @@ namespace ValneRel
         /// </summary>
         internal static bool cdg(CUserPermissionManager* b, Int32 nCamNo)
         {
-            if (0 == b->field_0x88[nCamNo])
+            if (0 == b->bCameraEnabled[nCamNo])
             {
                 return false;
             }
@@ -208,7 +223,7 @@ namespace ValneRel
         /// </summary>
         internal static bool cdi(CUserPermissionManager* b)
         {
-            UInt32 dwFlags = b->dwFlags;
+            UInt32 dwFlags = b->nGlobalPerMask;
             return (0 != ((dwFlags >> 7) & 1));
         }
 
@@ -218,7 +233,7 @@ namespace ValneRel
         /// </summary>
         internal static bool cdj(CUserPermissionManager* b)
         {
-            UInt32 dwFlags = b->dwFlags;
+            UInt32 dwFlags = b->nGlobalPerMask;
             if (0 != ((dwFlags >> 1) & 1) && 0 != ((dwFlags >> 3) & 1))
             {
                 return true;
@@ -228,7 +243,7 @@ namespace ValneRel
 
         internal static bool cdk(CUserPermissionManager* b)
         {
-            UInt32 dwFlags = b->dwFlags;
+            UInt32 dwFlags = b->nGlobalPerMask;
             if (0 != ((dwFlags >> 1) & 1) && 0 != ((dwFlags >> 4) & 1))
             {
                 return true;
@@ -238,7 +253,7 @@ namespace ValneRel
 
         internal static bool cdl(CUserPermissionManager* b)
         {
-            UInt32 dwFlags = b->dwFlags;
+            UInt32 dwFlags = b->nGlobalPerMask;
             if (0 != ((dwFlags >> 1) & 1) && 0 != ((dwFlags >> 5) & 1))
             {
                 return true;
@@ -248,7 +263,7 @@ namespace ValneRel
 
         internal static bool cdm(CUserPermissionManager* b)
         {
-            UInt32 dwFlags = b->dwFlags;
+            UInt32 dwFlags = b->nGlobalPerMask;
             if (0 != ((dwFlags >> 1) & 1) && 0 != ((dwFlags >> 6) & 1))
             {
                 return true;
@@ -1235,10 +1250,10 @@ namespace ValneRel
                 Byte* p4 = p1 + 1;
                 do
                 {
-                    Int32 temp = (Int32)*(Byte*)(t1 + pp2) - (Int32)*(Byte*)(pp2);
+                    Int32 temp = (Int32)(*(Byte*)(t1 + pp2)) - (Int32)(*(Byte*)(pp2));
                     tempDiff1 = tempDiff1 + (UInt32)(temp * temp);
 
-                    Int32 temp2 = (Int32)*(Byte*)(p4 + i) - (Int32)*(Byte*)(pp2 + 1);
+                    Int32 temp2 = (Int32)(*(Byte*)(p4 + i)) - (Int32)(*(Byte*)(pp2 + 1));
                     tempDiff2 = tempDiff2 + (UInt32)(temp2 * temp2);
 
                     i += 2;
@@ -1250,8 +1265,8 @@ namespace ValneRel
             // stays 0.
             if (i < nSize)
             {
-                Int32 temp1 = (Int32)*(Byte*)(i + p1);
-                Int32 temp2 = (Int32)*(Byte*)(i + p2);
+                Int32 temp1 = (Int32)(*(Byte*)(i + p1));
+                Int32 temp2 = (Int32)(*(Byte*)(i + p2));
                 Int32 temp = temp1 - temp2;
                 sum = (UInt32)(temp * temp);
             }
@@ -1285,4 +1300,3 @@ namespace ValneRel
         #endregion
 
     }
-}

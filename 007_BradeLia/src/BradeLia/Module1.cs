@@ -2,42 +2,14 @@ using System;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 
-namespace BradeLia
-{
     internal unsafe partial class Module1
     {
 
-        [global::System.Runtime.InteropServices.DllImport("msvcr100.dll", EntryPoint = "strcpy_s", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-        [global::System.Security.SuppressUnmanagedCodeSecurity]
-        internal static extern int strcpy_s(sbyte* p0, uint p1, sbyte* p2);
-
-        [global::System.Runtime.InteropServices.DllImport("msvcr100.dll", EntryPoint = "??3@YAXPAX@Z", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-        [global::System.Security.SuppressUnmanagedCodeSecurity]
-        internal static extern void delete(void* p0);
-
-        [global::System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "WaitForSingleObject", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-        [global::System.Security.SuppressUnmanagedCodeSecurity]
-        internal static extern uint WaitForSingleObject(void* p0, uint p1);
-
-        [global::System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "SetEvent", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-        [global::System.Security.SuppressUnmanagedCodeSecurity]
-        internal static extern int SetEvent(void* p0);
-
-        [global::System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "Sleep", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-        [global::System.Security.SuppressUnmanagedCodeSecurity]
-        internal static extern void Sleep(uint p0);
-
-        [global::System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "ReleaseSemaphore", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-        [global::System.Security.SuppressUnmanagedCodeSecurity]
-        internal static extern int ReleaseSemaphore(void* p0, int p1, int* p2);
-
-        [global::System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "GetTickCount", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-        [global::System.Security.SuppressUnmanagedCodeSecurity]
-        internal static extern uint GetTickCount();
-
-        [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-        [global::System.Security.SuppressUnmanagedCodeSecurity]
-        internal static extern void apg();
+        // The allocator's failure path (bad_alloc): a node count too large or no memory left.
+        internal static void apg()
+        {
+            throw new global::System.OutOfMemoryException();
+        }
 
         /// <summary>
         /// Adds a server to the table. Table layout: count at +4, 8-byte entries from +8 (server
@@ -633,7 +605,7 @@ namespace BradeLia
         /// clipboard, drag-and-drop and common dialogs.
         /// </summary>
         [global::System.STAThread]
-        internal static int main(string[] args)
+        internal static int Main(string[] args)
         {
             global::System.Windows.Forms.Application.EnableVisualStyles();
             // Must run before any window is created; Windows Forms throws
@@ -1289,4 +1261,3 @@ namespace BradeLia
         }
     }
 
-}

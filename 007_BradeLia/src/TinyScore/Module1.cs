@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace TinyScore
-{
     partial class Module1
     {
         /// <summary>
@@ -59,16 +57,16 @@ namespace TinyScore
                 while (0 < --A_0);
 
             }
-            TinyScore.Module1.YV12btoYV12(pYuv, nWidth, nHeight);
+            YV12btoYV12(pYuv, nWidth, nHeight);
         }
         internal static unsafe void YV16toYV12(byte* pYV12, byte* pYV16, int nWidth, int nHeight)
         {
-            TinyScore.Module1.ippYV16toYV12(pYV12, pYV16, nWidth, nHeight);
+            ippYV16toYV12(pYV12, pYV16, nWidth, nHeight);
         }
 
         internal static unsafe void YV12InlineReverse(byte* pYV12, int nWidth, int nHeight)
         {
-            TinyScore.Module1.ippFlipYV12(pYV12, nWidth, nHeight);
+            ippFlipYV12(pYV12, nWidth, nHeight);
         }
 
         /// <summary>
@@ -182,12 +180,12 @@ namespace TinyScore
 
         internal static unsafe void YV12btoRgb24(byte* pRgb, byte* pYV12b, int Width, int Height)
         {
-            TinyScore.Module1.IppYV12btoRgb24(pRgb, pYV12b, Width, Height);
+            IppYV12btoRgb24(pRgb, pYV12b, Width, Height);
         }
 
         internal static unsafe void YV12btoRgb24Reverse(byte* pRgb, byte* pYV12b, int Width, int Height)
         {
-            TinyScore.Module1.IppYV12btoRgb24Reverse(pRgb, pYV12b, Width, Height);
+            IppYV12btoRgb24Reverse(pRgb, pYV12b, Width, Height);
         }
 
         /// <summary>
@@ -391,12 +389,12 @@ namespace TinyScore
 
         internal static unsafe void YV12toRgb24(byte* pRgb, byte* pYV12, int Width, int Height)
         {
-            TinyScore.Module1.IppYV12toRgb24(pRgb, pYV12, Width, Height);
+            IppYV12toRgb24(pRgb, pYV12, Width, Height);
         }
 
         internal static unsafe void YV12toRgb24Reverse(byte* pRgb, byte* pYV12, int Width, int Height)
         {
-            TinyScore.Module1.IppYV12toRgb24Reverse(pRgb, pYV12, Width, Height);
+            IppYV12toRgb24Reverse(pRgb, pYV12, Width, Height);
         }
 
         internal unsafe static void YV12toRgb16(byte* pRgb, byte* pYV12, int Width, int Height)
@@ -495,12 +493,12 @@ namespace TinyScore
 
         internal static unsafe void YV16toRgb24(byte* pRgb, byte* pYV16, int Width, int Height)
         {
-            TinyScore.Module1.IppYV16toRgb24(pRgb, pYV16, Width, Height);
+            IppYV16toRgb24(pRgb, pYV16, Width, Height);
         }
 
         internal static unsafe void YV16toRgb24Reverse(byte* pRgb, byte* pYV16, int Width, int Height)
         {
-            TinyScore.Module1.IppYV16toRgb24Reverse(pRgb, pYV16, Width, Height);
+            IppYV16toRgb24Reverse(pRgb, pYV16, Width, Height);
         }
         //
         // This function highlights a zone by replacing the luminance values on its border
@@ -757,12 +755,12 @@ namespace TinyScore
 
         internal unsafe static void Bgr24toRgb24(byte* pRGB24, byte* pBGR24, int nWidth, int nHeight)
         {
-            TinyScore.Module1.ippRgb24ToBgr24(pRGB24, pBGR24, nWidth, nHeight);
+            ippRgb24ToBgr24(pRGB24, pBGR24, nWidth, nHeight);
         }
 
         internal unsafe static void Bgr24toRgb24(byte* pImg, int nWidth, int nHeight)
         {
-            TinyScore.Module1.ippBgr24ToRgb24(pImg, nWidth, nHeight);
+            ippBgr24ToRgb24(pImg, nWidth, nHeight);
         }
 
         /// <summary>
@@ -1047,4 +1045,3 @@ namespace TinyScore
             }
         }
     }
-}

@@ -2,10 +2,10 @@ using System.Drawing;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
-namespace VstCentralMonitor {
-    public class Form1 : Form {
+namespace DorrezoCentralMonitor {
+    public partial class NotificationForm : Form {
         private System.ComponentModel.Container components;
-        public Form1() {
+        public NotificationForm() {
             bool b = false;
             try {
                 InitializeComponent();

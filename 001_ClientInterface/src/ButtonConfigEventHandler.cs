@@ -1,0 +1,4 @@
+namespace ClientInterface
+{
+    public delegate void ButtonConfigEventHandler(object sender, ButtonConfigEventArgs e);
+}

@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+
+internal partial class CAppMessageFilter
+{
+	/// <summary>
+	/// Sees every message of the application before it is dispatched: any key or mouse input
+	/// restarts the idle count, Esc and the wheel are forwarded to the main form. Nothing is eaten.
+	/// </summary>
+	public bool PreFilterMessage(ref Message m)
+	{
+		int nMsg = m.Msg;
+		// WM_KEYDOWN..WM_SYSKEYUP, WM_MOUSEMOVE..WM_MOUSEHWHEEL
+		if ((nMsg >= 0x100 && nMsg <= 0x105) || (nMsg >= 0x200 && nMsg <= 0x20E))
+		{
+			m_nLastUserInputTime = Module1.GetTickCount();
+		}
+		if (m_pMainForm == null || m_bInConfigDialog)
+		{
+			return false;
+		}
+		if (nMsg == 0x100 && (int)(long)m.WParam == 0x1B) // WM_KEYDOWN, VK_ESCAPE
+		{
+			EscKeyTyped();
+		}
+		else if (nMsg == 0x20A) // WM_MOUSEWHEEL: the delta is the high word of wParam
+		{
+			MouseWheelScrolled((short)((long)m.WParam >> 16));
+		}
+		return false;
+	}
+}
