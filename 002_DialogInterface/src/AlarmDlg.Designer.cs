@@ -52,7 +52,7 @@ namespace DialogInterface
 			this.BtnInput = new GalraRo.VstButtonV03();
 			this.BtnOutput = new GalraRo.VstButtonV03();
 			this.BtnPattern = new GalraRo.VstButtonV03();
-			this.comboPattern = new GalraRo.VstComboBoxV03();
+			this.comboPattern = new GalraRo.DorrezoComboBoxV03();
 			this.panelAlarmOutput = new System.Windows.Forms.Panel();
 			this.panel3 = new System.Windows.Forms.Panel();
 			this.groupBox3 = new System.Windows.Forms.GroupBox();
@@ -1013,7 +1013,7 @@ namespace DialogInterface
 		private GalraRo.VstLabelV02 lbOutMinPresence;
 		private ConfigCameraSelector configCameraSelector1;
 		private GalraRo.VstButtonV03 BtnPattern;
-		private GalraRo.VstComboBoxV03 comboPattern;
+		private GalraRo.DorrezoComboBoxV03 comboPattern;
 		private GalraRo.VstButtonV03 BtnInput;
 		private GalraRo.VstButtonV03 BtnOutput;
 		private GalraRo.VstButtonV03 BtnAccept;

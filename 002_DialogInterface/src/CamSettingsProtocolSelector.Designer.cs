@@ -29,7 +29,7 @@ namespace DialogInterface
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.comboConnectionType = new GalraRo.VstComboBoxV03();
+            this.comboConnectionType = new GalraRo.DorrezoComboBoxV03();
             this.lbConnectionType = new GalraRo.VstLabelV02(this.components);
             this.lbPtzMode = new GalraRo.VstLabelV02(this.components);
             this.lbProtocol = new GalraRo.VstLabelV02(this.components);
@@ -40,8 +40,8 @@ namespace DialogInterface
             this.comboPtzMode = new DialogInterface.ComboPtzMode();
             this.protocolSelectorAnalog = new DialogInterface.ProtocolSelector();
             this.protocolSelectorNetwork = new DialogInterface.ProtocolSelector();
-            this.comboSpacing2 = new GalraRo.VstComboBoxV03();
-            this.comboSpacing1 = new GalraRo.VstComboBoxV03();
+            this.comboSpacing2 = new GalraRo.DorrezoComboBoxV03();
+            this.comboSpacing1 = new GalraRo.DorrezoComboBoxV03();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -284,7 +284,7 @@ namespace DialogInterface
 
         #endregion
 
-        private GalraRo.VstComboBoxV03 comboConnectionType;
+        private GalraRo.DorrezoComboBoxV03 comboConnectionType;
         private GalraRo.VstLabelV02 lbConnectionType;
         private DialogInterface.ComboPtzMode comboPtzMode;
         private DialogInterface.ProtocolSelector protocolSelectorAnalog;
@@ -295,7 +295,7 @@ namespace DialogInterface
         private DialogInterface.ProtocolSelector protocolSelectorNetwork;
         private GalraRo.VstLabelV02 lbProtocol2;
         private System.Windows.Forms.Panel panel1;
-        private GalraRo.VstComboBoxV03 comboSpacing2;
-        private GalraRo.VstComboBoxV03 comboSpacing1;
+        private GalraRo.DorrezoComboBoxV03 comboSpacing2;
+        private GalraRo.DorrezoComboBoxV03 comboSpacing1;
     }
 }

@@ -126,17 +126,17 @@ namespace DialogInterface
         {
             this.components = new System.ComponentModel.Container();
             this.lbPort = new GalraRo.VstLabelV02(this.components);
-            this.comboPort = new GalraRo.VstComboBoxV03();
+            this.comboPort = new GalraRo.DorrezoComboBoxV03();
             this.lbBaudRate = new GalraRo.VstLabelV02(this.components);
-            this.comboBaudRate = new GalraRo.VstComboBoxV03();
+            this.comboBaudRate = new GalraRo.DorrezoComboBoxV03();
             this.lbDataBits = new GalraRo.VstLabelV02(this.components);
-            this.comboDataBits = new GalraRo.VstComboBoxV03();
+            this.comboDataBits = new GalraRo.DorrezoComboBoxV03();
             this.lbParity = new GalraRo.VstLabelV02(this.components);
-            this.comboParity = new GalraRo.VstComboBoxV03();
+            this.comboParity = new GalraRo.DorrezoComboBoxV03();
             this.lbStopBits = new GalraRo.VstLabelV02(this.components);
-            this.comboStopBits = new GalraRo.VstComboBoxV03();
+            this.comboStopBits = new GalraRo.DorrezoComboBoxV03();
             this.lbFlowControl = new GalraRo.VstLabelV02(this.components);
-            this.comboFlowControl = new GalraRo.VstComboBoxV03();
+            this.comboFlowControl = new GalraRo.DorrezoComboBoxV03();
             this.BtnAccept = new GalraRo.VstButtonV03();
             this.BtnCancel = new GalraRo.VstButtonV03();
             this.SuspendLayout();
@@ -393,17 +393,17 @@ namespace DialogInterface
         #endregion
 
         private GalraRo.VstLabelV02 lbPort;
-        private GalraRo.VstComboBoxV03 comboPort;
+        private GalraRo.DorrezoComboBoxV03 comboPort;
         private GalraRo.VstLabelV02 lbBaudRate;
-        private GalraRo.VstComboBoxV03 comboBaudRate;
+        private GalraRo.DorrezoComboBoxV03 comboBaudRate;
         private GalraRo.VstLabelV02 lbDataBits;
-        private GalraRo.VstComboBoxV03 comboDataBits;
+        private GalraRo.DorrezoComboBoxV03 comboDataBits;
         private GalraRo.VstLabelV02 lbParity;
-        private GalraRo.VstComboBoxV03 comboParity;
+        private GalraRo.DorrezoComboBoxV03 comboParity;
         private GalraRo.VstLabelV02 lbStopBits;
-        private GalraRo.VstComboBoxV03 comboStopBits;
+        private GalraRo.DorrezoComboBoxV03 comboStopBits;
         private GalraRo.VstLabelV02 lbFlowControl;
-        private GalraRo.VstComboBoxV03 comboFlowControl;
+        private GalraRo.DorrezoComboBoxV03 comboFlowControl;
         private GalraRo.VstButtonV03 BtnAccept;
         private GalraRo.VstButtonV03 BtnCancel;
     }

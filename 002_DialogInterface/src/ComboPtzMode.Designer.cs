@@ -28,7 +28,7 @@ namespace DialogInterface
         /// </summary>
         private void InitializeComponent()
         {
-            this.combo1 = new GalraRo.VstComboBoxV03();
+            this.combo1 = new GalraRo.DorrezoComboBoxV03();
             this.label1 = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
@@ -82,7 +82,7 @@ namespace DialogInterface
 
         #endregion
 
-        private GalraRo.VstComboBoxV03 combo1;
+        private GalraRo.DorrezoComboBoxV03 combo1;
         private System.Windows.Forms.Label label1;
     }
 }

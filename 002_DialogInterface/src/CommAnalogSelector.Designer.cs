@@ -16,8 +16,8 @@ namespace DialogInterface
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.comboBaudRate = new GalraRo.VstComboBoxV03();
-            this.comboPort = new GalraRo.VstComboBoxV03();
+            this.comboBaudRate = new GalraRo.DorrezoComboBoxV03();
+            this.comboPort = new GalraRo.DorrezoComboBoxV03();
             this.lbComPort = new GalraRo.VstLabelV02(this.components);
             this.BtnAdvanced = new GalraRo.VstButtonV03();
             this.SuspendLayout();
@@ -119,8 +119,8 @@ namespace DialogInterface
 
         }
 
-        private GalraRo.VstComboBoxV03 comboBaudRate;
-        private GalraRo.VstComboBoxV03 comboPort;
+        private GalraRo.DorrezoComboBoxV03 comboBaudRate;
+        private GalraRo.DorrezoComboBoxV03 comboPort;
         private GalraRo.VstLabelV02 lbComPort;
         private GalraRo.VstButtonV03 BtnAdvanced;
     }

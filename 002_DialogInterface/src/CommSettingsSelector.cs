@@ -22,9 +22,9 @@ namespace DialogInterface
         private EventHandler m_ButtonConnectCamera;
         private CommAnalogSelector commAnalogSelector1;
         private CommNetworkSelector commNetworkSelector1;
-        private GalraRo.VstComboBoxV03 comboCameraID;
-        private GalraRo.VstComboBoxV03 comboSpacing1;
-        private GalraRo.VstComboBoxV03 comboSpacing2;
+        private GalraRo.DorrezoComboBoxV03 comboCameraID;
+        private GalraRo.DorrezoComboBoxV03 comboSpacing1;
+        private GalraRo.DorrezoComboBoxV03 comboSpacing2;
         private IContainer components;
         private int m_nConnectionType = 2;
         private VstTools.CIniFileTools m_oIniFile = new VstTools.CIniFileTools();
@@ -779,10 +779,10 @@ namespace DialogInterface
         {
             this.components = new System.ComponentModel.Container();
             this.panelCamID = new System.Windows.Forms.Panel();
-            this.comboCameraID = new GalraRo.VstComboBoxV03();
+            this.comboCameraID = new GalraRo.DorrezoComboBoxV03();
             this.lbCamId = new GalraRo.VstLabelV02(this.components);
-            this.comboSpacing2 = new GalraRo.VstComboBoxV03();
-            this.comboSpacing1 = new GalraRo.VstComboBoxV03();
+            this.comboSpacing2 = new GalraRo.DorrezoComboBoxV03();
+            this.comboSpacing1 = new GalraRo.DorrezoComboBoxV03();
             this.commAnalogSelector1 = new DialogInterface.CommAnalogSelector();
             this.commNetworkSelector1 = new DialogInterface.CommNetworkSelector();
             this.videoSourceSelector1 = new DialogInterface.VideoSourceSelector();

@@ -86,16 +86,16 @@ namespace DialogInterface
 
     private GalraRo.VstGroupBoxV01 groupCamera;
     private GalraRo.VstLabelV02 lbLicenseType;
-    private GalraRo.VstComboBoxV03 comboCameraType;
+    private GalraRo.DorrezoComboBoxV03 comboCameraType;
     private GalraRo.VstLabelV02 lbCameraType;
     private GalraRo.VstTextBoxV01 tbCameraName;
     private GalraRo.VstLabelV02 lbCameraName;
     private GalraRo.VstGroupBoxV01 groupCameraCommunication;
     private GalraRo.VstGroupBoxV01 groupCameraReset;
-    private GalraRo.VstComboBoxV03 comboDailyAutoReset;
+    private GalraRo.DorrezoComboBoxV03 comboDailyAutoReset;
     private GalraRo.VstRadioButtonV01 radioEveryday;
     private GalraRo.VstCheckBoxV01 CheckBoxAutoReset;
-    private GalraRo.VstComboBoxV03 comboTimeAutoReset;
+    private GalraRo.DorrezoComboBoxV03 comboTimeAutoReset;
     private GalraRo.VstRadioButtonV01 radioAtEvery;
     private GalraRo.VstButtonV03 BtnAccept;
     private GalraRo.VstButtonV03 BtnCancel;
@@ -1545,7 +1545,7 @@ namespace DialogInterface
     private void InitializeComponent()
     {
       this.components = new System.ComponentModel.Container();
-      this.comboCameraType = new GalraRo.VstComboBoxV03();
+      this.comboCameraType = new GalraRo.DorrezoComboBoxV03();
       this.lbCameraType = new GalraRo.VstLabelV02(this.components);
       this.lbLicenseType = new GalraRo.VstLabelV02(this.components);
       this.lbCameraName = new GalraRo.VstLabelV02(this.components);
@@ -1556,10 +1556,10 @@ namespace DialogInterface
       this.configCameraSelector1 = new DialogInterface.ConfigCameraSelector();
       this.groupCameraReset = new GalraRo.VstGroupBoxV01();
       this.radioAtEvery = new GalraRo.VstRadioButtonV01();
-      this.comboDailyAutoReset = new GalraRo.VstComboBoxV03();
+      this.comboDailyAutoReset = new GalraRo.DorrezoComboBoxV03();
       this.radioEveryday = new GalraRo.VstRadioButtonV01();
       this.CheckBoxAutoReset = new GalraRo.VstCheckBoxV01();
-      this.comboTimeAutoReset = new GalraRo.VstComboBoxV03();
+      this.comboTimeAutoReset = new GalraRo.DorrezoComboBoxV03();
       this.groupCamera = new GalraRo.VstGroupBoxV01();
       this.camSettingsSelector1 = new DialogInterface.CamSettingsSelector();
       this.DualComboTrackingType = new VstDualComboBox();

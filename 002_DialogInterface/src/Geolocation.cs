@@ -1,3 +1,4 @@
+using VstComboBoxV03 = GalraRo.DorrezoComboBoxV03;
 namespace DialogInterface
 {
 	using System;
@@ -824,9 +825,9 @@ namespace DialogInterface
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.comboState = new GalraRo.VstComboBoxV03();
-			this.comboCity = new GalraRo.VstComboBoxV03();
-			this.comboCountry = new GalraRo.VstComboBoxV03();
+			this.comboState = new GalraRo.DorrezoComboBoxV03();
+			this.comboCity = new GalraRo.DorrezoComboBoxV03();
+			this.comboCountry = new GalraRo.DorrezoComboBoxV03();
 			this.lbCountry = new GalraRo.VstLabelV02(this.components);
 			this.lbCity = new GalraRo.VstLabelV02(this.components);
 			this.lbState = new GalraRo.VstLabelV02(this.components);

@@ -28,9 +28,9 @@ namespace DialogInterface
         /// </summary>
         private void InitializeComponent()
         {
-            this.comboBrand = new GalraRo.VstComboBoxV03();
-            this.comboModel = new GalraRo.VstComboBoxV03();
-            this.comboProtocol = new GalraRo.VstComboBoxV03();
+            this.comboBrand = new GalraRo.DorrezoComboBoxV03();
+            this.comboModel = new GalraRo.DorrezoComboBoxV03();
+            this.comboProtocol = new GalraRo.DorrezoComboBoxV03();
             this.panelPos1 = new System.Windows.Forms.Panel();
             this.panelPos2 = new System.Windows.Forms.Panel();
             this.SuspendLayout();
@@ -133,9 +133,9 @@ namespace DialogInterface
 
         #endregion
 
-        private GalraRo.VstComboBoxV03 comboBrand;
-        private GalraRo.VstComboBoxV03 comboModel;
-        private GalraRo.VstComboBoxV03 comboProtocol;
+        private GalraRo.DorrezoComboBoxV03 comboBrand;
+        private GalraRo.DorrezoComboBoxV03 comboModel;
+        private GalraRo.DorrezoComboBoxV03 comboProtocol;
         private System.Windows.Forms.Panel panelPos1;
         private System.Windows.Forms.Panel panelPos2;
     }

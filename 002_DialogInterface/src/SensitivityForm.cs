@@ -1,3 +1,4 @@
+using VstComboBoxV03 = GalraRo.DorrezoComboBoxV03;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -468,7 +469,7 @@ namespace DialogInterface
             this.lbCaption = new GalraRo.VstLabelV02(this.components);
             this.lbSensitivity = new GalraRo.VstLabelV02(this.components);
             this.CheckUseNewVideoAnalysis = new GalraRo.VstCheckBoxV01();
-            this.comboAnalysisResolution = new GalraRo.VstComboBoxV03();
+            this.comboAnalysisResolution = new GalraRo.DorrezoComboBoxV03();
             this.groupObjectSensitivity.SuspendLayout();
             this.groupVideoFilter.SuspendLayout();
             this.groupIntenseMotion.SuspendLayout();

@@ -473,7 +473,7 @@ namespace DialogInterface
             this.BtnPattern = new GalraRo.VstButtonV03();
             this.BtnAccept = new GalraRo.VstButtonV03();
             this.BtnCancel = new GalraRo.VstButtonV03();
-            this.comboPattern = new GalraRo.VstComboBoxV03();
+            this.comboPattern = new GalraRo.DorrezoComboBoxV03();
             this.List1 = new GalraRo.ConfigurableList();
             this.videoWnd = new GalraRo.VideoTitleWnd();
             this.videoWndDecoration1 = new GalraRo.VideoWndDecoration();
@@ -800,7 +800,7 @@ namespace DialogInterface
         private GalraRo.VideoWndDecoration videoWndDecoration1;
         private ConfigCameraSelector configCameraSelector1;
         private GalraRo.ConfigurableList List1;
-        private GalraRo.VstComboBoxV03 comboPattern;
+        private GalraRo.DorrezoComboBoxV03 comboPattern;
         private GalraRo.VstButtonV03 BtnAccept;
         private GalraRo.VstButtonV03 BtnCancel;
         private GalraRo.VstButtonV03 BtnPattern;

@@ -44,11 +44,11 @@ namespace DialogInterface
 		String m_sOemPal = "PAL";
 		private int m_nWizardMode;
 		private VstTools.CIniFileTools m_oIniFile = new VstTools.CIniFileTools();
-		private GalraRo.VstComboBoxV03 comboVideoSource;
+		private GalraRo.DorrezoComboBoxV03 comboVideoSource;
 		private GalraRo.VstButtonV03 BtnAdjust;
 		private GalraRo.VstLabelV02 lbVideoFormat;
 		private GalraRo.VstLabelV02 lbCaptureSource;
-		private GalraRo.VstComboBoxV03 comboVideoFormat;
+		private GalraRo.DorrezoComboBoxV03 comboVideoFormat;
 		#endregion
 		#region Constructors
 		public VideoSourceSelectorAnalog()
@@ -234,11 +234,11 @@ namespace DialogInterface
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.comboVideoSource = new GalraRo.VstComboBoxV03();
+			this.comboVideoSource = new GalraRo.DorrezoComboBoxV03();
 			this.BtnAdjust = new GalraRo.VstButtonV03();
 			this.lbVideoFormat = new GalraRo.VstLabelV02(this.components);
 			this.lbCaptureSource = new GalraRo.VstLabelV02(this.components);
-			this.comboVideoFormat = new GalraRo.VstComboBoxV03();
+			this.comboVideoFormat = new GalraRo.DorrezoComboBoxV03();
 			this.SuspendLayout();
 			// 
 			// comboVideoSource

@@ -30,7 +30,7 @@ namespace DialogInterface
 		{
             this.components = new System.ComponentModel.Container();
             this.lbVideoServer = new GalraRo.VstLabelV02(this.components);
-            this.comboNetServerProtocol = new GalraRo.VstComboBoxV03();
+            this.comboNetServerProtocol = new GalraRo.DorrezoComboBoxV03();
             this.videoSourceSelectorNetwork1 = new DialogInterface.VideoSourceSelectorNetwork();
             this.SuspendLayout();
             // 
@@ -99,7 +99,7 @@ namespace DialogInterface
 
 		#endregion
 		private GalraRo.VstLabelV02 lbVideoServer;
-		private GalraRo.VstComboBoxV03 comboNetServerProtocol;
+		private GalraRo.DorrezoComboBoxV03 comboNetServerProtocol;
 		private VideoSourceSelectorNetwork videoSourceSelectorNetwork1;
 	}
 }

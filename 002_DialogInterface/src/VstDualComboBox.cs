@@ -1,3 +1,4 @@
+using VstComboBoxV03 = GalraRo.DorrezoComboBoxV03;
 using System;
 using System.ComponentModel;
 using System.Drawing;

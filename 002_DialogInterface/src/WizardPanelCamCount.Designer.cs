@@ -32,9 +32,9 @@ namespace DialogInterface
             this.lbTitle = new System.Windows.Forms.Label();
             this.lbIntro = new System.Windows.Forms.Label();
             this.lbFixed = new GalraRo.VstLabelV02(this.components);
-            this.comboPtz = new GalraRo.VstComboBoxV03();
+            this.comboPtz = new GalraRo.DorrezoComboBoxV03();
             this.lbPtz = new GalraRo.VstLabelV02(this.components);
-            this.comboFixed = new GalraRo.VstComboBoxV03();
+            this.comboFixed = new GalraRo.DorrezoComboBoxV03();
             this.SuspendLayout();
             // 
             // lbTitle
@@ -161,8 +161,8 @@ namespace DialogInterface
         private System.Windows.Forms.Label lbTitle;
         private System.Windows.Forms.Label lbIntro;
         private GalraRo.VstLabelV02 lbFixed;
-        private GalraRo.VstComboBoxV03 comboPtz;
+        private GalraRo.DorrezoComboBoxV03 comboPtz;
         private GalraRo.VstLabelV02 lbPtz;
-        private GalraRo.VstComboBoxV03 comboFixed;
+        private GalraRo.DorrezoComboBoxV03 comboFixed;
     }
 }

@@ -26,7 +26,7 @@ namespace DialogInterface {
 		/// </summary>
 		private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
-			this.comboCameraType = new GalraRo.VstComboBoxV03();
+			this.comboCameraType = new GalraRo.DorrezoComboBoxV03();
 			this.lbCameraType = new GalraRo.VstLabelV02(this.components);
 			this.lbCameraName = new GalraRo.VstLabelV02(this.components);
 			this.lbTitleVideo = new System.Windows.Forms.Label();
@@ -38,8 +38,8 @@ namespace DialogInterface {
             this.lbTitlePtz = new System.Windows.Forms.Label();
             this.panelNoPtz = new System.Windows.Forms.Panel();
             this.lbNoPtz = new System.Windows.Forms.Label();
-            this.comboSpacing2 = new GalraRo.VstComboBoxV03();
-            this.comboSpacing1 = new GalraRo.VstComboBoxV03();
+            this.comboSpacing2 = new GalraRo.DorrezoComboBoxV03();
+            this.comboSpacing1 = new GalraRo.DorrezoComboBoxV03();
             this.panelAlignTop = new System.Windows.Forms.Panel();
             this.commSettingsSelector1 = new CommSettingsSelector();
             this.camSettingsSelector1 = new CamSettingsSelector();
@@ -359,7 +359,7 @@ namespace DialogInterface {
 
         #endregion
 
-        private GalraRo.VstComboBoxV03 comboCameraType;
+        private GalraRo.DorrezoComboBoxV03 comboCameraType;
 		private GalraRo.VstLabelV02 lbCameraType;
 		private GalraRo.VstLabelV02 lbCameraName;
 		private System.Windows.Forms.Label lbTitleVideo;
@@ -374,8 +374,8 @@ namespace DialogInterface {
         private System.Windows.Forms.Label lbNoPtz;
         private CamSettingsSelector camSettingsSelector1;
         private CommSettingsSelector commSettingsSelector1;
-        private GalraRo.VstComboBoxV03 comboSpacing2;
-        private GalraRo.VstComboBoxV03 comboSpacing1;
+        private GalraRo.DorrezoComboBoxV03 comboSpacing2;
+        private GalraRo.DorrezoComboBoxV03 comboSpacing1;
         private System.Windows.Forms.Panel panelAlignTop;
 	}
 }

@@ -33,7 +33,7 @@ namespace DialogInterface
 		private GalraRo.VstRadioButtonV01 rbOptionDisable;
         private GalraRo.VstRadioButtonV01 rbOptionOnEvent;
         private GalraRo.VstRadioButtonV01 rbOptionContinuous;
-        private GalraRo.VstListBoxV01 ListDrives;
+        private GalraRo.DorrezoListBoxV01 ListDrives;
         private GalraRo.VstLabelV02 lbRecordingDrives;
 		private VstTools.CIniFileTools m_oIniFile = new CIniFileTools();
 		private bool m_bEmbeddedMode = true;
@@ -259,7 +259,7 @@ namespace DialogInterface
 			this.rbOptionDisable = new GalraRo.VstRadioButtonV01();
 			this.rbOptionOnEvent = new GalraRo.VstRadioButtonV01();
 			this.rbOptionContinuous = new GalraRo.VstRadioButtonV01();
-			this.ListDrives = new GalraRo.VstListBoxV01();
+			this.ListDrives = new GalraRo.DorrezoListBoxV01();
 			this.lbRecordingDrives = new GalraRo.VstLabelV02(this.components);
 			this.SuspendLayout();
 			// 

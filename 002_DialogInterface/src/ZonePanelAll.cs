@@ -184,7 +184,7 @@ namespace DialogInterface
         /// <summary>
         /// The pattern list of a zone type, or null for a type that has none.
         /// </summary>
-        private VstComboBoxV03 GetPatternCombo(int nZoneType)
+        private DorrezoComboBoxV03 GetPatternCombo(int nZoneType)
         {
             if (nZoneType == BriveVan.ZoneTypes.Masking) return comboMask;
             if (nZoneType == BriveVan.ZoneTypes.Detection) return comboDetection;
@@ -210,19 +210,19 @@ namespace DialogInterface
 
         public void ClearPatternList(int nZoneType)
         {
-            VstComboBoxV03 oCombo = GetPatternCombo(nZoneType);
+            DorrezoComboBoxV03 oCombo = GetPatternCombo(nZoneType);
             if (oCombo != null) oCombo.Clear();
         }
 
         public void AddPattern(string sName, int nZoneType)
         {
-            VstComboBoxV03 oCombo = GetPatternCombo(nZoneType);
+            DorrezoComboBoxV03 oCombo = GetPatternCombo(nZoneType);
             if (oCombo != null) oCombo.AddString(sName);
         }
 
         public void SetPattern(int nIndex, int nZoneType)
         {
-            VstComboBoxV03 oCombo = GetPatternCombo(nZoneType);
+            DorrezoComboBoxV03 oCombo = GetPatternCombo(nZoneType);
             if (oCombo != null) oCombo.SelectedIndex = nIndex;
         }
 
@@ -231,7 +231,7 @@ namespace DialogInterface
         /// </summary>
         public int GetPattern(int nZoneType)
         {
-            VstComboBoxV03 oCombo = GetPatternCombo(nZoneType);
+            DorrezoComboBoxV03 oCombo = GetPatternCombo(nZoneType);
             if (oCombo == null) return -1;
             return oCombo.SelectedIndex;
         }
@@ -284,13 +284,13 @@ namespace DialogInterface
             this.ptzControl1 = new GalraRo.PtzControl();
             this.panelEdit = new System.Windows.Forms.Panel();
             this.lbMask = new GalraRo.VstLabelV02(this.components);
-            this.comboMask = new GalraRo.VstComboBoxV03();
+            this.comboMask = new GalraRo.DorrezoComboBoxV03();
             this.lbDetection = new GalraRo.VstLabelV02(this.components);
-            this.comboDetection = new GalraRo.VstComboBoxV03();
+            this.comboDetection = new GalraRo.DorrezoComboBoxV03();
             this.lbTransition = new GalraRo.VstLabelV02(this.components);
-            this.comboTransition = new GalraRo.VstComboBoxV03();
+            this.comboTransition = new GalraRo.DorrezoComboBoxV03();
             this.lbMotion = new GalraRo.VstLabelV02(this.components);
-            this.comboMotion = new GalraRo.VstComboBoxV03();
+            this.comboMotion = new GalraRo.DorrezoComboBoxV03();
             this.panelEdit.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -526,12 +526,12 @@ namespace DialogInterface
         private GalraRo.PtzControl ptzControl1;
         private System.Windows.Forms.Panel panelEdit;
         private GalraRo.VstLabelV02 lbMask;
-        private GalraRo.VstComboBoxV03 comboMask;
+        private GalraRo.DorrezoComboBoxV03 comboMask;
         private GalraRo.VstLabelV02 lbDetection;
-        private GalraRo.VstComboBoxV03 comboDetection;
+        private GalraRo.DorrezoComboBoxV03 comboDetection;
         private GalraRo.VstLabelV02 lbTransition;
-        private GalraRo.VstComboBoxV03 comboTransition;
+        private GalraRo.DorrezoComboBoxV03 comboTransition;
         private GalraRo.VstLabelV02 lbMotion;
-        private GalraRo.VstComboBoxV03 comboMotion;
+        private GalraRo.DorrezoComboBoxV03 comboMotion;
     }
 }

@@ -32,7 +32,7 @@ namespace DialogInterface
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DialogInterface.ZonePanelMask));
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.BtnPattern = new GalraRo.VstButtonV03();
-            this.comboPattern = new GalraRo.VstComboBoxV03();
+            this.comboPattern = new GalraRo.DorrezoComboBoxV03();
             this.BtnEdit = new GalraRo.VstButtonV03();
             this.BtnPtz = new GalraRo.VstButtonV03();
             this.BtnBullseye = new GalraRo.VstButtonV03();
@@ -360,7 +360,7 @@ namespace DialogInterface
         private GalraRo.PtzControl ptzControl1;
         private GalraRo.VstButtonV03 BtnEdit;
         private GalraRo.VstButtonV03 BtnPattern;
-        private GalraRo.VstComboBoxV03 comboPattern;
+        private GalraRo.DorrezoComboBoxV03 comboPattern;
         private GalraRo.ConfigurableList List1;
         private System.Windows.Forms.Panel panelEdit;
         private GalraRo.VstButtonV03 BtnCloseZone;

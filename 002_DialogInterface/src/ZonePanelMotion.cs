@@ -276,7 +276,7 @@ namespace DialogInterface
         {
             this.components = new System.ComponentModel.Container();
             this.BtnPattern = new GalraRo.VstButtonV03();
-            this.comboPattern = new GalraRo.VstComboBoxV03();
+            this.comboPattern = new GalraRo.DorrezoComboBoxV03();
             this.BtnBullseye = new GalraRo.VstButtonV03();
             this.BtnPtz = new GalraRo.VstButtonV03();
             this.BtnEdit = new GalraRo.VstButtonV03();
@@ -471,7 +471,7 @@ namespace DialogInterface
         #endregion
 
         private GalraRo.VstButtonV03 BtnPattern;
-        private GalraRo.VstComboBoxV03 comboPattern;
+        private GalraRo.DorrezoComboBoxV03 comboPattern;
         private GalraRo.VstButtonV03 BtnBullseye;
         private GalraRo.VstButtonV03 BtnPtz;
         private GalraRo.VstButtonV03 BtnEdit;

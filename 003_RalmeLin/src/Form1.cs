@@ -33,6 +33,9 @@ namespace RalmeLin
 
         private bool m_bForceAccess;
 
+        // VDLGShowDialog of the dialog library, handed in by the caller (see Module1.GetVDLGShowDialog).
+        private unsafe int* m_pVDLGShowDialog;
+
         /// <summary>
         /// If any step below throws, flag stays false and the finally block disposes the half-built
         /// form before the exception leaves the constructor.
@@ -74,6 +77,69 @@ namespace RalmeLin
         public int GetReturnValue()
         {
             return this.m_nReturnValue;
+        }
+
+        public unsafe void SetVDLGShowDialog(int* pVDLGShowDialog)
+        {
+            this.m_pVDLGShowDialog = pVDLGShowDialog;
+        }
+
+        public void SetDialogId(int nId)
+        {
+            this.m_nId = nId;
+        }
+
+        public void SetCamNo(int nCamNo)
+        {
+            this.m_nCamNo = nCamNo;
+        }
+
+        public void SetNetworkType(int nNetworkType)
+        {
+            this.m_nNetworkType = nNetworkType;
+        }
+
+        public unsafe void SetAddress(string sAddress)
+        {
+            CopyText(this.m_pAddress, sAddress);
+        }
+
+        public void SetPort(int nPort)
+        {
+            this.m_nPort = nPort;
+        }
+
+        public unsafe void SetUsername(string sUsername)
+        {
+            CopyText(this.m_pUsername, sUsername);
+        }
+
+        public unsafe void SetPassword(string sPassword)
+        {
+            CopyText(this.m_pPassword, sPassword);
+        }
+
+        public void SetForceAccess(bool bForceAccess)
+        {
+            this.m_bForceAccess = bForceAccess;
+        }
+
+        public unsafe void SetOwner(HWND__* hOwner)
+        {
+            this.m_hOwner = hOwner;
+        }
+
+        /// <summary>
+        /// The text buffers hold 256 characters with the terminating zero; longer text is cut.
+        /// </summary>
+        private static unsafe void CopyText(char* pBuffer, string sText)
+        {
+            int nLength = Math.Min(sText.Length, 255);
+            for (int i = 0; i < nLength; i++)
+            {
+                pBuffer[i] = sText[i];
+            }
+            pBuffer[nLength] = '\0';
         }
 
         private unsafe void FreeResources()
@@ -121,6 +187,27 @@ namespace RalmeLin
 
         private void Form1_Load(object sender, EventArgs e)
         {
+        }
+
+        /// <summary>
+        /// Shows the dialog through the entry point handed in, keeps its result and closes. The dialog
+        /// takes narrow strings, so it gets converted copies of the buffers. Without an owner the
+        /// dialog belongs to this form, where message 1147 finds it.
+        /// </summary>
+        private unsafe void Form_Shown(object sender, EventArgs e)
+        {
+            IntPtr pAddress = Marshal.StringToHGlobalAnsi(new string(this.m_pAddress));
+            IntPtr pUsername = Marshal.StringToHGlobalAnsi(new string(this.m_pUsername));
+            IntPtr pPassword = Marshal.StringToHGlobalAnsi(new string(this.m_pPassword));
+            IWin32Window oOwner = Control.FromHandle((IntPtr)this.m_hOwner) ?? this;
+            if (this.m_pVDLGShowDialog != null)
+            {
+                this.m_nReturnValue = ((delegate*<IWin32Window, int, int, int, sbyte*, int, sbyte*, sbyte*, bool, int>)this.m_pVDLGShowDialog)(oOwner, this.m_nId, this.m_nCamNo, this.m_nNetworkType, (sbyte*)pAddress, this.m_nPort, (sbyte*)pUsername, (sbyte*)pPassword, this.m_bForceAccess);
+            }
+            Marshal.FreeHGlobal(pAddress);
+            Marshal.FreeHGlobal(pUsername);
+            Marshal.FreeHGlobal(pPassword);
+            base.Close();
         }
 
         [HandleProcessCorruptedStateExceptions]

@@ -37,6 +37,56 @@ namespace RalmeLin
 
         private Container components;
 
+        public MainForm()
+        {
+            this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// Lists the dialog library's dialogs in id order and selects the first. The library is
+        /// ValroZo.dll, referenced by this program and loaded by the runtime, so m_hModule stays null.
+        /// </summary>
+        private unsafe void MainForm_Load(object sender, EventArgs e)
+        {
+            sbyte* pName = stackalloc sbyte[256];
+            int nCount = ValroZo.VDLG.VDLGGetDialogCount();
+            for (int i = 0; i < nCount; i++)
+            {
+                *pName = 0;
+                ValroZo.VDLG.VDLGGetDialogInfo(i, pName, 256);
+                this.cbDialogs.Items.Add(new string(pName));
+            }
+            if (nCount > 0)
+            {
+                this.cbDialogs.SelectedIndex = 0;
+            }
+        }
+
+        /// <summary>
+        /// Hands the launch form the selected dialog, camera 0, network type 0, the connection fields,
+        /// no forced access and this form as owner, shows it, then reports the dialog's result.
+        /// </summary>
+        private unsafe void btnOpen_Click(object sender, EventArgs e)
+        {
+            int nPort;
+            int.TryParse(this.tbPort.Text, out nPort);
+            using (Form1 oForm = new Form1())
+            {
+                oForm.SetVDLGShowDialog(Module1.GetVDLGShowDialog());
+                oForm.SetDialogId(this.cbDialogs.SelectedIndex);
+                oForm.SetCamNo(0);
+                oForm.SetNetworkType(0);
+                oForm.SetAddress(this.tbAddress.Text);
+                oForm.SetPort(nPort);
+                oForm.SetUsername(this.tbUsername.Text);
+                oForm.SetPassword(this.tbPassword.Text);
+                oForm.SetForceAccess(false);
+                oForm.SetOwner((HWND__*)this.Handle);
+                oForm.ShowDialog();
+                GalraRo.MsgBox.ShowModal(this.Text, "The dialog returned " + oForm.GetReturnValue() + ".", 0, this, false);
+            }
+        }
+
         private void DisposeComponents()
         {
             Container container = this.components;

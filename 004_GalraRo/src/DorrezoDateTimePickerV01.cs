@@ -619,6 +619,8 @@ namespace GalraRo
 				{
 					components.Dispose();
 				}
+				// The popup is a window of its own, outside components; it disposes the calendar.
+				m_poperContainer.Dispose();
 			}
 			base.Dispose( disposing );
 		}

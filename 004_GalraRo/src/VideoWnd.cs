@@ -126,9 +126,9 @@ namespace GalraRo
         {
             base.OnMouseMove(e);
             Raise(VideoWndMouseMove, MakeArgs(ButtonNo(e.Button), e.Location, e.Location));
+            // A move of less than 3 pixels with the button held still counts as a click.
+            if (e.Button == MouseButtons.Left && (Math.Abs(e.X - m_oAnchor.X) > 2 || Math.Abs(e.Y - m_oAnchor.Y) > 2)) m_bMoved = true;
             if (m_nDragMode == 0) return;
-            // A move of less than 3 pixels still counts as a click.
-            if (Math.Abs(e.X - m_oAnchor.X) > 2 || Math.Abs(e.Y - m_oAnchor.Y) > 2) m_bMoved = true;
             m_oCurrent = e.Location;
             if (m_nDragMode == 2) Raise(MousePtzMove, MakeArgs(0, e.Location, m_oAnchor));
             this.Invalidate();

@@ -92,10 +92,6 @@ namespace GalraRo
             set { m_bFontUseCustom = value; this.Invalidate(); }
         }
 
-        /// <summary>
-        /// A push-mode button stays pushed after a click; the next click releases it only when it
-        /// is Unpushable.
-        /// </summary>
         public bool PushMode
         {
             get { return m_bPushMode; }
@@ -148,7 +144,7 @@ namespace GalraRo
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
-            if (e.Button != MouseButtons.Left) return;
+            if (e.Button != MouseButtons.Left || !this.Enabled) return;
             m_bMouseDown = true;
             this.Invalidate();
             if (m_bPressureMode)
@@ -167,27 +163,28 @@ namespace GalraRo
             this.Invalidate();
             // A release outside the button cancels the click.
             if (!this.ClientRectangle.Contains(e.Location) || m_bPressureMode) return;
+            PerformPush();
+        }
+
+        /// <summary>
+        /// A pushed push-mode button is released by a click only when it is Unpushable; otherwise
+        /// the click changes nothing and raises nothing.
+        /// </summary>
+        private void PerformPush()
+        {
             if (m_bPushMode)
             {
-                if (!m_bPushed) m_bPushed = true;
-                else if (m_bUnpushable) m_bPushed = false;
+                if (m_bPushed && !m_bUnpushable) return;
+                m_bPushed = !m_bPushed;
             }
+            this.Invalidate();
             RaiseClick();
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            if (e.KeyCode == Keys.Space || e.KeyCode == Keys.Enter)
-            {
-                if (m_bPushMode)
-                {
-                    if (!m_bPushed) m_bPushed = true;
-                    else if (m_bUnpushable) m_bPushed = false;
-                }
-                this.Invalidate();
-                RaiseClick();
-            }
+            if (e.KeyCode == Keys.Space || e.KeyCode == Keys.Enter) PerformPush();
         }
 
         protected override void OnEnabledChanged(EventArgs e)

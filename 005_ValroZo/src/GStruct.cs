@@ -254,37 +254,38 @@ namespace std
 }
 
 /// <summary>
-/// The configuration store's records. The dialogs here only hand them to the store by pointer;
-/// a preset is 0x120 bytes (name, then pan, tilt and zoom at 256, 260 and 264) and the e-mail
-/// settings end with a short at 2314.
+/// The configuration store's records, handed to the store by pointer; their layouts are told
+/// where the forms read them (a preset is 0x120 bytes: name, then pan, tilt and zoom at 256, 260
+/// and 264; the e-mail settings end with a short at 2314). stRegInfo: site code and machine id,
+/// 64 bytes each.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 288)] unsafe public struct stCfgFilePreset { }
 [StructLayout(LayoutKind.Sequential, Size = 2316)] unsafe public struct stCfgFileEmailSettings { }
-unsafe public struct stCfgFileAdvancedSettings { }
-unsafe public struct stCfgFileAlarm { }
-unsafe public struct stCfgFileAlarmOutput { }
-unsafe public struct stCfgFileAlarmSettings { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] unsafe public struct stCfgFileAdvancedSettings { }
+[StructLayout(LayoutKind.Sequential, Size = 992)] unsafe public struct stCfgFileAlarm { }
+[StructLayout(LayoutKind.Sequential, Size = 48)] unsafe public struct stCfgFileAlarmOutput { }
+[StructLayout(LayoutKind.Sequential, Size = 32)] unsafe public struct stCfgFileAlarmSettings { }
 unsafe public struct stCfgFileBridgePoint { }
 unsafe public struct stCfgFileCommunication { }
-unsafe public struct stCfgFileDimensionObject { }
-unsafe public struct stCfgFileDvrSettings { }
-unsafe public struct stCfgFileFtpSettings { }
+[StructLayout(LayoutKind.Sequential, Size = 20)] unsafe public struct stCfgFileDimensionObject { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] unsafe public struct stCfgFileDvrSettings { }
+[StructLayout(LayoutKind.Sequential, Size = 1028)] unsafe public struct stCfgFileFtpSettings { }
 unsafe public struct stCfgFileGeolocationSettings { }
 unsafe public struct stCfgFileMaintenance { }
-unsafe public struct stCfgFileMotionZonePattern { }
-unsafe public struct stCfgFileProfile { }
-unsafe public struct stCfgFileRecording { }
+[StructLayout(LayoutKind.Sequential, Size = 264)] unsafe public struct stCfgFileMotionZonePattern { }
+[StructLayout(LayoutKind.Sequential, Size = 364)] unsafe public struct stCfgFileProfile { }
+[StructLayout(LayoutKind.Sequential, Size = 36)] unsafe public struct stCfgFileRecording { }
 unsafe public struct stCfgFileSchedule { }
-unsafe public struct stCfgFileSpecialDay { }
-unsafe public struct stCfgFileStreamingSettings { }
-unsafe public struct stCfgFileTour { }
-unsafe public struct stCfgFileTourPreset { }
-unsafe public struct stCfgFileUserAccount { }
-unsafe public struct stCfgFileVideoAdjustPattern { }
+[StructLayout(LayoutKind.Sequential, Size = 32)] unsafe public struct stCfgFileSpecialDay { }
+[StructLayout(LayoutKind.Sequential, Size = 12)] unsafe public struct stCfgFileStreamingSettings { }
+[StructLayout(LayoutKind.Sequential, Size = 260)] unsafe public struct stCfgFileTour { }
+[StructLayout(LayoutKind.Sequential, Size = 32)] unsafe public struct stCfgFileTourPreset { }
+[StructLayout(LayoutKind.Sequential, Size = 644)] unsafe public struct stCfgFileUserAccount { }
+[StructLayout(LayoutKind.Sequential, Size = 268)] unsafe public struct stCfgFileVideoAdjustPattern { }
 unsafe public struct stCfgFileVideoSource { }
 unsafe public struct stCfgFileWizardCamera { }
 unsafe public struct stCfgFileWizardSystem { }
-unsafe public struct stCfgFileZone { }
-unsafe public struct stCfgFileZonePattern { }
-unsafe public struct stCfgFileZonePoint { }
-unsafe public struct stRegInfo { }
+[StructLayout(LayoutKind.Sequential, Size = 288)] unsafe public struct stCfgFileZone { }
+[StructLayout(LayoutKind.Sequential, Size = 268)] unsafe public struct stCfgFileZonePattern { }
+[StructLayout(LayoutKind.Sequential, Size = 8)] unsafe public struct stCfgFileZonePoint { }
+[StructLayout(LayoutKind.Sequential, Size = 128)] unsafe public struct stRegInfo { }

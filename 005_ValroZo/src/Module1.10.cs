@@ -582,8 +582,15 @@ internal unsafe partial class Module1
         }
         using (oForm)
         {
-            (oForm as CVstConfigCamForm)?.SetInitialCamera(nCamNo);
-            oForm.SetConnectionInfo(nNetworkType, pAddress, nPort, pUsername, pPassword, bForceAccess, false);
+            if (oForm is CVstConfigCamForm oCamForm)
+            {
+                oCamForm.SetInitialCamera(nCamNo);
+                oCamForm.SetConnectionInfo(nNetworkType, pAddress, nPort, pUsername, pPassword, bForceAccess, false);
+            }
+            else
+            {
+                oForm.SetConnectionInfo(nNetworkType, pAddress, nPort, pUsername, pPassword, bForceAccess, false);
+            }
             return oOwner != null ? oForm.ShowDialog(oOwner) : oForm.ShowDialog();
         }
     }

@@ -1,4 +1,4 @@
-using GalraRo;
+using VstTools;
 using System.Windows.Forms;
 using ClientInterface;
 using GalraRo;

@@ -139,6 +139,10 @@ internal unsafe partial class Module1
     internal static extern int VCLSCreate();
     [DllImport("ClientInterface.dll", EntryPoint = "_VCLSDelete@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     internal static extern int VCLSDelete(int p0);
+    [DllImport("ClientInterface.dll", EntryPoint = "_VSMCreate@0", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    internal static extern int VSMCreate();
+    [DllImport("ClientInterface.dll", EntryPoint = "_VSMDelete@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    internal static extern int VSMDelete(int p0);
     [DllImport("ClientInterface.dll", EntryPoint = "VJSCreate", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     internal static extern int VJSCreate();
 
@@ -160,6 +164,9 @@ internal unsafe partial class Module1
 
     /// <summary>CVstPlaybackViewer constructor.</summary>
     internal static CVstPlaybackViewer* coj(CVstPlaybackViewer* b) => InitWrapper(b, VPVCreate());
+
+    /// <summary>CScreenshotToolsWrapper constructor.</summary>
+    internal static CScreenshotToolsWrapper* CreateScreenshotTools() => InitWrapper((CScreenshotToolsWrapper*)cvj(12u), VSMCreate());
 
     /// <summary>CConfigClientSystem constructor.</summary>
     internal static CConfigClientSystem* ayb(CConfigClientSystem* b) => InitWrapper(b, VCLSCreate());
@@ -371,15 +378,17 @@ internal unsafe partial class Module1
 
     internal static int GetStatusCount(CStatusManager* pManager) => StatusManagerGetLastReportedStatus(pManager);
 
+    /// <summary>
+    /// The text of the reported status. The status texts are not in this part: the line stays
+    /// empty (length 0) until they are given.
+    /// </summary>
     internal static int GetStatusString(CStatusManager* pManager, char* pString, int nDim)
     {
-        wcscpy_s(pString, (uint)nDim, pManager->m_szPlaybackFilePath);
-        int nLength = 0;
-        while (pString[nLength] != 0)
+        if (nDim > 0)
         {
-            nLength++;
+            *pString = '\0';
         }
-        return nLength;
+        return 0;
     }
 
     internal static void SetConnectionEnabled(CConnectionManager* manager, bool bEnabled, stConnectionInfo* pConnectionInfo)

@@ -10,7 +10,7 @@ using System.Runtime.InteropServices;
 /// status managers 1024 bytes after, the local status manager at 69412, the semaphore at 89548.
 /// CServerInstance (2972 bytes): hide-boxes flag at 5, system connection at 8, cameras from 20,
 /// permissions at 148, connection manager at 316, status manager at 1904, audio relay at 1908,
-/// name at 2500, version at 2756, status callback at 2948, its context at 2952, semaphore at 2968.
+/// name at 2500, version at 2756, status callback at 2948, its context at 2952, worker flag at 2956 and thread at 2960, semaphore at 2968.
 /// CCameraInstance (288 bytes): display at 8, fps counter at 20, viewer at 128, semaphore at 204.
 /// </summary>
 internal unsafe partial class Module1
@@ -87,6 +87,22 @@ internal unsafe partial class Module1
         p[781] = 0;
     }
 
+    /// <summary>
+    /// Creates the multi-server instance: no server, its semaphore and local status manager.
+    /// </summary>
+    internal static CMultiServerInstance* CreateMultiServerInstance()
+    {
+        byte* p = (byte*)@new(89552u);
+        for (int i = 0; i < 89552; i++)
+        {
+            p[i] = 0;
+        }
+        *(int*)(p + 89548) = CreateSemaphoreW(0, 1, 1, 0);
+        cav((CStatusManager*)(p + 69412));
+        cbh((CStatusManager*)(p + 69412));
+        return (CMultiServerInstance*)p;
+    }
+
     /// <summary>CMultiServerInstance destructor: servers stopped, semaphore closed.</summary>
     internal static void bdn(CMultiServerInstance* instance)
     {
@@ -96,6 +112,25 @@ internal unsafe partial class Module1
         {
             CloseHandle(semaphore);
             *(uint*)((byte*)instance + 89548) = 0u;
+        }
+    }
+
+
+    /// <summary>
+    /// Fills the camera states and, per camera, a 514-byte record for the main window: text (512
+    /// bytes, the status line for an unavailable camera), action flag (bit 0 of the state),
+    /// warning flag (bit 1).
+    /// </summary>
+    internal static void GetCameraStatusDetails(CMultiServerInstance* instance, int nCamCount, stCameraStatus* pCameraStatus, stCameraStatusDetails* pDetails)
+    {
+        GetCameraStatuses(instance, nCamCount, pCameraStatus);
+        for (int i = 0; i < nCamCount; i++)
+        {
+            byte* pRecord = (byte*)pDetails + i * 514;
+            byte nStatus = pCameraStatus[i].status;
+            pRecord[0] = 0;
+            pRecord[512] = (byte)(nStatus & 1);
+            pRecord[513] = (byte)((nStatus >> 1) & 1);
         }
     }
 
@@ -114,12 +149,47 @@ internal unsafe partial class Module1
         InitWrapper((CVstSystemConnectionWrapper*)(p + 8), VSCCreate());
         SetServerInstance((CConnectionManager*)(p + 316), server);
         *(int*)(p + 2968) = CreateSemaphoreW(0, 1, 1, 0);
+        // The server's worker: its connection manager runs every 100 ms while the server lives
+        // (flag at 2956, the thread's handle at 2960); a change of link is reported to the status
+        // callback.
+        p[2956] = 1;
+        int nServer = (int)server;
+        System.Threading.Thread oThread = new System.Threading.Thread(() => ServerThread((CServerInstance*)nServer));
+        oThread.IsBackground = true;
+        *(int*)(p + 2960) = (int)(IntPtr)GCHandle.Alloc(oThread);
+        oThread.Start();
         return server;
+    }
+
+    private static void ServerThread(CServerInstance* server)
+    {
+        byte* p = (byte*)server;
+        while (p[2956] != 0)
+        {
+            int nLink = ConnectionTick((CConnectionManager*)(p + 316));
+            if (nLink != 0 && *(int*)(p + 2948) != 0)
+            {
+                Action<IntPtr, int> fnStatusCallback = (Action<IntPtr, int>)GCHandle.FromIntPtr((IntPtr)(*(int*)(p + 2948))).Target;
+                fnStatusCallback((IntPtr)(*(int*)(p + 2952)), nLink);
+            }
+            Sleep(100u);
+        }
     }
 
     private static void DisposeServerInstance(CServerInstance* server)
     {
         byte* p = (byte*)server;
+        p[2956] = 0;
+        if (*(int*)(p + 2960) != 0)
+        {
+            GCHandle hThread = GCHandle.FromIntPtr((IntPtr)(*(int*)(p + 2960)));
+            ((System.Threading.Thread)hThread.Target).Join();
+            hThread.Free();
+        }
+        if (*(int*)(p + 2948) != 0)
+        {
+            GCHandle.FromIntPtr((IntPtr)(*(int*)(p + 2948))).Free();
+        }
         for (int camNo = 0; camNo < 32; camNo++)
         {
             CCameraInstance* camera = (CCameraInstance*)(*(int*)(p + 20 + camNo * 4));
@@ -255,6 +325,36 @@ internal unsafe partial class Module1
         int nType = SystemGetCameraType((CVstSystemConnectionWrapper*)((byte*)server + 8), nCamNo);
         ReleaseSemaphore(*(int*)((byte*)server + 2968), 1, 0);
         return nType;
+    }
+
+    #endregion
+
+    #region "CMultiPlaybackViewer"
+
+    /// <summary>
+    /// Creates the playback viewer: four idle slots, the sync helper with no master camera, the
+    /// log downloader's and the playback dialog's handles (6392, 6396), no progress variable.
+    /// </summary>
+    internal static CMultiPlaybackViewer* CreateMultiPlaybackViewer()
+    {
+        byte* p = (byte*)@new((uint)sizeof(CMultiPlaybackViewer));
+        for (int i = 0; i < sizeof(CMultiPlaybackViewer); i++)
+        {
+            p[i] = 0;
+        }
+        CMultiPlaybackViewer* viewer = (CMultiPlaybackViewer*)p;
+        SyncHelperSetMasterCam((CPlaybackSyncHelper*)(p + 6248), false, -1);
+        AllocDownloaderHandle((DownloaderHandle*)(p + 6392));
+        AllocPlaybackDlgHandle((PlaybackDlgHandle*)(p + 6396));
+        return viewer;
+    }
+
+    internal static void DisposeMultiPlaybackViewer(CMultiPlaybackViewer* viewer)
+    {
+        ReleaseAllSlots(viewer);
+        FreeDownloaderHandle((DownloaderHandle*)((byte*)viewer + 6392));
+        FreePlaybackDlgHandle((PlaybackDlgHandle*)((byte*)viewer + 6396));
+        delete(viewer);
     }
 
     #endregion

@@ -54,12 +54,12 @@ internal partial class Module1
 
 	private static unsafe CStatusManager* StatusManagerOf(CConnectionManager* manager)
 	{
-		return *(CStatusManager**)((byte*)manager + ManagerStatusManagerOffset);
+		return (CStatusManager*)*(int*)((byte*)manager + ManagerStatusManagerOffset);
 	}
 
 	private static unsafe CServerInstance* ServerInstanceOf(CConnectionManager* manager)
 	{
-		return *(CServerInstance**)((byte*)manager + ManagerServerInstanceOffset);
+		return (CServerInstance*)*(int*)((byte*)manager + ManagerServerInstanceOffset);
 	}
 
 	internal static unsafe void SetInstalledPath(CConfigClientSystem* config, sbyte* pInstalledPath)
@@ -701,12 +701,12 @@ internal partial class Module1
 
 	internal static unsafe void SetServerInstance(CConnectionManager* manager, CServerInstance* pServerInstance)
 	{
-		*(CServerInstance**)((byte*)manager + ManagerServerInstanceOffset) = pServerInstance;
+		*(int*)((byte*)manager + ManagerServerInstanceOffset) = (int)pServerInstance;
 	}
 
 	internal static unsafe void SetStatusManager(CConnectionManager* manager, CStatusManager* pStatusManager)
 	{
-		*(CStatusManager**)((byte*)manager + ManagerStatusManagerOffset) = pStatusManager;
+		*(int*)((byte*)manager + ManagerStatusManagerOffset) = (int)pStatusManager;
 	}
 
 	/// <summary>
@@ -1116,7 +1116,7 @@ internal partial class Module1
 			@delete((void*)slotMemory);
 			throw;
 		}
-		*(GcHandleSlot**)callback = slot;
+		*(int*)callback = (int)slot;
 		CDorrezoJoystickWrapper* wrapperMemory = (CDorrezoJoystickWrapper*)@new(12u);
 		CDorrezoJoystickWrapper* wrapper;
 		try
@@ -1135,7 +1135,7 @@ internal partial class Module1
 			@delete((void*)wrapperMemory);
 			throw;
 		}
-		*(CDorrezoJoystickWrapper**)((byte*)callback + 4) = wrapper;
+		*(int*)((byte*)callback + 4) = (int)wrapper;
 		return callback;
 	}
 
@@ -1157,7 +1157,7 @@ internal partial class Module1
 	{
 		// The first field of the context is the handle-slot pointer. The target must have been set
 		// through SetGcHandleTarget before callbacks arrive, or the cast form is null.
-		GetGcHandleTarget(*(GcHandleSlot**)pContext).OnJoystickCallback(nEvent, nParam1, nParam2, nParam3);
+		GetGcHandleTarget((GcHandleSlot*)*(int*)pContext).OnJoystickCallback(nEvent, nParam1, nParam2, nParam3);
 	}
 
 	[System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcHandleSlot* AllocGcHandle(GcHandleSlot* slot)

@@ -60,7 +60,7 @@ internal partial class Module1
 
         // Builds a viewer only when none exists, so calling this again on a slot does not leak the
         // earlier viewer.
-        if (*(CVstPlaybackViewer**)(slot + 2076) == null)
+        if ((CVstPlaybackViewer*)*(int*)(slot + 2076) == null)
         {
             CVstPlaybackViewer* playbackViewer;
             // Memory is allocated first and constructed in place. If the constructor throws,
@@ -91,7 +91,7 @@ internal partial class Module1
                 }
             }
 
-            *(CVstPlaybackViewer**)(slot + 2076) = playbackViewer;
+            *(int*)(slot + 2076) = (int)playbackViewer;
 
             // Runs only on the newly built viewer, and runs before the slot is marked enabled.
             com(playbackViewer, false);
@@ -155,7 +155,7 @@ internal partial class Module1
         {
             SetDownloaderTarget(downloader, new CLogFileDownloader());
             ResolveDownloader(downloader).SetUIPlaybackDlg(GetPlaybackDlg((PlaybackDlgHandle*)((byte*)viewer + 6396)));
-            ResolveDownloader(downloader).SetProgressVariable(*(byte**)((byte*)viewer + 6400));
+            ResolveDownloader(downloader).SetProgressVariable((byte*)*(int*)((byte*)viewer + 6400));
         }
 
         CPlaybackSyncHelper* syncHelper = (CPlaybackSyncHelper*)((byte*)viewer + 6248);
@@ -169,9 +169,9 @@ internal partial class Module1
         {
             if (IsSlotActive(viewer, slotIndex))
             {
-                con(*(CVstPlaybackViewer**)(slot + 2076), *(int*)(slot + 2080), (sbyte*)(slot + 2340), *(int*)(slot + 2596), *(int*)(slot + 2600), (sbyte*)(slot + 2604), (sbyte*)(slot + 2860));
+                con((CVstPlaybackViewer*)*(int*)(slot + 2076), *(int*)(slot + 2080), (sbyte*)(slot + 2340), *(int*)(slot + 2596), *(int*)(slot + 2600), (sbyte*)(slot + 2604), (sbyte*)(slot + 2860));
 
-                int error = coo(*(CVstPlaybackViewer**)(slot + 2076));
+                int error = coo((CVstPlaybackViewer*)*(int*)(slot + 2076));
 
                 bool started;
 
@@ -218,7 +218,7 @@ internal partial class Module1
         int slotIndex = 0;
         do
         {
-            CVstPlaybackViewer* playbackViewer = *(CVstPlaybackViewer**)(slot + 2076);
+            CVstPlaybackViewer* playbackViewer = (CVstPlaybackViewer*)*(int*)(slot + 2076);
 
             if (playbackViewer != null)
             {
@@ -258,7 +258,7 @@ internal partial class Module1
             return false;
         }
 
-        CVstPlaybackViewer* playbackViewer = *(CVstPlaybackViewer**)((byte*)viewer + nPos * 1044 + 2076);
+        CVstPlaybackViewer* playbackViewer = (CVstPlaybackViewer*)*(int*)((byte*)viewer + nPos * 1044 + 2076);
 
         // When coq reports true, the viewer is left alone and the sync helper is not updated.
         if (coq(playbackViewer))
@@ -307,14 +307,14 @@ internal partial class Module1
             return false;
         }
 
-        return cor(*(CVstPlaybackViewer**)((byte*)viewer + nPos * 1044 + 2076), pServerInfo);
+        return cor((CVstPlaybackViewer*)*(int*)((byte*)viewer + nPos * 1044 + 2076), pServerInfo);
     }
 
     internal static unsafe void SetSlotCameraName(CMultiPlaybackViewer* viewer, int nPos, sbyte* pCameraName, int nDim)
     {
         if (IsSlotActive(viewer, nPos))
         {
-            cot(*(CVstPlaybackViewer**)((byte*)viewer + nPos * 1044 + 2076), pCameraName, nDim);
+            cot((CVstPlaybackViewer*)*(int*)((byte*)viewer + nPos * 1044 + 2076), pCameraName, nDim);
         }
     }
 
@@ -334,7 +334,7 @@ internal partial class Module1
             return 0;
         }
 
-        return cos(*(CVstPlaybackViewer**)((byte*)viewer + nPos * 1044 + 2076));
+        return cos((CVstPlaybackViewer*)*(int*)((byte*)viewer + nPos * 1044 + 2076));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -356,7 +356,7 @@ internal partial class Module1
         {
             if (IsSlotActive(viewer, slotIndex))
             {
-                cou(*(CVstPlaybackViewer**)(slot + 2076), nCommand, nSpeed);
+                cou((CVstPlaybackViewer*)*(int*)(slot + 2076), nCommand, nSpeed);
             }
 
             slotIndex = (slotIndex + 1);
@@ -380,7 +380,7 @@ internal partial class Module1
         {
             if (IsSlotActive(viewer, slotIndex))
             {
-                cov(*(CVstPlaybackViewer**)(slot + 2076), nUtcTime);
+                cov((CVstPlaybackViewer*)*(int*)(slot + 2076), nUtcTime);
             }
 
             slotIndex = (slotIndex + 1);
@@ -396,7 +396,7 @@ internal partial class Module1
     {
         if (IsSlotActive(viewer, nPos))
         {
-            cpb(*(CVstPlaybackViewer**)((byte*)viewer + nPos * 1044 + 2076), nUtcStartTime, nUtcStopTime, pFileName, bExportDetectionBoxes, bExportTimestamp, nQuality, nResolution, nFileFormat);
+            cpb((CVstPlaybackViewer*)*(int*)((byte*)viewer + nPos * 1044 + 2076), nUtcStartTime, nUtcStopTime, pFileName, bExportDetectionBoxes, bExportTimestamp, nQuality, nResolution, nFileFormat);
         }
     }
 
@@ -404,7 +404,7 @@ internal partial class Module1
     {
         if (IsSlotActive(viewer, nPos))
         {
-            cpc(*(CVstPlaybackViewer**)((byte*)viewer + nPos * 1044 + 2076));
+            cpc((CVstPlaybackViewer*)*(int*)((byte*)viewer + nPos * 1044 + 2076));
         }
     }
 
@@ -422,7 +422,7 @@ internal partial class Module1
 
     internal static unsafe void SetPercentVariable(CMultiPlaybackViewer* viewer, byte* pPercentVar)
     {
-        *(byte**)((byte*)viewer + 6400) = pPercentVar;
+        *(int*)((byte*)viewer + 6400) = (int)pPercentVar;
 
         DownloaderHandle* downloader = (DownloaderHandle*)((byte*)viewer + 6392);
 
@@ -447,7 +447,7 @@ internal partial class Module1
 
             DownloaderHandle* downloader = (DownloaderHandle*)((byte*)viewer + 6392);
 
-            ResolveDownloader(downloader).SetPlaybackViewer(*(CVstPlaybackViewer**)(slot + 2076));
+            ResolveDownloader(downloader).SetPlaybackViewer((CVstPlaybackViewer*)*(int*)(slot + 2076));
 
             ResolveDownloader(downloader).SetConnectionInfo(*(int*)(slot + 2080));
 
@@ -465,7 +465,7 @@ internal partial class Module1
 
             DownloaderHandle* downloader = (DownloaderHandle*)((byte*)viewer + 6392);
 
-            ResolveDownloader(downloader).SetPlaybackViewer(*(CVstPlaybackViewer**)(slot + 2076));
+            ResolveDownloader(downloader).SetPlaybackViewer((CVstPlaybackViewer*)*(int*)(slot + 2076));
 
             ResolveDownloader(downloader).SetConnectionInfo(*(int*)(slot + 2080));
 
@@ -496,7 +496,7 @@ internal partial class Module1
     internal static unsafe DownloaderHandle* AllocDownloaderHandle(DownloaderHandle* handle)
     {
         IntPtr gcHandle = (IntPtr)GCHandle.Alloc(null);
-        *(void**)handle = gcHandle.ToPointer();
+        *(int*)handle = (int)gcHandle.ToPointer();
         return handle;
     }
 
@@ -506,16 +506,16 @@ internal partial class Module1
     {
         // Rebuilds the GCHandle from the stored pointer. The field is set to null after Free, so a
         // second Free on the same field is not possible through this method.
-        GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
+        GCHandle gcHandle = (GCHandle)new IntPtr((void*)*(int*)handle);
         gcHandle.Free();
-        *(void**)handle = null;
+        *(int*)handle = 0;
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static unsafe DownloaderHandle* SetDownloaderTarget(DownloaderHandle* handle, CLogFileDownloader target)
     {
-        GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
+        GCHandle gcHandle = (GCHandle)new IntPtr((void*)*(int*)handle);
         gcHandle.Target = target;
         return handle;
     }
@@ -527,7 +527,7 @@ internal partial class Module1
     [SecuritySafeCritical]
     internal static unsafe CLogFileDownloader GetDownloader(DownloaderHandle* handle)
     {
-        GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
+        GCHandle gcHandle = (GCHandle)new IntPtr((void*)*(int*)handle);
         return (CLogFileDownloader)gcHandle.Target;
     }
 
@@ -537,7 +537,7 @@ internal partial class Module1
     [SecuritySafeCritical]
     internal static unsafe CLogFileDownloader ResolveDownloader(DownloaderHandle* handle)
     {
-        GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
+        GCHandle gcHandle = (GCHandle)new IntPtr((void*)*(int*)handle);
         return (CLogFileDownloader)gcHandle.Target;
     }
 
@@ -546,7 +546,7 @@ internal partial class Module1
     internal static unsafe PlaybackDlgHandle* AllocPlaybackDlgHandle(PlaybackDlgHandle* handle)
     {
         IntPtr gcHandle = (IntPtr)GCHandle.Alloc(null);
-        *(void**)handle = gcHandle.ToPointer();
+        *(int*)handle = (int)gcHandle.ToPointer();
         return handle;
     }
 
@@ -554,16 +554,16 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe void FreePlaybackDlgHandle(PlaybackDlgHandle* handle)
     {
-        GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
+        GCHandle gcHandle = (GCHandle)new IntPtr((void*)*(int*)handle);
         gcHandle.Free();
-        *(void**)handle = null;
+        *(int*)handle = 0;
     }
 
     [SecurityCritical]
     [DebuggerStepThrough]
     internal static unsafe PlaybackDlgHandle* SetPlaybackDlgTarget(PlaybackDlgHandle* handle, ClientInterface.PlaybackDlg target)
     {
-        GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
+        GCHandle gcHandle = (GCHandle)new IntPtr((void*)*(int*)handle);
         gcHandle.Target = target;
         return handle;
     }
@@ -571,7 +571,7 @@ internal partial class Module1
     [SecuritySafeCritical]
     internal static unsafe ClientInterface.PlaybackDlg GetPlaybackDlg(PlaybackDlgHandle* handle)
     {
-        GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
+        GCHandle gcHandle = (GCHandle)new IntPtr((void*)*(int*)handle);
         return (ClientInterface.PlaybackDlg)gcHandle.Target;
     }
 
@@ -582,7 +582,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void SetServerPath(CMultiServerInstance* instance, char* pPath)
     {
-        if (WaitForSingleObject(*(void**)((byte*)instance + 89548), uint.MaxValue) == 0u)
+        if (WaitForSingleObject((void*)*(int*)((byte*)instance + 89548), uint.MaxValue) == 0u)
         {
             // The wide path lives at the start of the instance and holds 260 characters.
             // StartAllServers later passes the instance pointer itself as this string.
@@ -594,19 +594,19 @@ internal partial class Module1
 
             cbh(statusManager);
 
-            ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+            ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
         }
     }
 
     internal static unsafe void SetServerPathAnsi(CMultiServerInstance* instance, sbyte* pPath)
     {
-        if (WaitForSingleObject(*(void**)((byte*)instance + 89548), uint.MaxValue) == 0u)
+        if (WaitForSingleObject((void*)*(int*)((byte*)instance + 89548), uint.MaxValue) == 0u)
         {
             // Stored at offset 520; StartAllServers passes it to each server as the audio relay
             // path.
             strcpy_s((sbyte*)((byte*)instance + 520), 260u, pPath);
 
-            ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+            ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
         }
     }
 
@@ -620,25 +620,25 @@ internal partial class Module1
 
     internal static unsafe void RefreshServerState(CMultiServerInstance* instance)
     {
-        if (WaitForSingleObject(*(void**)((byte*)instance + 89548), uint.MaxValue) == 0u)
+        if (WaitForSingleObject((void*)*(int*)((byte*)instance + 89548), uint.MaxValue) == 0u)
         {
             bds(instance);
 
-            ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+            ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool TryAddServerConnection(CMultiServerInstance* instance, sbyte* pServerName, stConnectionInfo* pConnectionInfo)
     {
-        if (WaitForSingleObject(*(void**)((byte*)instance + 89548), uint.MaxValue) != 0u)
+        if (WaitForSingleObject((void*)*(int*)((byte*)instance + 89548), uint.MaxValue) != 0u)
         {
             return false;
         }
 
         bool added = bdu(instance, pServerName, pConnectionInfo);
 
-        ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+        ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
 
         return added;
     }
@@ -646,14 +646,14 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool TryAddCameraLocked(CMultiServerInstance* instance, int nServerNo, int nCamNo)
     {
-        if (WaitForSingleObject(*(void**)((byte*)instance + 89548), uint.MaxValue) != 0u)
+        if (WaitForSingleObject((void*)*(int*)((byte*)instance + 89548), uint.MaxValue) != 0u)
         {
             return false;
         }
 
         bool added = AddCameraEntry(instance, nServerNo, nCamNo);
 
-        ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+        ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
 
         return added;
     }
@@ -703,7 +703,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool AddServerElement(CMultiServerInstance* instance, sbyte* pServerName, int nNetworkType, sbyte* pAddress, int nPort, sbyte* pUsername, sbyte* pPassword)
     {
-        if (WaitForSingleObject(*(void**)((byte*)instance + 89548), uint.MaxValue) != 0u)
+        if (WaitForSingleObject((void*)*(int*)((byte*)instance + 89548), uint.MaxValue) != 0u)
         {
             return false;
         }
@@ -712,7 +712,7 @@ internal partial class Module1
 
         if (elementCount >= 32)
         {
-            ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+            ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
 
             return false;
         }
@@ -728,7 +728,7 @@ internal partial class Module1
 
         *(int*)((byte*)instance + 792) = *(int*)((byte*)instance + 792) + 1;
 
-        ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+        ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
 
         return true;
     }
@@ -740,7 +740,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool AddCameraIndex(CMultiServerInstance* instance, int nServerNo, int nCamNo)
     {
-        if (WaitForSingleObject(*(void**)((byte*)instance + 89548), uint.MaxValue) != 0u)
+        if (WaitForSingleObject((void*)*(int*)((byte*)instance + 89548), uint.MaxValue) != 0u)
         {
             return false;
         }
@@ -759,13 +759,13 @@ internal partial class Module1
 
                 *(int*)((byte*)instance + 796) = *(int*)((byte*)instance + 796) + 1;
 
-                ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+                ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
 
                 return true;
             }
         }
 
-        ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+        ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
 
         return false;
     }
@@ -777,14 +777,14 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool SetCameraEnable(CMultiServerInstance* instance, int nCamIdx, [MarshalAs(UnmanagedType.U1)] bool bEnable)
     {
-        if (WaitForSingleObject(*(void**)((byte*)instance + 89548), uint.MaxValue) != 0u)
+        if (WaitForSingleObject((void*)*(int*)((byte*)instance + 89548), uint.MaxValue) != 0u)
         {
             return false;
         }
 
         if (nCamIdx >= *(int*)((byte*)instance + 788))
         {
-            ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+            ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
 
             return false;
         }
@@ -799,27 +799,27 @@ internal partial class Module1
 
         // Server pointers are 4 bytes apart starting at 67364. Camera entries point into this
         // table by server number.
-        CServerInstance* server = *(CServerInstance**)((byte*)instance + 67364 + serverNo * 4);
+        CServerInstance* server = (CServerInstance*)*(int*)((byte*)instance + 67364 + serverNo * 4);
 
         if (server != null)
         {
             result = SetCameraEnabled(server, camNo, bEnable);
         }
 
-        ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+        ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
 
         return result;
     }
 
     internal static unsafe void SetServerEnable(CMultiServerInstance* instance, int nServerNo, [MarshalAs(UnmanagedType.U1)] bool bEnable)
     {
-        if (WaitForSingleObject(*(void**)((byte*)instance + 89548), uint.MaxValue) == 0u)
+        if (WaitForSingleObject((void*)*(int*)((byte*)instance + 89548), uint.MaxValue) == 0u)
         {
             // There is room for 256 server pointers (indexes 0 to 255), which ends at the status
             // pointer table 1024 bytes later.
             if ((uint)nServerNo <= 255u)
             {
-                CServerInstance* server = *(CServerInstance**)((byte*)instance + 67364 + nServerNo * 4);
+                CServerInstance* server = (CServerInstance*)*(int*)((byte*)instance + 67364 + nServerNo * 4);
 
                 if (server != null)
                 {
@@ -827,28 +827,28 @@ internal partial class Module1
                 }
             }
 
-            ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+            ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool SetServerConnectionInfo(CMultiServerInstance* instance, int nServerNo, stConnectionInfo* pConnInfo)
     {
-        if (WaitForSingleObject(*(void**)((byte*)instance + 89548), uint.MaxValue) != 0u)
+        if (WaitForSingleObject((void*)*(int*)((byte*)instance + 89548), uint.MaxValue) != 0u)
         {
             return false;
         }
 
         if (nServerNo >= *(int*)((byte*)instance + 784))
         {
-            ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+            ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
 
             return false;
         }
 
         bool result = false;
 
-        CServerInstance* server = *(CServerInstance**)((byte*)instance + 67364 + nServerNo * 4);
+        CServerInstance* server = (CServerInstance*)*(int*)((byte*)instance + 67364 + nServerNo * 4);
 
         if (server != null)
         {
@@ -859,7 +859,7 @@ internal partial class Module1
             result = true;
         }
 
-        ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+        ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
 
         return result;
     }
@@ -871,7 +871,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ReloadServers(CMultiServerInstance* instance)
     {
-        if (WaitForSingleObject(*(void**)((byte*)instance + 89548), uint.MaxValue) == 0u)
+        if (WaitForSingleObject((void*)*(int*)((byte*)instance + 89548), uint.MaxValue) == 0u)
         {
             bej(instance);
 
@@ -897,7 +897,7 @@ internal partial class Module1
                 RestartServers(instance);
             }
 
-            ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+            ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
         }
     }
 
@@ -935,7 +935,7 @@ internal partial class Module1
 
             var statusCallback = aaz;
 
-            CServerInstance** serverSlot = (CServerInstance**)((byte*)instance + 67364);
+            P32<CServerInstance>* serverSlot = (P32<CServerInstance>*)((byte*)instance + 67364);
 
             stConnectionInfo* connectionInfo = (stConnectionInfo*)((byte*)instance + 1060);
             do
@@ -1004,7 +1004,7 @@ internal partial class Module1
 
                 // The status manager pointer for server n is stored 1024 bytes (256 pointers)
                 // after its server pointer.
-                CStatusManager** statusSlot = (CStatusManager**)((byte*)serverSlot + 1024);
+                P32<CStatusManager>* statusSlot = (P32<CStatusManager>*)((byte*)serverSlot + 1024);
 
                 *statusSlot = statusManager;
 
@@ -1042,7 +1042,7 @@ internal partial class Module1
             {
                 // Assumes every camera entry names a server that was created above. There is no
                 // bounds or null check here.
-                bhk(*(CServerInstance**)((byte*)instance + 67364 + cameraEntry[0] * 4), cameraEntry[1]);
+                bhk((CServerInstance*)*(int*)((byte*)instance + 67364 + cameraEntry[0] * 4), cameraEntry[1]);
 
                 cameraIndex = (cameraIndex + 1);
 
@@ -1055,7 +1055,7 @@ internal partial class Module1
 
         if (0 < *(int*)((byte*)instance + 784))
         {
-            CServerInstance** serverSlot = (CServerInstance**)((byte*)instance + 67364);
+            P32<CServerInstance>* serverSlot = (P32<CServerInstance>*)((byte*)instance + 67364);
             do
             {
                 Connect(*serverSlot);
@@ -1095,11 +1095,11 @@ internal partial class Module1
 
     internal static unsafe void ClearServerState(CMultiServerInstance* instance)
     {
-        if (WaitForSingleObject(*(void**)((byte*)instance + 89548), uint.MaxValue) == 0u)
+        if (WaitForSingleObject((void*)*(int*)((byte*)instance + 89548), uint.MaxValue) == 0u)
         {
             bej(instance);
 
-            ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+            ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
         }
     }
 
@@ -1110,11 +1110,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ApplyAutologinMode(CMultiServerInstance* instance)
     {
-        if (WaitForSingleObject(*(void**)((byte*)instance + 89548), uint.MaxValue) == 0u)
+        if (WaitForSingleObject((void*)*(int*)((byte*)instance + 89548), uint.MaxValue) == 0u)
         {
             if (*((byte*)instance + 781) == 0)
             {
-                ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+                ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
             }
             else
             {
@@ -1140,7 +1140,7 @@ internal partial class Module1
 
                 if (0 < *(int*)((byte*)instance + 784))
                 {
-                    CServerInstance** serverSlot = (CServerInstance**)((byte*)instance + 67364);
+                    P32<CServerInstance>* serverSlot = (P32<CServerInstance>*)((byte*)instance + 67364);
                     do
                     {
                         SetAutoReconnectMode(*serverSlot, reconnectMode);
@@ -1152,7 +1152,7 @@ internal partial class Module1
                     while (serverIndex < *(int*)((byte*)instance + 784));
                 }
 
-                ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+                ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
             }
         }
     }
@@ -1204,11 +1204,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void StopAutologin(CMultiServerInstance* instance)
     {
-        if (WaitForSingleObject(*(void**)((byte*)instance + 89548), uint.MaxValue) == 0u)
+        if (WaitForSingleObject((void*)*(int*)((byte*)instance + 89548), uint.MaxValue) == 0u)
         {
             if (*((byte*)instance + 781) == 0)
             {
-                ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+                ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
             }
             else
             {
@@ -1220,7 +1220,7 @@ internal partial class Module1
 
                 if (0 < *(int*)((byte*)instance + 784))
                 {
-                    CServerInstance** serverSlot = (CServerInstance**)((byte*)instance + 67364);
+                    P32<CServerInstance>* serverSlot = (P32<CServerInstance>*)((byte*)instance + 67364);
                     do
                     {
                         StartMonitoring(*serverSlot);
@@ -1242,7 +1242,7 @@ internal partial class Module1
                     }
                 }
 
-                ReleaseSemaphore(*(void**)((byte*)instance + 89548), 1, null);
+                ReleaseSemaphore((void*)*(int*)((byte*)instance + 89548), 1, null);
             }
         }
     }

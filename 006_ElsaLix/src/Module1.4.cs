@@ -30,7 +30,7 @@ internal partial class Module1
         // The handle is stored inside the instance. It is waited on with WaitForSingleObject and
         // released with ReleaseSemaphore, so it must be a semaphore handle with a maximum count of
         // at least 1.
-        return *(void**)((byte*)b + MultiServerMutexOffset);
+        return (void*)*(int*)((byte*)b + MultiServerMutexOffset);
     }
 
     private unsafe static bool MultiServerFlag(CMultiServerInstance* b, int offset)
@@ -50,10 +50,9 @@ internal partial class Module1
 
     private unsafe static CServerInstance* MultiServerAt(CMultiServerInstance* b, int serverNo)
     {
-        // The server table is an array of pointers, so its stride is the process pointer size, not
-        // a fixed byte count. Server 2 sits at byte 67364 + 2 * 4 in a 32-bit process, or 67364 +
-        // 2 * 8 in a 64-bit one.
-        return ((CServerInstance**)((byte*)b + MultiServerServersOffset))[serverNo];
+        // The server table holds 4-byte addresses, as its other readers (Module1.5) take them:
+        // server 2 sits at byte 67364 + 2 * 4.
+        return (CServerInstance*)((int*)((byte*)b + MultiServerServersOffset))[serverNo];
     }
 
     private unsafe static int MultiServerCameraServerNo(CMultiServerInstance* b, int nCamIdx)

@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("ElsaLix.Tests")]
 
 // The native types the C++/CLI build of the live client took from the Windows headers, the C++
 // runtime and the product's own classes. Sizes and offsets are those the code reads and writes
@@ -149,10 +150,23 @@ public unsafe struct stConnectionInfo
     [FieldOffset(264)] public fixed sbyte szUsername[256];
     [FieldOffset(520)] public fixed sbyte szPassword[256];
 }
-public struct stCCfgFileServer { public int unused; }
-public struct stCCfgFileGroup { public int unused; }
-public struct stCCfgFileGroupServer { public int unused; }
-public struct stCCfgFileGroupCamera { public int unused; }
+// Client configuration records (VCLS, the layout the stand-in keeps): a server (1036 bytes), a
+// group, a group's server (by name) and camera
+[StructLayout(LayoutKind.Explicit, Size = 1036)]
+public unsafe struct stCCfgFileServer
+{
+    [FieldOffset(0)] public fixed sbyte szName[256];
+    [FieldOffset(256)] public int nNetworkType;
+    [FieldOffset(260)] public fixed sbyte szAddress[256];
+    [FieldOffset(516)] public int nPort;
+    [FieldOffset(520)] public fixed sbyte szUsername[256];
+    [FieldOffset(776)] public fixed sbyte szPassword[256];
+    [FieldOffset(1032)] public byte bRememberMe;
+    [FieldOffset(1033)] public byte bHidden;
+}
+public unsafe struct stCCfgFileGroup { public fixed sbyte szName[256]; }
+public unsafe struct stCCfgFileGroupServer { public fixed sbyte szName[256]; }
+public struct stCCfgFileGroupCamera { public int nServerNo; public int nCamNo; }
 public struct CFpsCounter
 {
     public int nHistoryCount; public int nPostFps; public int nPreFps;
@@ -222,4 +236,14 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 112)] public struct gh { }
     [StructLayout(LayoutKind.Sequential, Size = 28)] public struct gu { }
     [StructLayout(LayoutKind.Sequential, Size = 28)] public struct NativeBuffer { }
+}
+
+/// <summary>
+/// A pointer slot of the native tables: 4 bytes (an arena address), read and written as T*.
+/// </summary>
+public unsafe struct P32<T> where T : unmanaged
+{
+    public int m_nAddress;
+    public static implicit operator T*(P32<T> p) => (T*)p.m_nAddress;
+    public static implicit operator P32<T>(T* p) => new P32<T> { m_nAddress = (int)p };
 }

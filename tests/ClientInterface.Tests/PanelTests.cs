@@ -38,7 +38,7 @@ namespace ClientInterface.Tests
             return oTimer;
         }
 
-        internal static void ClickListLine(ConfigurableList oList, int nLine)
+        internal static void ClickListLine(Control oList, int nLine)
         {
             List<DorrezoGridLineV01> oLines = new List<DorrezoGridLineV01>();
             CollectLines(oList, oLines);
@@ -62,6 +62,31 @@ namespace ClientInterface.Tests
                 else
                     CollectLines(oChild, oLines);
             }
+        }
+
+        /// <summary>
+        /// The check box toggles only for a click with the pointer over it.
+        /// </summary>
+        internal static void ClickCheck(VstCheckBoxV01 oCheck)
+        {
+            Cursor.Position = oCheck.PointToScreen(new Point(3, 3));
+            Ui.Click(oCheck, 3, 3);
+        }
+
+        /// <summary>
+        /// The first control of type T below the parent (names differ only by case there).
+        /// </summary>
+        internal static T FirstOf<T>(Control oParent) where T : Control
+        {
+            foreach (Control c in oParent.Controls)
+            {
+                if (c is T)
+                    return (T)c;
+                T oFound = FirstOf<T>(c);
+                if (oFound != null)
+                    return oFound;
+            }
+            return null;
         }
 
         internal static TextBox InnerTextBox(VstTextBoxV01 oBox)
@@ -155,8 +180,8 @@ namespace ClientInterface.Tests
                 oDlg.EnablePtzControls(0, true, true);
                 Ui.Click(Ui.Find<VstButtonV03>(oDlg, "BtnSectionPtz"), 5, 5);
                 Control oRosace = Ui.Find<Control>(oDlg, "rosace1");
-                Ui.MouseDown(oRosace, oRosace.Width / 2, 4);
-                Ui.MouseUp(oRosace, oRosace.Width / 2, 4);
+                Ui.MouseDown(oRosace, 60, 20);
+                Ui.MouseUp(oRosace, 60, 20);
                 Assert.Equal("ptz 0", oEvents[0]);
                 Assert.Equal("ptzstop", oEvents[oEvents.Count - 1]);
 
@@ -164,7 +189,8 @@ namespace ClientInterface.Tests
                 oEvents.Clear();
                 oDlg.SetViewMode(1);
                 oDlg.EnableDrawingRect(1, true);
-                Ui.Drag(Ui.Find<VideoWnd>(Tiles(oDlg)[1], "videoWnd1"), 10, 20, 60, 70);
+                Ui.Click(Tiles(oDlg)[1], 1, 30);
+                Ui.Drag(FirstOf<VideoWnd>(Tiles(oDlg)[1]), 10, 20, 60, 70);
                 Assert.Equal(new[] { "rectbegin", "rect 1" }, oEvents.ToArray());
 
                 // Settings section: a configuration button reports its dialog index.
@@ -172,7 +198,7 @@ namespace ClientInterface.Tests
                 oDlg.RemoveAllCfgButtons();
                 oDlg.AddCfgButton("BTN_GENERAL", "General", 1);
                 Ui.Click(Ui.Find<VstButtonV03>(oDlg, "BtnSectionSettings"), 5, 5);
-                Control oPanel = Ui.Find<Control>(oDlg, "panel1");
+                Control oPanel = Ui.Find<Control>(Ui.Find<MainPanelSettingsBtns>(oDlg, "mainPanelSettingsBtns1"), "panel1");
                 Ui.Click(oPanel.Controls[0], 5, 5);
                 Assert.Equal(new[] { "config 0" }, oEvents.ToArray());
                 oForm.Close();
@@ -201,7 +227,7 @@ namespace ClientInterface.Tests
                 Assert.Equal(2, oPanel.SelectedServer);
 
                 // Remember me locks name and password while disconnected.
-                Ui.Click(Ui.Find<VstCheckBoxV01>(oPanel, "checkRememberMe"), 8, 8);
+                ClickCheck(Ui.Find<VstCheckBoxV01>(oPanel, "checkRememberMe"));
                 Assert.True(oPanel.RememberMeChecked);
                 Assert.False(Ui.Find<VstTextBoxV01>(oPanel, "tbUsername").Enabled);
 
@@ -310,7 +336,7 @@ namespace ClientInterface.Tests
                 Ui.Click(Ui.Find<VstButtonV03>(Ui.Find<ConfigurableList>(oDlg, "ListGroups"), "BtnAdd"), 5, 5);
                 Ui.Click(Ui.Find<VstButtonV03>(oDlg, "BtnDisplay"), 5, 5);
                 oDlg.SetShowVideoCheck(false);
-                Ui.Click(Ui.Find<VstCheckBoxV01>(oDlg, "checkShowVideo"), 8, 8);
+                ClickCheck(Ui.Find<VstCheckBoxV01>(oDlg, "checkShowVideo"));
                 Assert.True(oDlg.GetShowVideoCheck());
                 Ui.Click(Ui.Find<VstButtonV03>(oDlg, "BtnAccept"), 5, 5);
                 Assert.Equal(new[] { "add", "modify 1", "order 1,0", "delete 1", "addgroup", "accept" }, oEvents.ToArray());

@@ -52,8 +52,8 @@ namespace Tests.Common
         /// <summary>Shows the control alone on a form of the given size (called on the UI thread).</summary>
         public static Form Show(Control c, int nWidth = 640, int nHeight = 480)
         {
-            Form f = new Form { ClientSize = new Size(nWidth, nHeight), StartPosition = FormStartPosition.Manual };
-            if (!(c is Form))
+            Form f = c as Form ?? new Form { ClientSize = new Size(nWidth, nHeight), StartPosition = FormStartPosition.Manual };
+            if (f != c)
             {
                 c.Location = new Point(0, 0);
                 f.Controls.Add(c);

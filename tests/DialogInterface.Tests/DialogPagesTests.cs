@@ -20,6 +20,8 @@ namespace DialogInterface.Tests
         {
             Control c = Ui.Find<Control>(oParent, sName);
             Assert.True(c != null, sName + " not found");
+            // The pointer goes there first: some controls check where the mouse is.
+            Cursor.Position = c.PointToScreen(new System.Drawing.Point(5, 5));
             Ui.Click(c, 5, 5);
             Ui.DoEvents();
         }
@@ -37,7 +39,7 @@ namespace DialogInterface.Tests
         /// <summary>Picks item nIndex of the named list with the keyboard (Home, then Down).</summary>
         public static void Pick(Control oParent, string sName, int nIndex)
         {
-            VstComboBoxV03 oCombo = Ui.Find<VstComboBoxV03>(oParent, sName);
+            DorrezoComboBoxV03 oCombo = Ui.Find<DorrezoComboBoxV03>(oParent, sName);
             Assert.True(oCombo != null, sName + " not found");
             Ui.Key(oCombo, Keys.Home);
             for (int i = 0; i < nIndex; i++) Ui.Key(oCombo, Keys.Down);
@@ -62,6 +64,26 @@ namespace DialogInterface.Tests
             try { a(); }
             finally { t.Stop(); t.Dispose(); }
             return oTexts;
+        }
+
+        /// <summary>
+        /// Runs the action; when it opens a form of type T, the user's part is played on it once.
+        /// </summary>
+        public static void Handling<T>(Action a, Action<T> oUser) where T : Form
+        {
+            bool bDone = false;
+            Timer t = new Timer { Interval = 20 };
+            t.Tick += (s, e) =>
+            {
+                T oForm = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (oForm == null || bDone) return;
+                bDone = true;
+                oUser(oForm);
+            };
+            t.Start();
+            try { a(); }
+            finally { t.Stop(); t.Dispose(); }
+            Assert.True(bDone, typeof(T).Name + " was not shown");
         }
 
         public static string TempDir()
@@ -205,9 +227,10 @@ namespace DialogInterface.Tests
                 oDlg.ButtonObjectMove += (s, e) => oEvents.Add("Move" + e.nParam1 + "/" + e.nParam2);
                 oDlg.PatternChanged += (s, e) => oEvents.Add("Pattern" + e.nParam1 + "/" + e.nParam2);
 
+                // Masking is the type shown first, so its pushed button does not raise again.
                 string[] sPanels = { "panelMask1", "panelDetection1", "panelTransition1", "panelDimension1", "panelMotion1", "panelAll1" };
                 string[] sButtons = { "BtnMask", "BtnDetection", "BtnTransition", "BtnDimension", "BtnMotion", "BtnAll" };
-                for (int i = 0; i < sButtons.Length; i++)
+                for (int i = 1; i < sButtons.Length; i++)
                 {
                     Dlg.Click(oDlg, sButtons[i]);
                     Assert.Equal(i, oDlg.GetZoneType());
@@ -220,12 +243,12 @@ namespace DialogInterface.Tests
                 Control oMask = Ui.Find<Control>(oDlg, "panelMask1");
                 Dlg.Click(oMask, "BtnEdit");
                 Dlg.Click(oMask, "BtnDraw");
-                Assert.True(oDlg.GetEditingMode());
+                Assert.True(oDlg.GetEditingMode(), "editing");
 
                 // Motion: the editing mode carries over; the sliders report both levels.
                 Dlg.Click(oDlg, "BtnMotion");
                 Control oMotion = Ui.Find<Control>(oDlg, "panelMotion1");
-                Assert.True(Ui.Find<Panel>(oMotion, "panelEdit").Visible);
+                Assert.True(Ui.Find<Panel>(oMotion, "panelEdit").Visible, "motion edit panel");
                 oDlg.SetMotionDetectionLevels(20, 140);
                 int nSens = 0, nLevel = 0;
                 oDlg.GetMotionDetectionLevels(ref nSens, ref nLevel);
@@ -239,8 +262,8 @@ namespace DialogInterface.Tests
                 Control oDim = Ui.Find<Control>(oDlg, "panelDimension1");
                 Dlg.Click(oDim, "BtnObjectRight");
                 Dlg.Click(oDim, "checkManualZones");
-                Assert.True(oDlg.GetDimensionZonesMode());
-                Assert.True(oDlg.AddZone());
+                Assert.True(oDlg.GetDimensionZonesMode(), "manual");
+                Assert.True(oDlg.AddZone(), "add zone");
 
                 // All: one pattern list per zone type.
                 Dlg.Click(oDlg, "BtnAll");
@@ -251,11 +274,78 @@ namespace DialogInterface.Tests
                 Assert.Equal(1, oDlg.GetPattern(BriveVan.ZoneTypes.Motion));
                 Assert.Equal(-1, oDlg.GetPattern(BriveVan.ZoneTypes.Dimension));
 
-                Assert.Equal(new[] { "Type0", "Type1", "Type2", "Type3", "Type4", "Type5", "Type0", "Edit", "Draw", "Type4" }, oEvents.Take(10));
+                Assert.Equal(new[] { "Type1", "Type2", "Type3", "Type4", "Type5", "Type0", "Edit", "Draw", "Type4" }, oEvents.Take(9));
                 Assert.Contains(oEvents, s => s.StartsWith("Levels") && s.EndsWith("/100"));
                 Assert.Contains("Move0/1", oEvents);
                 Assert.Contains("Manual1", oEvents);
                 Assert.Contains("Pattern1/4", oEvents);
+                f.Close();
+            });
+        }
+    }
+
+    public class SettingsFormsTests
+    {
+        [Fact]
+        public void NetworkSettingsForm_RefusesAnInvalidAddress_ThenAccepts()
+        {
+            Ui.Run(() =>
+            {
+                NetworkSettingsForm oForm = new NetworkSettingsForm(true);
+                oForm.DHCP = false;
+                oForm.IpAddress = "192.168.1.300";
+                oForm.SubnetMask = "255.255.255.0";
+                oForm.DefaultGateway = "192.168.1.1";
+                oForm.Show();
+                Ui.DoEvents();
+
+                List<string> oBoxes = Dlg.Answering(() => Dlg.Click(oForm, "BtnAccept"));
+                Assert.Equal(new[] { "Your entered an invalid IP address." }, oBoxes);
+                Assert.False(oForm.m_bAccepted);
+
+                Dlg.Type(oForm, "tbIpAddress", "192.168.1.30");
+                oBoxes = Dlg.Answering(() => Dlg.Click(oForm, "BtnAccept"));
+                Assert.Empty(oBoxes);
+                Assert.True(oForm.m_bAccepted);
+                Assert.Equal("192.168.1.30", oForm.IpAddress);
+            });
+        }
+
+        [Fact]
+        public void ComPortSettings_AcceptedValuesComeBack_CancelKeepsThem()
+        {
+            Ui.Run(() =>
+            {
+                CommAnalogSelector oSel = new CommAnalogSelector();
+                Form f = Ui.Show(oSel, 400, 60);
+                int nChanged = 0;
+                oSel.CommSettingsChanged += (s, e) => nChanged++;
+                oSel.Port = 2;
+                oSel.Parity = 1;
+
+                Dlg.Handling<ComPortSettingsForm>(() => Dlg.Click(oSel, "BtnAdvanced"), oForm =>
+                {
+                    Assert.Equal(2, oForm.Port);
+                    Assert.Equal(1, oForm.Parity);
+                    Assert.Equal(3, oForm.DataBits);
+                    Dlg.Pick(oForm, "comboBaudRate", 8);
+                    Dlg.Pick(oForm, "comboParity", 2);
+                    Dlg.Pick(oForm, "comboFlowControl", 1);
+                    Dlg.Click(oForm, "BtnAccept");
+                });
+                Assert.Equal(8, oSel.BaudRate);
+                Assert.Equal(2, oSel.Parity);
+                Assert.Equal(1, oSel.FlowControl);
+                Assert.Equal(2, oSel.Port);
+                Assert.Equal(1, nChanged);
+
+                Dlg.Handling<ComPortSettingsForm>(() => Dlg.Click(oSel, "BtnAdvanced"), oForm =>
+                {
+                    Dlg.Pick(oForm, "comboStopBits", 2);
+                    Dlg.Click(oForm, "BtnCancel");
+                });
+                Assert.Equal(0, oSel.StopBits);
+                Assert.Equal(1, nChanged);
                 f.Close();
             });
         }

@@ -52,6 +52,7 @@ namespace ValroZo.Tests
             s_sServerDir = Path.Combine(Path.GetTempPath(), "valrozo-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
             Directory.CreateDirectory(s_sServerDir);
             Environment.SetEnvironmentVariable("STANDIN_SERVER_DIR", s_sServerDir);
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Directory.Delete(s_sServerDir, true);
         }
 
         static void SetServerVersion(string sVersion)

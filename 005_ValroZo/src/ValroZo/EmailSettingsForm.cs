@@ -44,7 +44,7 @@ namespace ValroZo
         /// </summary>
         public unsafe void GetModifiedConfig(stCfgFileEmailSettings** pEmailSettings)
         {
-            *((int*)pEmailSettings) = (int)(void*)m_pEmailSettingsTemp;
+            *pEmailSettings = m_pEmailSettingsTemp;
         }
 
         public bool bSelectedAccept()

@@ -1,0 +1,494 @@
+using System;
+using System.Drawing;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace ElsaLix
+{
+  /// <summary>
+  /// The MainForm members its code calls and the decompiled file does not hold: construction from
+  /// the command line, loading, the refreshes and fills of the main dialog, its handlers, the
+  /// interface thread and the release of the native objects.
+  /// </summary>
+  public partial class MainForm
+  {
+    public unsafe MainForm(bool bHasArguments, string sServerName, string sAddress, string sPort, string sUserName, string sPassword, string sDefaultCam)
+    {
+      m_pMutex = new System.Threading.Mutex();
+      m_oFormPositionManager = new CFormPositionManager();
+      m_pAppMessageFilter = new CAppMessageFilter();
+
+      m_pInstalledPath = (sbyte*)Module1.cvj(260u);
+      StringToCharPtr(m_pInstalledPath, AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'));
+
+      // The command line: a server name, where to reach it and whom to log on as, and the camera
+      // to show first.
+      m_bCmdLineServer = bHasArguments;
+      m_pCmdLineServerName = (sbyte*)Module1.cvj(256u);
+      Module1.CopyAnsiString(m_pCmdLineServerName, 256u, sServerName);
+      m_pCmdLineConnectionInfo = (stConnectionInfo*)Module1.cvj((uint)sizeof(stConnectionInfo));
+      m_pCmdLineConnectionInfo->nNetworkType = sAddress.Length > 0 ? 1 : 0;
+      Module1.CopyAnsiString(m_pCmdLineConnectionInfo->szAddress, 256u, sAddress);
+      int nPort;
+      m_pCmdLineConnectionInfo->nPort = int.TryParse(sPort, out nPort) ? nPort : 0;
+      Module1.CopyAnsiString(m_pCmdLineConnectionInfo->szUsername, 256u, sUserName);
+      Module1.CopyAnsiString(m_pCmdLineConnectionInfo->szPassword, 256u, sPassword);
+      int nDefaultCam;
+      m_nCmdLineDefaultCam = int.TryParse(sDefaultCam, out nDefaultCam) && nDefaultCam >= 0 && nDefaultCam < 32 ? nDefaultCam : 0;
+
+      m_pCameraStatus = (stCameraStatus*)Module1.cvj(32u * 4u);
+      m_pMultiServerInstance = Module1.CreateMultiServerInstance();
+      m_pConfigClientSystem = Module1.ayb((CConfigClientSystem*)Module1.@new(12u));
+
+      m_nCurrentViewMode = 0;
+      m_nCurrentCamIdx = m_nCmdLineDefaultCam;
+      m_bAutoWizardLaunchAllowed = true;
+
+      InterfaceThreadEventDelegate = new OnInterfaceThreadEvent(InterfaceThreadEvent);
+      AutoLogoffDelegate = new OnAutoLogoff(AutoLogoff);
+      SecretStringTypedDelegate = new OnSecretStringTyped(SecretStringTyped);
+      HideSecretStuffDelegate = new OnHideSecretStuff(HideSecretStuff);
+      EscKeyTypedDelegate = new OnEscKeyTyped(EscKeyTyped);
+      MouseWheelScrolledDelegate = new OnMouseWheelScrolled(MouseWheelScrolled);
+
+      InitializeComponent();
+      BtnDebugClose.Visible = false;
+      panelHider.Visible = false;
+    }
+
+    private unsafe void MainForm_Load(object sender, EventArgs e)
+    {
+      Module1.SetServerPathAnsi(m_pMultiServerInstance, m_pInstalledPath);
+      fixed (char* pPath = new string(m_pInstalledPath))
+        Module1.SetServerPath(m_pMultiServerInstance, pPath);
+      Module1.SetInstalledPath(m_pConfigClientSystem, m_pInstalledPath);
+      Module1.LoadConfig(m_pConfigClientSystem);
+      m_nInterfaceMode = Module1.GetInterfaceMode(m_pConfigClientSystem);
+      Module1.SetHideMotionBoxes(m_pMultiServerInstance, Module1.GetHideMotionBoxes(m_pConfigClientSystem));
+      TopMost = Module1.GetAlwaysOnTop(m_pConfigClientSystem);
+
+      LoadOemSkin();
+      FillServerList();
+      UIMainDlg.SetCmdLineMode(m_bCmdLineServer);
+      if (m_bCmdLineServer)
+        UIMainDlg.SetCmdLineServerName(new string(m_pCmdLineServerName));
+
+      int nSplitMode = 0, nSelectedCam = m_nCurrentCamIdx;
+      m_oFormPositionManager.RestoreWindowPositionning(this, null, (CConfigSystemBase*)m_pConfigClientSystem, ref nSplitMode, ref nSelectedCam, false);
+
+      m_pAppMessageFilter.Initialize(this);
+      m_bThreadStop = false;
+      m_pInterfaceThread = new System.Threading.Thread(InterfaceThread);
+      m_pInterfaceThread.IsBackground = true;
+      m_pInterfaceThread.Start();
+
+      Enabled = true;
+      timer1.Enabled = true;
+      m_bLoaded = true;
+      ResizeInternal();
+      RefreshStatus();
+
+      // Started with options: log on at once.
+      if (m_bCmdLineServer)
+        UIMainDlg_ButtonConnectServer(null, new VstPublicDelegates.SimpleEventArgs(0L, 0L));
+    }
+
+    private unsafe void FillServerList()
+    {
+      UIMainDlg.ClearServerList();
+      stCCfgFileServer oServer;
+      int nCount = Module1.GetServerCount(m_pConfigClientSystem);
+      for (int i = 0; i < nCount; i++)
+      {
+        if (Module1.GetServer(m_pConfigClientSystem, i, &oServer))
+          UIMainDlg.AddServer(new string(oServer.szName), oServer.bHidden != 0);
+      }
+      stCCfgFileGroup oGroup;
+      int nGroupCount = Module1.GetGroupCount(m_pConfigClientSystem);
+      for (int i = 0; i < nGroupCount; i++)
+      {
+        if (Module1.GetGroup(m_pConfigClientSystem, i, &oGroup))
+          UIMainDlg.AddGroup(new string(oGroup.szName));
+      }
+    }
+
+    /// <summary>
+    /// The interface thread: every 200 ms it asks the UI thread for one refresh, in turn status,
+    /// camera status, manual mode, zoom, pan and tilt, and the pending ones flagged by notifications.
+    /// </summary>
+    private unsafe void InterfaceThread()
+    {
+      int nTurn = 0;
+      while (!m_bThreadStop)
+      {
+        System.Threading.Thread.Sleep(200);
+        if (m_bThreadStop || !IsHandleCreated)
+          continue;
+        int nEvent;
+        if (m_bMustRefreshInterface) { m_bMustRefreshInterface = false; nEvent = 115; }
+        else if (m_bMustRefreshAlarmPins) { m_bMustRefreshAlarmPins = false; nEvent = 116; }
+        else if (m_bMustRefreshBandwidthInfo) { m_bMustRefreshBandwidthInfo = false; nEvent = 117; }
+        else if (m_bMustRefreshMetersInfo) { m_bMustRefreshMetersInfo = false; nEvent = 119; }
+        else
+        {
+          nEvent = 110 + nTurn;
+          nTurn = (nTurn + 1) % 5;
+          if (nEvent >= 112)
+          {
+            float nPan, nTilt, nZoom;
+            Module1.RequestPanTiltZoom(m_pMultiServerInstance, m_nCurrentCamIdx, &nPan, &nTilt, &nZoom, false);
+            m_nPanPosRound = (int)Math.Round(nPan);
+            m_nTiltPosRound = (int)Math.Round(nTilt);
+            m_nZoomPosRound = (int)Math.Round(nZoom);
+          }
+        }
+        m_nInterfaceThreadEventNo = nEvent;
+        try
+        {
+          Invoke(InterfaceThreadEventDelegate);
+        }
+        catch (ObjectDisposedException)
+        {
+          return;
+        }
+        catch (InvalidOperationException)
+        {
+          return;
+        }
+      }
+    }
+
+    private unsafe void Cleanup()
+    {
+      m_bThreadStop = true;
+      if (m_pMultiServerInstance != null)
+      {
+        Module1.DisposeMultiServerInstance(m_pMultiServerInstance, 1u);
+        m_pMultiServerInstance = null;
+      }
+      if (m_pConfigClientSystem != null)
+      {
+        Module1.VCLSDelete(m_pConfigClientSystem->nID);
+        Module1.delete(m_pConfigClientSystem);
+        m_pConfigClientSystem = null;
+      }
+    }
+
+    public unsafe void RefreshStatus()
+    {
+      char* pStatus = stackalloc char[256];
+      *pStatus = '\0';
+      Module1.GetStatusString(m_pMultiServerInstance, m_nCurrentCamIdx, pStatus, 256);
+      UIMainDlg.Status = new string(pStatus);
+    }
+
+    public unsafe void RefreshInterface()
+    {
+      FillCameraNames();
+      FillPresetListBox();
+      FillAlarmNames();
+      FillPermissions();
+      FillPermissionsSelectedCamera(m_nCurrentCamIdx);
+      RefreshDisplayWindowVisibility();
+      HideHourglass();
+    }
+
+    public unsafe void RefreshAlarmPins()
+    {
+      uint nOutputLow, nOutputHi, nInputLow, nInputHi;
+      if (Module1.GetCameraIoState(m_pMultiServerInstance, m_nCurrentCamIdx, &nOutputLow, &nOutputHi, &nInputLow, &nInputHi))
+        UIMainDlg.SetAlarmStates(nOutputLow, nOutputHi, nInputLow, nInputHi);
+    }
+
+    public unsafe void RefreshMetersInfo()
+    {
+      stMetersInfo oMeters;
+      bool bConnected;
+      if (Module1.GetCameraMeters(m_pMultiServerInstance, m_nCurrentCamIdx, &oMeters, &bConnected))
+        UIMainDlg.SetMeters(bConnected, 0, 0, 0, 0);
+    }
+
+    public void RefreshBandwidthInfo()
+    {
+    }
+
+    public unsafe void FillCameraNames()
+    {
+      sbyte* pServerName = stackalloc sbyte[256];
+      sbyte* pAddress = stackalloc sbyte[256];
+      sbyte* pUsername = stackalloc sbyte[256];
+      sbyte* pPassword = stackalloc sbyte[256];
+      int nCount = Module1.GetCameraCount(m_pMultiServerInstance);
+      UIMainDlg.SetCameraCount(nCount);
+      for (int i = 0; i < nCount; i++)
+      {
+        int nServerNo = 0, nCamNo = 0, nNetworkType = 0, nPort = 0;
+        *pServerName = 0;
+        Module1.GetCameraConnectionInfo(m_pMultiServerInstance, i, pServerName, 256, &nServerNo, &nCamNo, &nNetworkType, pAddress, 256, &nPort, pUsername, 256, pPassword, 256);
+        UIMainDlg.SetCameraName(i, new string(pServerName) + " - " + (nCamNo + 1));
+        UIMainDlg.SetCameraType(i, Module1.GetCameraType(m_pMultiServerInstance, i));
+      }
+    }
+
+    public unsafe void FillPresetListBox()
+    {
+      sbyte* pName = stackalloc sbyte[256];
+      UIMainDlg.ClearPresetList();
+      for (int nPresetNo = 0; nPresetNo < 256; nPresetNo++)
+      {
+        *pName = 0;
+        if (!Module1.GetPresetName(m_pMultiServerInstance, m_nCurrentCamIdx, nPresetNo, pName, 256))
+          break;
+        UIMainDlg.AddPreset(new string(pName));
+      }
+    }
+
+    public unsafe void FillAlarmNames()
+    {
+      sbyte* pName = stackalloc sbyte[256];
+      for (short i = 0; i < 8; i++)
+      {
+        *pName = 0;
+        Module1.GetCameraInputName(m_pMultiServerInstance, m_nCurrentCamIdx, i, pName, 256);
+        UIMainDlg.SetAlarmInputName(i, new string(pName));
+      }
+      for (short i = 0; i < 16; i++)
+      {
+        int nType = 0;
+        *pName = 0;
+        Module1.GetCameraOutputName(m_pMultiServerInstance, m_nCurrentCamIdx, i, &nType, pName, 256);
+        UIMainDlg.SetAlarmOutputName(i, new string(pName));
+        UIMainDlg.SetAlarmOutputType(i, nType != 0);
+      }
+    }
+
+    /// <summary>The configuration buttons follow the user's rights (cdw per dialog).</summary>
+    public unsafe void FillPermissions()
+    {
+      CUserPermissionManager oPermissions = new CUserPermissionManager();
+      Module1.CopyUserPermissions(m_pMultiServerInstance, m_nCurrentCamIdx, &oPermissions);
+      UIMainDlg.EnableButtonGeneral(Module1.cdw(&oPermissions, 1));
+      UIMainDlg.EnableButtonZone(Module1.cdw(&oPermissions, 2));
+      UIMainDlg.EnableButtonPreset(Module1.cdw(&oPermissions, 3));
+      UIMainDlg.EnableButtonTour(Module1.cdw(&oPermissions, 4));
+      UIMainDlg.EnableButtonAlarm(Module1.cdw(&oPermissions, 5));
+      UIMainDlg.EnableButtonProfile(Module1.cdw(&oPermissions, 6));
+      UIMainDlg.EnableButtonBridge(Module1.cdw(&oPermissions, 7));
+      UIMainDlg.EnableButtonSystem(Module1.cdw(&oPermissions, 9));
+      UIMainDlg.EnableButtonCamera(Module1.cdw(&oPermissions, 11));
+    }
+
+    public unsafe void FillPermissionsSelectedCamera(int nCamIdx)
+    {
+      CUserPermissionManager oPermissions = new CUserPermissionManager();
+      Module1.CopyUserPermissions(m_pMultiServerInstance, nCamIdx, &oPermissions);
+      bool bPtz = Module1.cct(&oPermissions, nCamIdx);
+      UIMainDlg.EnablePtzControls(nCamIdx, bPtz, bPtz);
+      UIMainDlg.EnableMousePtz(nCamIdx, bPtz);
+      UIMainDlg.EnableButtonManual(bPtz);
+    }
+
+    /// <summary>
+    /// Server nServerNo chosen in the list: its remembered user name and password are shown, or
+    /// the auto-logon ones when it is the auto-logon server.
+    /// </summary>
+    public unsafe void FillRememberMe(int nServerNo)
+    {
+      m_nRememberMeServer = nServerNo;
+      stCCfgFileServer oServer;
+      if (Module1.GetServer(m_pConfigClientSystem, nServerNo, &oServer) && oServer.bRememberMe != 0)
+      {
+        UIMainDlg.Username = new string(oServer.szUsername);
+        UIMainDlg.Password = new string(oServer.szPassword);
+        return;
+      }
+      bool bAutoLogon = false;
+      int nAutoLogonServer = -1;
+      sbyte* pName = stackalloc sbyte[256];
+      sbyte* pPassword = stackalloc sbyte[256];
+      *pName = 0;
+      *pPassword = 0;
+      Module1.ReadAutoLogon(m_pConfigClientSystem, &bAutoLogon, &nAutoLogonServer, pName, pPassword);
+      if (bAutoLogon && nAutoLogonServer == nServerNo)
+      {
+        UIMainDlg.Username = new string(pName);
+        UIMainDlg.Password = new string(pPassword);
+      }
+      else
+        UIMainDlg.Password = "";
+    }
+
+    private int m_nRememberMeServer;
+
+    public void SetFullScreen(bool bFullScreen)
+    {
+      if (bFullScreen == m_bFullScreen)
+        return;
+      m_bFullScreen = bFullScreen;
+      if (bFullScreen)
+        m_oFormPositionManager.EnterFullScreen(this);
+      else
+        m_oFormPositionManager.LeaveFullScreen(this);
+      ResizeInternal();
+    }
+
+    /// <summary>
+    /// Opens configuration dialog nDialogNo (0 the wizard .. 11 a camera) in the configurator,
+    /// on the current camera's server, and reloads the servers afterwards.
+    /// </summary>
+    public unsafe void OpenExternDialog(int nDialogNo)
+    {
+      if (m_bInConfigDialog)
+        return;
+      sbyte* pServerName = stackalloc sbyte[256];
+      sbyte* pAddress = stackalloc sbyte[256];
+      sbyte* pUsername = stackalloc sbyte[256];
+      sbyte* pPassword = stackalloc sbyte[256];
+      int nServerNo = 0, nCamNo = 0, nNetworkType = 0, nPort = 0;
+      if (!Module1.GetCameraConnectionInfo(m_pMultiServerInstance, m_nCurrentCamIdx, pServerName, 256, &nServerNo, &nCamNo, &nNetworkType, pAddress, 256, &nPort, pUsername, 256, pPassword, 256))
+        return;
+
+      m_bInConfigDialog = true;
+      m_pAppMessageFilter.SetInConfigDialog(true);
+      EnableLiveVideo(2);
+      m_pConfiguratorLauncher = new CConfiguratorLauncher();
+      m_pConfiguratorLauncher.SetInstalledPath(new string(m_pInstalledPath));
+      // The configurator's loader options: dialog, camera, network type, address, port, user, password.
+      m_pConfiguratorLauncher.SetArguments(string.Format("-id:{0} -cn:{1} -nt:{2} \"-ad:{3}\" -po:{4} \"-un:{5}\" \"-pa:{6}\"", nDialogNo, nCamNo, nNetworkType, new string(pAddress), nPort, new string(pUsername), new string(pPassword)));
+      if (m_pConfiguratorLauncher.InitLibrary())
+        m_pConfiguratorLauncher.ShowDialog(this);
+      m_pConfiguratorLauncher.Dispose();
+      m_pConfiguratorLauncher = null;
+      m_pAppMessageFilter.SetInConfigDialog(false);
+      m_bInConfigDialog = false;
+      EnableLiveVideo(1);
+      m_bMustRefreshInterface = true;
+    }
+
+    private unsafe void UIMainDlg_ButtonSetup(object sender, EventArgs e)
+    {
+      LocalSetupForm oForm = new LocalSetupForm(m_bEmbeddedMode);
+      oForm.SetInstalledPath(m_pInstalledPath);
+      oForm.SetLocalMode(m_bLocalMode);
+      oForm.SetOriginalConfig(m_pConfigClientSystem);
+      oForm.ShowDialog(this);
+      if (oForm.bSelectedAccept())
+      {
+        CConfigClientSystem* pModified;
+        oForm.GetModifiedConfig(&pModified);
+        Module1.CopyConfigTo(pModified, m_pConfigClientSystem);
+        Module1.SaveConfig(m_pConfigClientSystem);
+        TopMost = Module1.GetAlwaysOnTop(m_pConfigClientSystem);
+        Module1.SetHideMotionBoxes(m_pMultiServerInstance, Module1.GetHideMotionBoxes(m_pConfigClientSystem));
+        FillServerList();
+      }
+      oForm.Dispose();
+    }
+
+    private unsafe void UIMainDlg_ButtonPlayback(object sender, EventArgs e)
+    {
+      if (m_pPlaybackForm != null)
+        return;
+      CMultiPlaybackViewer* pViewer = Module1.CreateMultiPlaybackViewer();
+      m_pPlaybackForm = new PlaybackForm(m_bEmbeddedMode, m_pInstalledPath, pViewer);
+      EnableLiveVideo(0);
+      m_pPlaybackForm.ShowDialog(this);
+      m_pPlaybackForm.Dispose();
+      m_pPlaybackForm = null;
+      Module1.DisposeMultiPlaybackViewer(pViewer);
+      EnableLiveVideo(1);
+    }
+
+    /// <summary>
+    /// Logs on: the command-line server, or server nParam1 of the configuration with the user name
+    /// and password typed in the dialog.
+    /// </summary>
+    private unsafe void UIMainDlg_ButtonConnectServer(object sender, VstPublicDelegates.SimpleEventArgs e)
+    {
+      ShowHourglass(5000U);
+      Module1.ClearServerState(m_pMultiServerInstance);
+      if (m_bCmdLineServer)
+      {
+        stConnectionInfo* p = m_pCmdLineConnectionInfo;
+        Module1.AddServerElement(m_pMultiServerInstance, m_pCmdLineServerName, p->nNetworkType, p->szAddress, p->nPort, p->szUsername, p->szPassword);
+      }
+      else
+      {
+        stCCfgFileServer oServer;
+        if (!Module1.GetServer(m_pConfigClientSystem, (int)e.nParam1, &oServer))
+        {
+          HideHourglass();
+          return;
+        }
+        sbyte* pUsername = stackalloc sbyte[256];
+        sbyte* pPassword = stackalloc sbyte[256];
+        StringToCharPtr(pUsername, UIMainDlg.Username ?? "");
+        StringToCharPtr(pPassword, UIMainDlg.Password ?? "");
+        Module1.SetCurrentUser(m_pConfigClientSystem, pUsername);
+        if (oServer.bRememberMe != 0)
+        {
+          Module1.strcpy_s(oServer.szUsername, 256u, pUsername);
+          Module1.strcpy_s(oServer.szPassword, 256u, pPassword);
+          Module1.SetServer(m_pConfigClientSystem, (int)e.nParam1, &oServer);
+          Module1.SaveConfig(m_pConfigClientSystem);
+        }
+        Module1.AddServerElement(m_pMultiServerInstance, oServer.szName, oServer.nNetworkType, oServer.szAddress, oServer.nPort, pUsername, pPassword);
+      }
+      Module1.AddCameraIndex(m_pMultiServerInstance, 0, m_nCmdLineDefaultCam);
+      Module1.RestartServers(m_pMultiServerInstance);
+      m_bMustRefreshInterface = true;
+    }
+
+    /// <summary>
+    /// Remember me on the chosen server: kept in the configuration; unchecked, the stored password
+    /// goes.
+    /// </summary>
+    private unsafe void UIMainDlg_CheckBoxRememberMe(object sender, VstPublicDelegates.SimpleEventArgs e)
+    {
+      stCCfgFileServer oServer;
+      if (!Module1.GetServer(m_pConfigClientSystem, m_nRememberMeServer, &oServer))
+        return;
+      oServer.bRememberMe = (byte)(e.nParam1 != 0L ? 1 : 0);
+      if (oServer.bRememberMe == 0)
+        *oServer.szPassword = 0;
+      Module1.SetServer(m_pConfigClientSystem, m_nRememberMeServer, &oServer);
+      Module1.SaveConfig(m_pConfigClientSystem);
+    }
+
+    // Mouse PTZ: 7 begins a drag at a point, 8 follows it, 9 ends it (MousePtzMoveDone).
+    private unsafe void UIMainDlg_MousePtzMoveBegin(object sender, VstPublicDelegates.PositionEventArgs e)
+    {
+      RefreshDisplayWindowClipping(m_nCurrentCamIdx, true);
+      TrackWindowPoint(7, e);
+    }
+
+    private unsafe void UIMainDlg_MousePtzMove(object sender, VstPublicDelegates.PositionEventArgs e)
+    {
+      TrackWindowPoint(8, e);
+    }
+
+    private unsafe void TrackWindowPoint(int nTrackType, VstPublicDelegates.PositionEventArgs e)
+    {
+      int nSrcWidth, nSrcHeight, nX, nY, nVideoWidth, nVideoHeight;
+      Module1.GetImageSize(m_pMultiServerInstance, m_nCurrentCamIdx, &nSrcWidth, &nSrcHeight);
+      Module1.WindowToVideoPointNoClamp(nSrcWidth, nSrcHeight, e.nX1, e.nY1, e.nWidth, e.nHeight, &nX, &nY, &nVideoWidth, &nVideoHeight, 0);
+      Module1.StartCameraTracking(m_pMultiServerInstance, m_nCurrentCamIdx, nTrackType, nX, nY, nX, nY, nVideoWidth, nVideoHeight);
+    }
+
+    /// <summary>A rectangle drawn on the video: the camera zooms onto it (track type 1).</summary>
+    private unsafe void UIMainDlg_WindowRectDrawn(object sender, VstPublicDelegates.PositionEventArgs e)
+    {
+      int nSrcWidth, nSrcHeight, nX1, nY1, nX2, nY2, nVideoWidth, nVideoHeight;
+      Module1.GetImageSize(m_pMultiServerInstance, m_nCurrentCamIdx, &nSrcWidth, &nSrcHeight);
+      Module1.WindowToVideoRect(nSrcWidth, nSrcHeight, e.nX1, e.nY1, e.nX2, e.nY2, e.nWidth, e.nHeight, &nX1, &nY1, &nX2, &nY2, &nVideoWidth, &nVideoHeight, 0);
+      Module1.StartCameraTracking(m_pMultiServerInstance, m_nCurrentCamIdx, 1, nX1, nY1, nX2, nY2, nVideoWidth, nVideoHeight);
+      RefreshDisplayWindowClipping(m_nCurrentCamIdx, false);
+    }
+
+    /// <summary>A right click centres the camera on the point (track type 2).</summary>
+    private unsafe void UIMainDlg_WindowRightClick(object sender, VstPublicDelegates.PositionEventArgs e)
+    {
+      TrackWindowPoint(2, e);
+    }
+  }
+}

@@ -1,0 +1,186 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ElsaLix.Tests
+{
+    /// <summary>
+    /// The rules the live client computes itself: main's command line, the playback sync helper,
+    /// the user rights per camera and the window-to-video mapping of the mouse PTZ.
+    /// </summary>
+    public unsafe class LiveClientRulesTests
+    {
+        static LiveClientRulesTests()
+        {
+            string sDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "elsalix-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+            System.IO.Directory.CreateDirectory(sDir);
+            Environment.SetEnvironmentVariable("STANDIN_SERVER_DIR", sDir);
+        }
+
+        // main's options reach the main window: the prefix in any case, an unknown option ignored,
+        // the last of a repeated option kept.
+        [Fact]
+        public void MainHandsItsOptionsToTheMainWindow()
+        {
+            MainForm oForm = null;
+            Exception oError = null;
+            Thread t = new Thread(() =>
+            {
+                try { Module1.Main(new[] { "-SN:Lab", "-ad:localhost", "-po:9393", "-un:admin", "-pa:secret", "-dc:9", "-xx:nothing", "-Dc:2" }); }
+                catch (Exception e) { oError = e; }
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.IsBackground = true;
+            t.Start();
+            for (int i = 0; i < 100 && oForm == null && oError == null; i++)
+            {
+                Thread.Sleep(100);
+                foreach (Form f in Application.OpenForms)
+                    oForm = (f as MainForm) ?? oForm;
+            }
+            Assert.Null(oError);
+            Assert.NotNull(oForm);
+            Func<string, object> field = s => typeof(MainForm).GetField(s, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oForm);
+            Assert.True((bool)field("m_bCmdLineServer"));
+            Assert.Equal(2, (int)field("m_nCmdLineDefaultCam"));
+            Assert.Equal("Lab", new string((sbyte*)Pointer.Unbox(field("m_pCmdLineServerName"))));
+            stConnectionInfo* p = (stConnectionInfo*)Pointer.Unbox(field("m_pCmdLineConnectionInfo"));
+            Assert.Equal(1, p->nNetworkType);
+            Assert.Equal("localhost", new string(p->szAddress));
+            Assert.Equal(9393, p->nPort);
+            Assert.Equal("admin", new string(p->szUsername));
+            Assert.Equal("secret", new string(p->szPassword));
+            oForm.Invoke((MethodInvoker)(() => Application.ExitThread()));
+            t.Join(5000);
+        }
+
+        // Two cameras synchronised: the earlier frame comes first, the wait is the gap to it
+        // divided by the speed, and the play clock moves to it.
+        [Fact]
+        public void SyncHelperWaitsForTheEarliestFrameAtTheChosenSpeed()
+        {
+            CPlaybackSyncHelper oHelper = new CPlaybackSyncHelper();
+            CPlaybackSyncHelper* p = &oHelper;
+            Module1.SyncHelperActivateCamera(p, 0, true);
+            Module1.SyncHelperActivateCamera(p, 2, true);
+            Assert.True(Module1.SyncHelperIsMultiChannel(p));
+            Module1.SyncHelperSetResetUTC(p, 1000000000L);
+            Module1.SyncHelperSetPlaySpeed(p, 3, 3);
+            Module1.SyncHelperUpdateUTCFromCamera(p, 0, 1000000000L + 6000000L);
+            Module1.SyncHelperUpdateUTCFromCamera(p, 2, 1000000000L + 3000000L);
+
+            uint nSleep;
+            int nCam;
+            long nResync;
+            Module1.SyncHelperCalculateWaitingTimeForMulti(p, &nSleep, &nCam, &nResync);
+            Assert.Equal(2, nCam);
+            Assert.Equal(100u, nSleep); // 300 ms at speed 3
+            Assert.Equal(1000000000L + 3000000L, Module1.SyncHelperGetCurrentTime(p));
+            Assert.Equal(0L, p->nLastFrameTime[2]);
+        }
+
+        [Fact]
+        public void SyncHelperReversePicksTheLatestFrameAndLongWaitsAreCapped()
+        {
+            CPlaybackSyncHelper oHelper = new CPlaybackSyncHelper();
+            CPlaybackSyncHelper* p = &oHelper;
+            Module1.SyncHelperActivateCamera(p, 0, true);
+            Module1.SyncHelperActivateCamera(p, 1, true);
+            Module1.SyncHelperSetResetUTC(p, 1000000000L);
+            Module1.SyncHelperSetPlaySpeed(p, 4, 1);
+            Module1.SyncHelperUpdateUTCFromCamera(p, 0, 1000000000L - 50000000L);
+            Module1.SyncHelperUpdateUTCFromCamera(p, 1, 1000000000L - 20000000L);
+
+            uint nSleep;
+            int nCam;
+            long nResync;
+            Module1.SyncHelperCalculateWaitingTimeForMulti(p, &nSleep, &nCam, &nResync);
+            Assert.Equal(1, nCam);
+            Assert.Equal(1000u, nSleep); // 2 s gap, capped at one second
+        }
+
+        [Fact]
+        public void SyncHelperWithoutFramesSleepsAndAdvancesItsClock()
+        {
+            CPlaybackSyncHelper oHelper = new CPlaybackSyncHelper();
+            CPlaybackSyncHelper* p = &oHelper;
+            Module1.SyncHelperActivateCamera(p, 0, true);
+            Module1.SyncHelperActivateCamera(p, 1, true);
+            Module1.SyncHelperSetResetUTC(p, 1000000000L);
+            Module1.SyncHelperSetPlaySpeed(p, 3, 2);
+
+            uint nSleep;
+            int nCam;
+            long nResync;
+            Module1.SyncHelperCalculateWaitingTimeForMulti(p, &nSleep, &nCam, &nResync);
+            Assert.Equal(-1, nCam);
+            Assert.Equal(50u, nSleep);
+            Assert.Equal(1000000000L + 1000000L, Module1.SyncHelperGetCurrentTime(p));
+        }
+
+        // PTZ on a camera needs the camera enabled, the global advanced-recording right and the
+        // camera's recording and PTZ rights; the dialog rights scan all cameras.
+        [Fact]
+        public void CameraRightsNeedEveryLevel()
+        {
+            CUserPermissionManager oRights = new CUserPermissionManager();
+            CUserPermissionManager* p = &oRights;
+            Module1.SetGlobalPermission(p, 0x2u);                 // RecAdvanced
+            Module1.SetCameraPermission(p, 3, 0x1u | 0x4u);      // Rec, PTZ
+            Assert.False(Module1.IsEnableCameraPTZ(p, 3));        // camera not enabled
+            Module1.SetCameraOption(p, 3, true);
+            Assert.True(Module1.IsEnableCameraPTZ(p, 3));
+            Assert.False(Module1.IsEnableCameraPlayback(p, 3));   // no playback bit
+            Assert.False(Module1.IsEnableCameraPTZ(p, 4));
+            Module1.SetGlobalPermission(p, 0x0u);
+            Assert.False(Module1.IsEnableCameraPTZ(p, 3));
+        }
+
+        [Fact]
+        public void PreferredCameraIsKeptOnlyWhenItHasTheRight()
+        {
+            CUserPermissionManager oRights = new CUserPermissionManager();
+            CUserPermissionManager* p = &oRights;
+            Module1.SetGlobalPermission(p, 0x2u);
+            Module1.SetCameraOption(p, 5, true);
+            Module1.SetCameraPermission(p, 5, 0x1u | 0x8u);      // Rec, Playback
+            Module1.SetCameraOption(p, 7, true);
+            Module1.SetCameraPermission(p, 7, 0x1u | 0x8u);
+            Assert.Equal(7, Module1.ceb(p, 7));
+            Assert.Equal(5, Module1.ceb(p, 2));                   // lowest camera with the right
+            Assert.True(Module1.cdo(p));
+            Assert.False(Module1.cdn(p));                         // no camera has PTZ
+        }
+
+        // A 640x480 picture in a 400x400 window is 400x300, centred 50 pixels down.
+        [Fact]
+        public void WindowPointMapsIntoTheCentredVideo()
+        {
+            int nX, nY, nW, nH;
+            Module1.WindowToVideoPointNoClamp(640, 480, 200, 250, 400, 400, &nX, &nY, &nW, &nH, 0);
+            Assert.Equal(new[] { 200, 200, 400, 300 }, new[] { nX, nY, nW, nH });
+            Module1.WindowToVideoPointNoClamp(640, 480, 10, 20, 400, 400, &nX, &nY, &nW, &nH, 0);
+            Assert.Equal(-30, nY);                                // above the picture, not clamped
+        }
+
+        [Fact]
+        public void WideFramesDoubleTheirHeightAndStretchStaysInTheWindow()
+        {
+            int nX, nY, nW, nH;
+            Module1.WindowToVideoPointNoClamp(704, 240, 0, 0, 704, 600, &nX, &nY, &nW, &nH, 0);
+            Assert.Equal(new[] { 0, -60, 704, 480 }, new[] { nX, nY, nW, nH });
+            Module1.WindowToVideoPointNoClamp(640, 480, 0, 0, 400, 400, &nX, &nY, &nW, &nH, 50);
+            Assert.Equal(400, nH);                                // 450 capped at the window
+        }
+
+        [Fact]
+        public void WindowRectangleIsClampedIntoTheVideo()
+        {
+            int nX1, nY1, nX2, nY2, nW, nH;
+            Module1.WindowToVideoRect(640, 480, -5, 10, 500, 390, 400, 400, &nX1, &nY1, &nX2, &nY2, &nW, &nH, 0);
+            Assert.Equal(new[] { 0, 0, 399, 299 }, new[] { nX1, nY1, nX2, nY2 });
+        }
+    }
+}
