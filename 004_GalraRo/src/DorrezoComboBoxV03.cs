@@ -747,10 +747,11 @@ namespace GalraRo
         protected override void WndProc(ref Message m) 
         {
             // Losing focus while the drop form is open sends it Escape. The message is then passed
-            // on to base.
+            // on to base. Focus moving into the drop form itself, as Mono does when it shows the
+            // form, is no loss.
             if(m.Msg == WM_KILLFOCUS)
             {
-                if(m_bOpened == true)
+                if(m_bOpened == true && m.WParam != m_oDropForm.Handle)
                 {
                     m_oDropForm.SendKeyEsc();
                 }

@@ -308,7 +308,7 @@ internal unsafe partial class Module1
         {
             return;
         }
-        byte* pInfo = stackalloc byte[sizeof(stServerInfo)];
+        byte* pInfo = stackalloc byte[1024]; // the SDK's stServerInfo is 460 bytes
         if (SystemRequestServerInfo((CVstSystemConnectionWrapper*)((byte*)server + 8), (stServerInfo*)pInfo) == 0)
         {
             *pServerTimeZoneInfo = *(_TIME_ZONE_INFORMATION*)(pInfo + 272);

@@ -468,3 +468,17 @@ internal unsafe partial class Module1
         pOut[nOut] = 0;
     }
 }
+
+/// <summary>
+/// The live frames' way in: the SDK hands each decoded frame of a live viewer to tn with the
+/// context given here (the stand-in's registration call; frames start at VLVOpen).
+/// </summary>
+internal unsafe partial class Module1
+{
+    [global::System.Runtime.InteropServices.UnmanagedFunctionPointer(global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    internal delegate void LiveFrameCallback(void* pContext, int nPos, byte* pBuffer, int nWidth, int nHeight, int nFrameErrorNo, stObjectElement* pObjectArray, int nObjectCount, int nPaintWidth, int nPaintHeight, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool bYv12);
+
+    [global::System.Runtime.InteropServices.DllImport("ClientInterface.dll", EntryPoint = "VLVSetVideoCallback", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [global::System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void VLVSetVideoCallback(int p0, LiveFrameCallback p1, void* p2, int p3);
+}

@@ -1,8 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
+using ClientInterface;
 using DorrezoCentralMonitor;
+using GalraRo;
+using Tests.Common;
 using VstDefines;
 using Xunit;
 
@@ -10,7 +15,8 @@ namespace BradeLia.Tests
 {
     /// <summary>
     /// The Central Monitor's jobs through NotificationForm as main starts it, against the stand-in
-    /// server (state folder of its own, port 9393, admin/admin).
+    /// server (a state folder of this run's own, port 9393, admin/admin). The config file and the
+    /// alarm sound (Alarm.wav) sit in the same folder, the program's "installed path".
     /// </summary>
     public unsafe class CentralMonitorTests : IDisposable
     {
@@ -21,17 +27,25 @@ namespace BradeLia.Tests
         {
             Directory.CreateDirectory(s_sDir);
             Environment.SetEnvironmentVariable("STANDIN_SERVER_DIR", s_sDir);
+            // One second of 8 kHz 8-bit mono.
+            using (BinaryWriter w = new BinaryWriter(File.Create(Path.Combine(s_sDir, "Alarm.wav"))))
+            {
+                w.Write("RIFF".ToCharArray()); w.Write(36 + 8000); w.Write("WAVEfmt ".ToCharArray());
+                w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
+                w.Write("data".ToCharArray()); w.Write(8000); w.Write(new byte[8000]);
+            }
         }
 
         public CentralMonitorTests()
         {
             File.Delete(Path.Combine(s_sDir, "down"));
-            File.WriteAllText(Path.Combine(s_sDir, "events.txt"), "");
-            m_oForm = Open(new[] { Server("Site A") });
+            File.Delete(Path.Combine(s_sDir, "CentralMonitor.cfg"));
+            m_oForm = Open(null, "Site A");
         }
 
         public void Dispose()
         {
+            File.Delete(Path.Combine(s_sDir, "down"));
             Ui.Run(() => m_oForm.Close());
         }
 
@@ -40,86 +54,166 @@ namespace BradeLia.Tests
             return new stNotifServerElement { sName = sName, sAddress = "localhost", nPort = 9393, sUsername = "admin", sPassword = "admin" };
         }
 
-        // A form started on the config file (in the test's folder) holding these servers.
-        NotificationForm Open(stNotifServerElement[] oServers)
+        // The program started on the test folder; with server names, they are set up first.
+        static NotificationForm Open(Action<NotificationForm> fnSetup, params string[] sServers)
         {
             return Ui.Run(() =>
             {
                 NotificationForm oForm = new NotificationForm();
                 oForm.m_sInstalledPath = s_sDir;
                 oForm.Show();
-                oForm.m_pGlobal->nCommLostDelay = 1000;
-                oForm.SaveConfig(new List<stNotifServerElement>(oServers));
+                fnSetup?.Invoke(oForm);
+                if (sServers.Length > 0) oForm.SaveConfig(sServers.Select(Server).ToList());
                 oForm.LoadServers();
                 return oForm;
             });
         }
 
+        // Runs the program's 100 ms ticks until f holds.
         bool WaitFor(Func<bool> f, int nSeconds)
         {
             for (int i = 0; i < nSeconds * 10; ++i)
             {
-                if (Ui.Run(() => { m_oForm.Poll(); return f(); })) return true;
+                if (Ui.Run(() => { Ui.DoEvents(); return f(); })) return true;
                 Thread.Sleep(100);
             }
             return false;
         }
 
-        [Fact]
-        public void ServerListSavedAndReadBack()
+        NotificationPanel Panel => Ui.Field<NotificationPanel>(m_oForm.m_oNotificationDlg, "notificationPanel1");
+
+        // The list's rows other than the "list empty" one.
+        List<NotificationWnd.CListElement> Rows()
         {
-            Ui.Run(() => m_oForm.Close());
-            m_oForm = Open(new[] { Server("Site A"), Server("Site B") });
-            NotificationForm oSecond = Ui.Run(() => { NotificationForm f = new NotificationForm(); f.m_sInstalledPath = s_sDir; f.Show(); return f; });
-            Assert.Equal(new[] { "Site A", "Site B" }, Ui.Run(() => oSecond.m_oServers.ConvertAll(s => s.sName).ToArray()));
-            Assert.Equal(9393, Ui.Run(() => oSecond.m_oServers[1].nPort));
+            return Ui.Run(() =>
+            {
+                DorrezoListBoxV01 oList = Ui.Field<DorrezoListBoxV01>(Ui.Field<NotificationWnd>(Panel, "notificationWnd1"), "ListBox1");
+                List<NotificationWnd.CListElement> oRows = new List<NotificationWnd.CListElement>();
+                for (int i = 0; i < oList.GetCount(); ++i)
+                {
+                    NotificationWnd.CListElement oRow = (NotificationWnd.CListElement)oList.Get(i);
+                    if (oRow.m_nServerNo >= 0) oRows.Add(oRow);
+                }
+                return oRows;
+            });
+        }
+
+        void AddEvent(int nSource, int nCamNo)
+        {
+            File.AppendAllText(Path.Combine(s_sDir, "events.txt"), nSource + "|0|0||" + nCamNo + "|0\n");
+        }
+
+        bool Connected() => WaitFor(() => Module1.tc((CNotifSingleServerInstance*)*(uint*)((byte*)m_oForm.m_pServers + 8)) == 1, 10);
+
+        void Click(string sButton) => Ui.Run(() => Ui.Click(Ui.Find<Control>(Panel, sButton)));
+
+        long Selected()
+        {
+            return Ui.Run(() => { long n; int s, c1, c2; return m_oForm.m_oNotificationDlg.ListGetSelected(out n, out s, out c1, out c2) ? n : 0; });
+        }
+
+        [Fact]
+        public void ServerAddedInSetupIsSavedAndReadBack()
+        {
+            Ui.Run(() => m_oForm.BeginInvoke((MethodInvoker)(() => m_oForm.ShowSetup())));
+            Assert.True(WaitFor(() => m_oForm.m_oSetupDlg != null && m_oForm.m_oSetupDlg.Visible, 5));
+            Ui.Run(() =>
+            {
+                NotificationSetupDlg oSetup = m_oForm.m_oSetupDlg;
+                stNotifServerElement oServer = Server("Site B");
+                oSetup.ServerListAdd(ref oServer);
+                oSetup.SetPassword("secret");
+                Ui.Click(Ui.Find<Control>(oSetup, "BtnAccept2"));
+            });
+            NotificationForm oSecond = Open(null);
+            Assert.Equal(new[] { "Site A", "Site B" }, Ui.Run(() => oSecond.m_oServers.Select(s => s.sName).ToArray()));
+            Assert.Equal("secret", Ui.Run(() => new string(&oSecond.m_pGlobal->szPassword[0])));
             Ui.Run(() => oSecond.Close());
         }
 
         [Fact]
         public void NotificationListedAcknowledgedNextPrevious()
         {
-            Assert.True(WaitFor(() => m_oForm.m_oNotificationDlg.ListIsAllAcked(), 10));
-            File.AppendAllText(Path.Combine(s_sDir, "events.txt"), "6|0|0||0|0\n1|0|0||1|0\n");
-            Assert.True(WaitFor(() => !m_oForm.m_oNotificationDlg.ListIsAllAcked(), 15));
-            long nTime; int nServer, nCam1, nCam2;
-            Assert.True(Ui.Run(() => m_oForm.m_oNotificationDlg.ListGetSelected(out nTime, out nServer, out nCam1, out nCam2)));
-            Assert.True(Ui.Run(() => m_oForm.IsAlarmSoundPlaying() || m_oForm.m_pAudioPlayer->m_bPlaying != 0));
+            Assert.True(Connected());
+            AddEvent(6, 0);
+            Assert.True(WaitFor(() => Rows().Count == 1, 10));
+            AddEvent(1, 1);
+            Assert.True(WaitFor(() => Rows().Count == 2, 10));
+            Assert.Equal(new[] { "Motion", "Signal Lost" }, Rows().Select(r => r.m_sDesc).OrderBy(s => s).ToArray());
+            long nFirst = Selected();
+            Assert.NotEqual(0, nFirst);
+            Click("BtnPrev");
+            long nOther = Selected();
+            Assert.NotEqual(nFirst, nOther);
+            Click("BtnNext");
+            Assert.Equal(nFirst, Selected());
+            Click("BtnAck");
+            Click("BtnAck");
+            Assert.True(Rows().All(r => r.m_bAcked));
+            Assert.True(Ui.Run(() => m_oForm.m_oNotificationDlg.ListIsAllAcked()));
         }
 
         [Fact]
-        public void CommunicationLossListedWhenServerDown()
+        public void IgnoreRuleHidesACamerasEventsForItsDelay()
         {
-            Assert.True(WaitFor(() => true, 1));
+            Assert.True(Connected());
+            Ui.Run(() => { m_oForm.m_oNotificationDlg.SetIgnoreDisplayMode(true); Panel.SetIgnoreRule(0, 1UL << 2, 0, 3); });
+            AddEvent(6, 2);
+            AddEvent(6, 1);
+            Assert.True(WaitFor(() => Rows().Count == 1, 10));
+            Thread.Sleep(500);
+            Assert.Equal(1, Rows().Single().m_nCamNo1);
+            Assert.True(WaitFor(() => !Ui.Field<NotificationWnd>(Panel, "notificationWnd1").IsCurrentlyIgnoring(0), 5));
+            AddEvent(6, 2);
+            Assert.True(WaitFor(() => Rows().Any(r => r.m_nCamNo1 == 2), 10));
+        }
+
+        [Fact]
+        public void CommunicationLossListedAfterItsDelayWhenServerDown()
+        {
+            Ui.Run(() => m_oForm.Close());
+            m_oForm = Open(f => f.m_pGlobal->nCommLostDelay = 1000, "Site A");
+            Assert.True(Connected());
             File.WriteAllText(Path.Combine(s_sDir, "down"), "");
-            Assert.True(WaitFor(() => !m_oForm.m_oNotificationDlg.ListIsAllAcked(), 20));
+            Assert.True(WaitFor(() => Rows().Any(r => r.m_sDesc == "Connection Lost"), 20));
+            Assert.False(Ui.Run(() => m_oForm.m_oNotificationDlg.ListIsAllAcked()));
         }
 
         [Fact]
-        public void LiveAndPlaybackOfEventCameraOpened()
+        public void EventsCameraOpenedLiveAndPlayedBack()
         {
-            Ui.Run(() => m_oForm.OpenEventCameras(0, DateTime.UtcNow.ToFileTimeUtc(), 1, -1, 5));
+            Assert.True(Connected());
+            AddEvent(6, 1);
+            Assert.True(WaitFor(() => Selected() != 0, 10));
             Assert.True(Ui.Run(() => m_oForm.IsLiveOpen(0)));
             Assert.True(Ui.Run(() => m_oForm.IsPlaybackOpen(0)));
             Assert.False(Ui.Run(() => m_oForm.IsLiveOpen(1)));
+            Assert.True(WaitFor(() => m_oForm.m_nLiveFrames > 0 && m_oForm.m_nPlaybackFrames > 0, 5));
         }
 
         [Fact]
-        public void AlarmSoundStartedAndStopped()
+        public void AlarmSoundStartedByAnEventAndStoppedWhenAllAcknowledged()
         {
-            Ui.Run(() => m_oForm.StartAlarmSound());
-            Assert.True(Ui.Run(() => m_oForm.m_pAudioPlayer->m_bPlaying != 0));
-            Ui.Run(() => m_oForm.StopAlarmSound());
+            Assert.True(Connected());
             Assert.False(Ui.Run(() => m_oForm.IsAlarmSoundPlaying()));
+            AddEvent(6, 0);
+            Assert.True(WaitFor(() => m_oForm.IsAlarmSoundPlaying(), 10));
+            Click("BtnAck");
+            Assert.True(WaitFor(() => !m_oForm.IsAlarmSoundPlaying(), 2));
         }
 
         [Fact]
-        public void SetupPasswordRefusesAWrongOne()
+        public void SetupOpensOnlyWithItsPassword()
         {
             Ui.Run(() => Module1.qd(&m_oForm.m_pGlobal->szPassword[0], 64u, "secret"));
             m_oForm.AskPassword = () => "wrong";
             Ui.Run(() => m_oForm.ShowSetup());
             Assert.Null(m_oForm.m_oSetupDlg);
+            m_oForm.AskPassword = () => "secret";
+            Ui.Run(() => m_oForm.BeginInvoke((MethodInvoker)(() => m_oForm.ShowSetup())));
+            Assert.True(WaitFor(() => m_oForm.m_oSetupDlg != null && m_oForm.m_oSetupDlg.Visible, 5));
+            Ui.Run(() => Ui.Click(Ui.Find<Control>(m_oForm.m_oSetupDlg, "BtnCancel2")));
+            Assert.True(WaitFor(() => !m_oForm.m_oSetupDlg.Visible, 5));
         }
     }
 }

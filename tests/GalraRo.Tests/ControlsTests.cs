@@ -116,7 +116,7 @@ namespace GalraRo.Tests
             });
         }
 
-        [Fact(Skip = "The modal drop list (ShowDialog) closes before the first timer tick under Xvfb; to investigate")]
+        [Fact]
         public void ComboBox_CheckBoxModeChecksTheClickedItems()
         {
             Ui.Run(() =>
@@ -130,37 +130,52 @@ namespace GalraRo.Tests
                 oCombo.AddString("Cam 1");
                 oCombo.AddString("Cam 2");
                 oCombo.AddString("Cam 3");
+                oCombo.SelectedIndex = 2;
                 List<string> oEvents = new List<string>();
                 oCombo.SelectedIndexChanged += (s, e) => oEvents.Add(e.nParam1 + "=" + e.nParam2);
 
                 // The list opens modal; the user clicks the second and third items, then clicks outside.
+                // A failure inside the modal loop is kept for the end, and the list is hidden anyway.
+                bool bOpenAfterChecks = false, bClosedByClick = false;
+                Exception oErr = null;
                 System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer { Interval = 1 };
                 oTimer.Tick += (s, e) =>
                 {
                     Form oDrop = Ui.Field<Form>(oCombo, "m_oDropForm");
                     if (oDrop == null || !oDrop.Visible) return;
-                    Cursor.Position = oDrop.PointToScreen(new Point(20, 5));
                     oTimer.Stop();
-                    int nItemHeight = Ui.Field<int>(oDrop, "m_nItemHeight");
-                    for (int n = 1; n <= 2; n++)
+                    try
                     {
-                        Point oPt = new Point(20, n * nItemHeight + nItemHeight / 2);
-                        Cursor.Position = oDrop.PointToScreen(oPt);
-                        Ui.Click(oDrop, oPt.X, oPt.Y);
+                        int nItemHeight = Ui.Field<int>(oDrop, "m_nItemHeight");
+                        for (int n = 1; n <= 2; n++)
+                        {
+                            Point oPt = new Point(20, n * nItemHeight + nItemHeight / 2);
+                            Cursor.Position = oDrop.PointToScreen(oPt);
+                            Ui.Click(oDrop, oPt.X, oPt.Y);
+                        }
+                        bOpenAfterChecks = oDrop.Visible;
+                        Cursor.Position = oDrop.PointToScreen(new Point(20, oDrop.Height + 30));
+                        Ui.MouseDown(oDrop, 20, oDrop.Height + 30);
+                        bClosedByClick = !oDrop.Visible;
                     }
-                    Cursor.Position = oDrop.PointToScreen(new Point(20, oDrop.Height + 30));
-                    Ui.MouseDown(oDrop, 20, oDrop.Height + 30);
+                    catch (Exception x) { oErr = x; }
+                    oDrop.Hide();
                 };
                 oTimer.Start();
                 Cursor.Position = oCombo.PointToScreen(new Point(190, 10));
                 Ui.Click(oCombo, 190, 10);
                 oTimer.Dispose();
 
+                Assert.Null(oErr);
+                Assert.True(bOpenAfterChecks);
+                Assert.True(bClosedByClick);
                 Assert.False(oCombo.GetCheck(0));
                 Assert.True(oCombo.GetCheck(1));
                 Assert.True(oCombo.GetCheck(2));
                 Assert.Equal(6UL, oCombo.GetChecks());
-                Assert.Equal(new[] { "1=1", "2=1" }, oEvents);
+                // Each check raises the event with the selected item (not the clicked one) and its state.
+                Assert.Equal(new[] { "2=0", "2=1" }, oEvents);
+                Assert.Equal(2, oCombo.SelectedIndex);
                 oForm.Close();
             });
         }

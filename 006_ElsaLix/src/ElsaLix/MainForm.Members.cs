@@ -202,9 +202,9 @@ namespace ElsaLix
 
     public unsafe void RefreshMetersInfo()
     {
-      stMetersInfo oMeters;
+      byte* pMeters = stackalloc byte[1024]; // the SDK's stMetersInfo is 804 bytes
       bool bConnected;
-      if (Module1.GetCameraMeters(m_pMultiServerInstance, m_nCurrentCamIdx, &oMeters, &bConnected))
+      if (Module1.GetCameraMeters(m_pMultiServerInstance, m_nCurrentCamIdx, (stMetersInfo*)pMeters, &bConnected))
         UIMainDlg.SetMeters(bConnected, 0, 0, 0, 0);
     }
 

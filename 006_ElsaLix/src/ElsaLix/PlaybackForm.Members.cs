@@ -31,7 +31,7 @@ namespace ElsaLix
             this.m_pExportStartTime = (CVstTime*)Module1.cvj((uint)sizeof(CVstTime));
             this.m_pExportEndTime = (CVstTime*)Module1.cvj((uint)sizeof(CVstTime));
             this.m_pCameraElement = (stPlaybackCameraElement*)Module1.cvj((uint)(32 * sizeof(stPlaybackCameraElement)));
-            this.m_pServerInfo = (stServerInfo*)Module1.cvj((uint)sizeof(stServerInfo));
+            this.m_pServerInfo = (stServerInfo*)Module1.cvj(1024u); // the SDK's stServerInfo is 460 bytes
             this.m_pCurrentProgress = (byte*)Module1.cvj(4u);
             this.m_pScreenshotTools = Module1.CreateScreenshotTools();
             this.m_hSemaphore = (void*)Module1.CreateSemaphoreW(0, 1, 1, 0);

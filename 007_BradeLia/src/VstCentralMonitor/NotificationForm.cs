@@ -33,6 +33,9 @@ namespace DorrezoCentralMonitor
         internal List<stNotifServerElement> m_oServers = new List<stNotifServerElement>();
         internal string m_sInstalledPath = AppDomain.CurrentDomain.BaseDirectory;
         internal int m_nLiveFrames, m_nPlaybackFrames;
+        // The setup's communication-lost delays, by combo index (NotificationSetupDlg.CommLostDelay).
+        private static readonly int[] m_nCommLostDelays = { 5, 10, 15, 20, 25, 30, 45, 60, 90, 120 };
+        private static Module1.LiveFrameCallback m_fnLiveFrame = Module1.tn;
 
         protected override void OnLoad(EventArgs e)
         {
@@ -60,10 +63,11 @@ namespace DorrezoCentralMonitor
             for (int i = 0; i < sizeof(stCmsCfgFileGlobal); ++i) ((byte*)m_pGlobal)[i] = 0;
             m_pGlobal->nCommLostDelay = 30000;
             m_pGlobal->bAudioLoop = 1;
-            Module1.qd(&m_pGlobal->szAudioFile[0], 260u, "Alarm.wav");
+            Module1.qd(&m_pGlobal->szAudioFile[0], 260u, "Alarm");
             fixed (sbyte* pPath = ToAnsi(m_sInstalledPath)) Module1.og(m_pConfig, pPath);
             if (Module1.oi(m_pConfig)) Module1.oj(m_pConfig, m_pGlobal);
             m_oNotificationDlg.SetIgnoreDisplayMode(m_pGlobal->bHideIgnoredEvents != 0);
+            m_oNotificationDlg.ListClear(1);
 
             m_pLiveViewer = (CMultiLiveViewer*)Module1.@new((uint)sizeof(CMultiLiveViewer));
             m_pPlaybackViewer = (CMultiPlaybackViewer*)Module1.@new((uint)sizeof(CMultiPlaybackViewer));
@@ -190,13 +194,19 @@ namespace DorrezoCentralMonitor
             return nDefaults;
         }
 
-        internal void StartAlarmSound()
+        /// <summary>
+        /// Plays the chosen sound (a .wav of the program's folder, named without its extension;
+        /// none when empty), looped as set up, until StopAlarmSound.
+        /// </summary>
+        internal void StartAlarmSound(string sAudio = null)
         {
+            sAudio = sAudio ?? new string(&m_pGlobal->szAudioFile[0]);
+            if (sAudio == "") return;
             sbyte[] sFile = new sbyte[260];
             fixed (sbyte* pFile = sFile)
             {
-                Module1.qd(pFile, 260u, System.IO.Path.Combine(m_sInstalledPath, new string(&m_pGlobal->szAudioFile[0])));
-                if (m_pAudioPlayer->m_bPlaying == 0) Module1.pp(m_pAudioPlayer, pFile, m_pGlobal->bAudioLoop != 0);
+                Module1.qd(pFile, 260u, System.IO.Path.Combine(m_sInstalledPath, sAudio + ".wav"));
+                Module1.pp(m_pAudioPlayer, pFile, m_pGlobal->bAudioLoop != 0);
             }
             Module1.pq(m_pAudioPlayer);
             Module1.pu(m_pAudioPlayer);
@@ -227,7 +237,8 @@ namespace DorrezoCentralMonitor
             {
                 int[] nCams = new int[] { nCamNo1, nCamNo2 };
                 for (int nPos = 0; nPos < 2; ++nPos)
-                    if (nCams[nPos] >= 0) Module1.qo(m_pLiveViewer, nPos, 0, pName, pAddress, oServer.nPort, nCams[nPos], pUser, pPassword);
+                    if (nCams[nPos] >= 0 && Module1.qo(m_pLiveViewer, nPos, 0, pName, pAddress, oServer.nPort, nCams[nPos], pUser, pPassword))
+                        Module1.VLVSetVideoCallback(((CDorrezoLiveViewer*)((CMultiLiveViewer*)((byte*)m_pLiveViewer + nPos * 1044))->m_hLiveViewer)->hObj, m_fnLiveFrame, m_pVideoCallback, nPos);
                 if (nCamNo1 >= 0)
                 {
                     Module1.re(m_pPlaybackViewer, 0, 0, pName, pAddress, oServer.nPort, nCamNo1, pUser, pPassword);
@@ -319,12 +330,12 @@ namespace DorrezoCentralMonitor
             m_oSetupDlg.SetPassword(sPassword);
             m_oSetupDlg.SetAudio(new string(&m_pGlobal->szAudioFile[0]));
             m_oSetupDlg.SetAudioLoop(m_pGlobal->bAudioLoop != 0);
-            m_oSetupDlg.CommLostDelay = m_pGlobal->nCommLostDelay / 1000;
+            m_oSetupDlg.CommLostDelay = Math.Max(0, Array.FindLastIndex(m_nCommLostDelays, n => n * 1000 <= m_pGlobal->nCommLostDelay));
             m_oSetupDlg.SetCommLostEmail(m_pGlobal->bCommLostEmail != 0);
             m_oSetupDlg.SetHideIgnoredEvents(m_pGlobal->bHideIgnoredEvents != 0);
             m_oSetupDlg.ButtonAccept += (s, a) => { AcceptSetup(m_oSetupDlg); oForm.Close(); };
             m_oSetupDlg.ButtonCancel += (s, a) => oForm.Close();
-            m_oSetupDlg.ButtonTest += (s, a) => { StartAlarmSound(); };
+            m_oSetupDlg.ButtonTest += (s, a) => { StartAlarmSound(a.sParam); };
             oForm.ShowDialog(this);
         }
 
@@ -337,7 +348,7 @@ namespace DorrezoCentralMonitor
             Module1.qd(&m_pGlobal->szPassword[0], 64u, oSetupDlg.GetPassword());
             Module1.qd(&m_pGlobal->szAudioFile[0], 260u, oSetupDlg.GetAudio());
             m_pGlobal->bAudioLoop = oSetupDlg.GetAudioLoop() ? 1 : 0;
-            m_pGlobal->nCommLostDelay = oSetupDlg.CommLostDelay * 1000;
+            if (oSetupDlg.CommLostDelay >= 0) m_pGlobal->nCommLostDelay = m_nCommLostDelays[oSetupDlg.CommLostDelay] * 1000;
             m_pGlobal->bCommLostEmail = oSetupDlg.GetCommLostEmail() ? 1 : 0;
             m_pGlobal->bHideIgnoredEvents = oSetupDlg.GetHideIgnoredEvents() ? 1 : 0;
             m_oNotificationDlg.SetIgnoreDisplayMode(m_pGlobal->bHideIgnoredEvents != 0);
