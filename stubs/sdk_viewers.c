@@ -33,14 +33,12 @@ static long long now_ms(void)
 static long long ft_to_ms(long long ft) { return (ft - FT_EPOCH) / 10000; }
 static long long ms_to_ft(long long ms) { return ms * 10000 + FT_EPOCH; }
 
+/* The frame threads call the program's callbacks (managed code): they keep the caller's signal
+   mask, since the runtime stops such threads with signals for its collections. */
 static pthread_t start_thread(void *(*fn)(void *), void *arg, int *ok)
 {
     pthread_t t;
-    sigset_t all, old;
-    sigfillset(&all);
-    pthread_sigmask(SIG_SETMASK, &all, &old);
     *ok = pthread_create(&t, NULL, fn, arg) == 0;
-    pthread_sigmask(SIG_SETMASK, &old, NULL);
     return t;
 }
 

@@ -265,14 +265,14 @@ namespace DialogInterface {
             for (int j = 0; j < count; j++) {
                 this.grid1.ListAdd(lineCount, num, this.m_oZoneTypeList[j].m_sName);
             }
-            nZoneType = VstTools.GlobalTools.Clamp<int>(nZoneType, 0, count);
+            nZoneType = VstTools.GlobalTools.Clamp<int>(nZoneType, 0, count - 1);
             this.grid1.SetSelectedIndex(lineCount, num, nZoneType);
             num = 1;
             count = this.m_oZoneTypeList[nZoneType].m_oPatternList.Count;
             for (int k = 0; k < count; k++) {
                 this.grid1.ListAdd(lineCount, num, this.m_oZoneTypeList[nZoneType].m_oPatternList[k].m_sName);
             }
-            nZonePatternNo = VstTools.GlobalTools.Clamp<int>(nZonePatternNo, 0, count);
+            nZonePatternNo = VstTools.GlobalTools.Clamp<int>(nZonePatternNo, 0, count - 1);
             this.grid1.SetSelectedIndex(lineCount, num, nZonePatternNo);
             num = 2;
             // If this zone type has no patterns, the zone cell keeps an empty list and no
@@ -282,7 +282,7 @@ namespace DialogInterface {
                 for (int l = 0; l < count; l++) {
                     this.grid1.ListAdd(lineCount, num, this.m_oZoneTypeList[nZoneType].m_oPatternList[nZonePatternNo].m_oZoneList[l].m_sName);
                 }
-                nZoneNo = VstTools.GlobalTools.Clamp<int>(nZoneNo, 0, count);
+                nZoneNo = VstTools.GlobalTools.Clamp<int>(nZoneNo, 0, count - 1);
                 this.grid1.SetSelectedIndex(lineCount, num, nZoneNo);
             }
             num = 3;

@@ -191,15 +191,15 @@ namespace RalmeLin
 
         /// <summary>
         /// Shows the dialog through the entry point handed in, keeps its result and closes. The dialog
-        /// takes narrow strings, so it gets converted copies of the buffers. Without an owner the
-        /// dialog belongs to this form, where message 1147 finds it.
+        /// takes narrow strings, so it gets converted copies of the buffers; with no owner set (the
+        /// loader mode) it is shown without one.
         /// </summary>
         private unsafe void Form_Shown(object sender, EventArgs e)
         {
             IntPtr pAddress = Marshal.StringToHGlobalAnsi(new string(this.m_pAddress));
             IntPtr pUsername = Marshal.StringToHGlobalAnsi(new string(this.m_pUsername));
             IntPtr pPassword = Marshal.StringToHGlobalAnsi(new string(this.m_pPassword));
-            IWin32Window oOwner = Control.FromHandle((IntPtr)this.m_hOwner) ?? this;
+            IWin32Window oOwner = Control.FromHandle((IntPtr)this.m_hOwner);
             if (this.m_pVDLGShowDialog != null)
             {
                 this.m_nReturnValue = ((delegate*<IWin32Window, int, int, int, sbyte*, int, sbyte*, sbyte*, bool, int>)this.m_pVDLGShowDialog)(oOwner, this.m_nId, this.m_nCamNo, this.m_nNetworkType, (sbyte*)pAddress, this.m_nPort, (sbyte*)pUsername, (sbyte*)pPassword, this.m_bForceAccess);

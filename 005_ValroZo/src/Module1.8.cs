@@ -3,13 +3,13 @@ using System;
 internal partial class Module1
 {
     /// <summary>
-    /// Copies the pointer range [_First, _Last) to _Dest and returns the end of the written range.
-    /// The shift by 2 counts elements as 4-byte pointers, so this holds only in a 32-bit process.
+    /// Copies the pointer range [_First, _Last) to _Dest and returns the end of the written range;
+    /// the byte count is the distance between the two ends, whatever the pointer size.
     /// memmove allows the ranges to overlap. An empty range copies 0 bytes and returns _Dest.
     /// </summary>
     unsafe internal static CTriangleIndex** CopyTriangleIndexPtrs(CTriangleIndex** _First, CTriangleIndex** _Last, CTriangleIndex** _Dest, std.bt* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
-        { var _Count = ((int)_Last - (int)_First >> 2) * sizeof(CTriangleIndex*); return ((CTriangleIndex**)((int)(memmove((void*)(_Dest), (void*)(_First), (UInt32)(_Count))) + _Count)); }
+        { var _Count = (int)((nint)_Last - (nint)_First); return ((CTriangleIndex**)((byte*)memmove((void*)(_Dest), (void*)(_First), (UInt32)(_Count)) + _Count)); }
     }
 
     /// <summary>
@@ -18,7 +18,7 @@ internal partial class Module1
     /// </summary>
     unsafe internal static bg** CopyBgPtrs(bg** _First, bg** _Last, bg** _Dest, std.bv* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
-        { var _Count = ((int)_Last - (int)_First >> 2) * sizeof(bg*); return ((bg**)((int)(memmove((void*)(_Dest), (void*)(_First), (UInt32)(_Count))) + _Count)); }
+        { var _Count = (int)((nint)_Last - (nint)_First); return ((bg**)((byte*)memmove((void*)(_Dest), (void*)(_First), (UInt32)(_Count)) + _Count)); }
     }
 
     /// <summary>
@@ -26,7 +26,7 @@ internal partial class Module1
     /// </summary>
     unsafe internal static std.fb** CopyFbPtrs(std.fb** _First, std.fb** _Last, std.fb** _Dest, std.fs* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
-        { var _Count = ((int)_Last - (int)_First >> 2) * sizeof(std.fb*); return ((std.fb**)((int)(memmove((void*)(_Dest), (void*)(_First), (UInt32)(_Count))) + _Count)); }
+        { var _Count = (int)((nint)_Last - (nint)_First); return ((std.fb**)((byte*)memmove((void*)(_Dest), (void*)(_First), (UInt32)(_Count)) + _Count)); }
     }
 
     /// <summary>
@@ -34,7 +34,7 @@ internal partial class Module1
     /// </summary>
     unsafe internal static aw*** CopyAwPtrArrays(aw*** _First, aw*** _Last, aw*** _Dest, std.ft* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
-        { var _Count = ((int)_Last - (int)_First >> 2) * sizeof(aw**); return ((aw***)((int)(memmove((void*)(_Dest), (void*)(_First), (UInt32)(_Count))) + _Count)); }
+        { var _Count = (int)((nint)_Last - (nint)_First); return ((aw***)((byte*)memmove((void*)(_Dest), (void*)(_First), (UInt32)(_Count)) + _Count)); }
     }
 
     /// <summary>
@@ -42,7 +42,7 @@ internal partial class Module1
     /// </summary>
     unsafe internal static fe*** CopyFePtrArrays(fe*** _First, fe*** _Last, fe*** _Dest, std.fu* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
-        { var _Count = ((int)_Last - (int)_First >> 2) * sizeof(fe**); return ((fe***)((int)(memmove((void*)(_Dest), (void*)(_First), (UInt32)(_Count))) + _Count)); }
+        { var _Count = (int)((nint)_Last - (nint)_First); return ((fe***)((byte*)memmove((void*)(_Dest), (void*)(_First), (UInt32)(_Count)) + _Count)); }
     }
 
     /// <summary>
@@ -50,7 +50,7 @@ internal partial class Module1
     /// </summary>
     unsafe internal static eu*** CopyEuPtrArrays(eu*** _First, eu*** _Last, eu*** _Dest, std.fv* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
-        { var _Count = ((int)_Last - (int)_First >> 2) * sizeof(eu**); return ((eu***)((int)(memmove((void*)(_Dest), (void*)(_First), (UInt32)(_Count))) + _Count)); }
+        { var _Count = (int)((nint)_Last - (nint)_First); return ((eu***)((byte*)memmove((void*)(_Dest), (void*)(_First), (UInt32)(_Count)) + _Count)); }
     }
 
     /// <summary>

@@ -260,11 +260,10 @@ public struct stBandwidthInfo
 /// szProductId holds at most 35 characters here, unlike the 63 allowed in stLicenseInfo.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Pack = 8, CharSet = CharSet.Ansi)]
-public struct stServerInfo
+public unsafe struct stServerInfo
 {
     /// sbyte[]
-    [MarshalAs(UnmanagedType.ByValTStr, SizeConst=36)]
-    public string szProductId;
+    public fixed sbyte szProductId[36];
 
     /// VstPluginSDK.VmsInformation->CVmsInformation
     public VmsInformation.CVmsInformation nVmsInfo;
@@ -332,17 +331,18 @@ public struct stStreamProfilesDesc
 }
 
 /// <summary>
-/// 4 + 8 × 4 = 36 bytes.
+/// The level count in the first byte, the level bytes from 1, then one 10-byte entry per level
+/// from 33: 354 bytes.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Pack = 8, CharSet = CharSet.Ansi)]
 public struct stSupportedRecordRes
 {
-    /// int
-    public int nCount;
+    /// byte
+    public byte nCount;
 
-    /// int[8]
-    [MarshalAs(UnmanagedType.ByValArray, SizeConst=8)]
-    public int[] nResolutions;
+    /// byte[353]
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst=353)]
+    public byte[] nResolutions;
 }
 
 /// <summary>

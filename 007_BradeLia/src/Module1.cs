@@ -622,7 +622,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern uint GetTickCount(); 
 
-    [DllImport("msvcr80.dll", EntryPoint = "??2@YAPAXI@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr80.dll", EntryPoint = "??3@YAXPAX@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void DeleteString(SByte* p0); 

@@ -169,7 +169,6 @@ public unsafe struct stCmsCfgFileGlobal
 [StructLayout(LayoutKind.Explicit, Size = 256)]
 public struct CDorrezoTime { [FieldOffset(240)] public _FILETIME m_oUtcFileTime; }
 public struct CVstMemManager { public int unused; }
-public struct stRegInfo { public int unused; }
 
 // std::list<void*> (12-byte nodes) and std::list<stObjectElement> (20-byte nodes)
 namespace std

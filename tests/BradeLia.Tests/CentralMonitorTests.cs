@@ -46,8 +46,13 @@ namespace BradeLia.Tests
         public void Dispose()
         {
             File.Delete(Path.Combine(s_sDir, "down"));
-            Ui.Run(() => m_oForm.Close());
+            m_oForm.AskPassword = () => "secret";
+            Ui.Run(() => { if (!m_oForm.IsDisposed) m_oForm.Close(); });
         }
+
+        // What the stand-in's renderer was asked to draw.
+        [System.Runtime.InteropServices.DllImport("libstandin.so")]
+        static extern long VVDSGetDrawCount(int hDisplay);
 
         static stNotifServerElement Server(string sName)
         {
@@ -69,12 +74,12 @@ namespace BradeLia.Tests
             });
         }
 
-        // Runs the program's 100 ms ticks until f holds.
+        // Runs the program's 100 ms ticks (its timer's Poll) until f holds.
         bool WaitFor(Func<bool> f, int nSeconds)
         {
             for (int i = 0; i < nSeconds * 10; ++i)
             {
-                if (Ui.Run(() => { Ui.DoEvents(); return f(); })) return true;
+                if (Ui.Run(() => { m_oForm.Poll(); return f(); })) return true;
                 Thread.Sleep(100);
             }
             return false;
@@ -103,7 +108,10 @@ namespace BradeLia.Tests
             File.AppendAllText(Path.Combine(s_sDir, "events.txt"), nSource + "|0|0||" + nCamNo + "|0\n");
         }
 
-        bool Connected() => WaitFor(() => Module1.tc((CNotifSingleServerInstance*)*(uint*)((byte*)m_oForm.m_pServers + 8)) == 1, 10);
+        // The first server's state as its worker keeps it (1: connected).
+        int State() => Module1.tc((CNotifSingleServerInstance*)*(uint*)((byte*)m_oForm.m_pServers + 8));
+
+        bool Connected() => WaitFor(() => State() == 1, 10);
 
         void Click(string sButton) => Ui.Run(() => Ui.Click(Ui.Find<Control>(Panel, sButton)));
 
@@ -128,6 +136,7 @@ namespace BradeLia.Tests
             NotificationForm oSecond = Open(null);
             Assert.Equal(new[] { "Site A", "Site B" }, Ui.Run(() => oSecond.m_oServers.Select(s => s.sName).ToArray()));
             Assert.Equal("secret", Ui.Run(() => new string(&oSecond.m_pGlobal->szPassword[0])));
+            oSecond.AskPassword = () => "secret";
             Ui.Run(() => oSecond.Close());
         }
 
@@ -141,11 +150,10 @@ namespace BradeLia.Tests
             Assert.True(WaitFor(() => Rows().Count == 2, 10));
             Assert.Equal(new[] { "Motion", "Signal Lost" }, Rows().Select(r => r.m_sDesc).OrderBy(s => s).ToArray());
             long nFirst = Selected();
-            Assert.NotEqual(0, nFirst);
-            Click("BtnPrev");
-            long nOther = Selected();
-            Assert.NotEqual(nFirst, nOther);
+            Assert.Equal(Rows()[0].m_nUtcTimeID, nFirst);
             Click("BtnNext");
+            Assert.Equal(Rows()[1].m_nUtcTimeID, Selected());
+            Click("BtnPrev");
             Assert.Equal(nFirst, Selected());
             Click("BtnAck");
             Click("BtnAck");
@@ -172,11 +180,22 @@ namespace BradeLia.Tests
         public void CommunicationLossListedAfterItsDelayWhenServerDown()
         {
             Ui.Run(() => m_oForm.Close());
-            m_oForm = Open(f => f.m_pGlobal->nCommLostDelay = 1000, "Site A");
+            m_oForm = Open(f =>
+            {
+                f.m_pGlobal->nCommLostDelay = 1000;
+                f.m_pGlobal->bCommLostEmail = 1;
+                Module1.qd(&f.m_pGlobal->szSmtpServer[0], 256u, "localhost");
+                Module1.qd(&f.m_pGlobal->szEmailAddress[0], 256u, "guard@localhost");
+            }, "Site A");
             Assert.True(Connected());
+            string sOutbox = Path.Combine(s_sDir, "outbox");
+            if (Directory.Exists(sOutbox)) Directory.Delete(sOutbox, true);
             File.WriteAllText(Path.Combine(s_sDir, "down"), "");
             Assert.True(WaitFor(() => Rows().Any(r => r.m_sDesc == "Connection Lost"), 20));
             Assert.False(Ui.Run(() => m_oForm.m_oNotificationDlg.ListIsAllAcked()));
+            string sMail = File.ReadAllText(Directory.GetFiles(sOutbox).Single());
+            Assert.Contains("To: guard@localhost", sMail);
+            Assert.Contains("Communication lost with Site A", sMail);
         }
 
         [Fact]
@@ -188,7 +207,8 @@ namespace BradeLia.Tests
             Assert.True(Ui.Run(() => m_oForm.IsLiveOpen(0)));
             Assert.True(Ui.Run(() => m_oForm.IsPlaybackOpen(0)));
             Assert.False(Ui.Run(() => m_oForm.IsLiveOpen(1)));
-            Assert.True(WaitFor(() => m_oForm.m_nLiveFrames > 0 && m_oForm.m_nPlaybackFrames > 0, 5));
+            // Frames drawn by the renderer: live in video window 0, played back in window 2.
+            Assert.True(WaitFor(() => VVDSGetDrawCount(m_oForm.m_pVideoDisplay[0]->hObj) > 0 && VVDSGetDrawCount(m_oForm.m_pVideoDisplay[2]->hObj) > 0, 5));
         }
 
         [Fact]
@@ -200,6 +220,34 @@ namespace BradeLia.Tests
             Assert.True(WaitFor(() => m_oForm.IsAlarmSoundPlaying(), 10));
             Click("BtnAck");
             Assert.True(WaitFor(() => !m_oForm.IsAlarmSoundPlaying(), 2));
+        }
+
+        [Fact]
+        public void QuittingTakesTheSetupPassword()
+        {
+            Ui.Run(() => Module1.qd(&m_oForm.m_pGlobal->szPassword[0], 64u, "secret"));
+            m_oForm.AskPassword = () => null;
+            Ui.Run(() => m_oForm.Close());
+            Assert.True(Ui.Run(() => m_oForm.Visible));
+            m_oForm.AskPassword = () => "secret";
+            Ui.Run(() => m_oForm.Close());
+            Assert.True(Ui.Run(() => m_oForm.IsDisposed));
+        }
+
+        [Fact]
+        public void ServerRefusingTheLoginStaysUnconnected()
+        {
+            Ui.Run(() => m_oForm.Close());
+            m_oForm = Open(null);
+            Ui.Run(() =>
+            {
+                stNotifServerElement oServer = Server("Site A");
+                oServer.sPassword = "wrong";
+                m_oForm.SaveConfig(new List<stNotifServerElement> { oServer });
+                m_oForm.LoadServers();
+            });
+            Assert.True(WaitFor(() => Ui.Find<Label>(Panel, "labelConnections").Text.EndsWith(" 0/1"), 5));
+            Assert.NotEqual(1, State());
         }
 
         [Fact]

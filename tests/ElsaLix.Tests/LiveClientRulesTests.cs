@@ -17,6 +17,7 @@ namespace ElsaLix.Tests
             string sDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "elsalix-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
             System.IO.Directory.CreateDirectory(sDir);
             Environment.SetEnvironmentVariable("STANDIN_SERVER_DIR", sDir);
+            Environment.SetEnvironmentVariable("STANDIN_CLIENT_DIR", sDir);
         }
 
         // main's options reach the main window: the prefix in any case, an unknown option ignored,
@@ -43,17 +44,33 @@ namespace ElsaLix.Tests
             Assert.Null(oError);
             Assert.NotNull(oForm);
             Func<string, object> field = s => typeof(MainForm).GetField(s, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oForm);
+            Func<string, IntPtr> pointer = s => ReadPointerField(oForm, s);
             Assert.True((bool)field("m_bCmdLineServer"));
             Assert.Equal(2, (int)field("m_nCmdLineDefaultCam"));
-            Assert.Equal("Lab", new string((sbyte*)Pointer.Unbox(field("m_pCmdLineServerName"))));
-            stConnectionInfo* p = (stConnectionInfo*)Pointer.Unbox(field("m_pCmdLineConnectionInfo"));
-            Assert.Equal(1, p->nNetworkType);
-            Assert.Equal("localhost", new string(p->szAddress));
-            Assert.Equal(9393, p->nPort);
-            Assert.Equal("admin", new string(p->szUsername));
-            Assert.Equal("secret", new string(p->szPassword));
+            Assert.Equal("Lab", new string((sbyte*)pointer("m_pCmdLineServerName")));
+            // The connection: network type, address at 4, port at 260, user at 264, password at 520.
+            byte* p = (byte*)pointer("m_pCmdLineConnectionInfo");
+            Assert.Equal(1, *(int*)p);
+            Assert.Equal("localhost", new string((sbyte*)(p + 4)));
+            Assert.Equal(9393, *(int*)(p + 260));
+            Assert.Equal("admin", new string((sbyte*)(p + 264)));
+            Assert.Equal("secret", new string((sbyte*)(p + 520)));
             oForm.Invoke((MethodInvoker)(() => Application.ExitThread()));
             t.Join(5000);
+        }
+
+        // Mono's FieldInfo.GetValue reads through a pointer field; the field itself is loaded here.
+        static IntPtr ReadPointerField(object oTarget, string sName)
+        {
+            FieldInfo oField = oTarget.GetType().GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance);
+            System.Reflection.Emit.DynamicMethod oRead = new System.Reflection.Emit.DynamicMethod("Read" + sName, typeof(IntPtr), new[] { typeof(object) }, typeof(LiveClientRulesTests).Module, true);
+            System.Reflection.Emit.ILGenerator il = oRead.GetILGenerator();
+            il.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
+            il.Emit(System.Reflection.Emit.OpCodes.Castclass, oTarget.GetType());
+            il.Emit(System.Reflection.Emit.OpCodes.Ldfld, oField);
+            il.Emit(System.Reflection.Emit.OpCodes.Conv_U);
+            il.Emit(System.Reflection.Emit.OpCodes.Ret);
+            return ((Func<object, IntPtr>)oRead.CreateDelegate(typeof(Func<object, IntPtr>)))(oTarget);
         }
 
         // Two cameras synchronised: the earlier frame comes first, the wait is the gap to it

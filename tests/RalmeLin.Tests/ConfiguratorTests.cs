@@ -22,13 +22,15 @@ namespace RalmeLin.Tests
             s_sServerDir = Path.Combine(Path.GetTempPath(), "ralmelin-tests-" + Process.GetCurrentProcess().Id);
             Directory.CreateDirectory(s_sServerDir);
             Environment.SetEnvironmentVariable("STANDIN_SERVER_DIR", s_sServerDir);
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Directory.Delete(s_sServerDir, true);
         }
 
         /// <summary>
         /// Fills MainForm's fields, chooses the dialog and clicks Open; every message box shown
-        /// meanwhile is read and answered OK. Returns the boxes' title and description, in order.
+        /// meanwhile is read and answered OK, and once the dialog holds the server's configuration
+        /// its sAccept button, if given, is clicked. Returns the boxes' title and description, in order.
         /// </summary>
-        static List<string> Open(string sAddress, string sUsername, string sPassword, string sDialog)
+        static List<string> Open(string sAddress, string sUsername, string sPassword, string sDialog, string sAccept = null)
         {
             List<string> oMessages = new List<string>();
             Ui.Run(() =>
@@ -42,6 +44,12 @@ namespace RalmeLin.Tests
                         {
                             oMessages.Add(oOpen.Text + ": " + Ui.Find<Label>(oOpen, "labelDescription").Text);
                             Ui.Click(Ui.Find<Control>(oOpen, "btnOk"), 5, 5);
+                            return;
+                        }
+                        if (sAccept != null && oOpen is CVstConfigForm && Ui.Field<bool>(oOpen, "m_bConnectionOpened"))
+                        {
+                            Ui.Click(Ui.Find<Control>(oOpen, sAccept), 5, 5);
+                            sAccept = null;
                             return;
                         }
                     }
@@ -80,6 +88,14 @@ namespace RalmeLin.Tests
                     oForm.Close();
                 }
             });
+        }
+
+        [Fact]
+        public void Open_ScheduleAcceptedReportsTheSavedConfiguration()
+        {
+            List<string> oMessages = Open("localhost", "admin", "admin", "Schedule", "BtnAccept");
+            Assert.Single(oMessages);
+            Assert.EndsWith("The dialog returned 10102.", oMessages[0]);
         }
 
         [Fact]

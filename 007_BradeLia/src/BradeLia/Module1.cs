@@ -607,6 +607,7 @@ using System.Diagnostics;
         [global::System.STAThread]
         internal static int Main(string[] args)
         {
+            StandInWindows.Register();
             global::System.Windows.Forms.Application.EnableVisualStyles();
             // Must run before any window is created; Windows Forms throws
             // InvalidOperationException otherwise.

@@ -29,10 +29,9 @@ namespace DorrezoCentralMonitor
         internal CMultiPlaybackViewer* m_pPlaybackViewer;
         internal CAudioPlayerInstance* m_pAudioPlayer;
         internal CVideoCallback* m_pVideoCallback;
-        private CVideoDisplaySystem*[] m_pVideoDisplay = new CVideoDisplaySystem*[4];
+        internal CVideoDisplaySystem*[] m_pVideoDisplay = new CVideoDisplaySystem*[4];
         internal List<stNotifServerElement> m_oServers = new List<stNotifServerElement>();
         internal string m_sInstalledPath = AppDomain.CurrentDomain.BaseDirectory;
-        internal int m_nLiveFrames, m_nPlaybackFrames;
         // The setup's communication-lost delays, by combo index (NotificationSetupDlg.CommLostDelay).
         private static readonly int[] m_nCommLostDelays = { 5, 10, 15, 20, 25, 30, 45, 60, 90, 120 };
         private static Module1.LiveFrameCallback m_fnLiveFrame = Module1.tn;
@@ -45,6 +44,9 @@ namespace DorrezoCentralMonitor
             m_oNotificationDlg.Dock = DockStyle.Fill;
             m_oNotificationDlg.ButtonClose += (s, a) => Close();
             m_oNotificationDlg.ButtonOptions += (s, a) => ShowSetup();
+            // The player buttons (icon 0 play, 1 pause, 2 fast forward, 3 fast backward, 4 and 5
+            // the skips) drive the playback slots as commands 1 to 6.
+            m_oNotificationDlg.ButtonPlayback += (s, a) => Module1.rs(m_pPlaybackViewer, (int)a.nParam1 + 1, (int)a.nParam2);
             m_oNotificationDlg.NotificationSelected += (s, a) => OpenEventCameras(a.nServerNo, a.nUtcTimeID, a.nCamNo1, a.nCamNo2, a.nPrebufferInSeconds);
             Controls.Add(m_oNotificationDlg);
             m_oNotificationDlg.LoadOemSkin(m_sInstalledPath);
@@ -179,7 +181,8 @@ namespace DorrezoCentralMonitor
             if (oResult.bAddedNew && !oResult.bIgnored)
             {
                 StartAlarmSound();
-                if (!oResult.bSelected && !m_oNotificationDlg.ListIsAckedSelected()) m_oNotificationDlg.ListSelectLast(true);
+                // The newest event is shown unless the one being looked at still waits for its ack.
+                if (!oResult.bSelected && m_oNotificationDlg.ListIsAckedSelected()) m_oNotificationDlg.ListSelectLast(true);
             }
         }
 
@@ -251,6 +254,7 @@ namespace DorrezoCentralMonitor
             {
                 Module1.rt(m_pPlaybackViewer, nUtcTimeID - nPrebufferInSeconds * 10000000L);
                 Module1.rs(m_pPlaybackViewer, 1, 1);
+                m_oNotificationDlg.SetIconAndSpeed(0, 1);
             }
             for (int nPos = 0; nPos < 2; ++nPos)
                 m_oNotificationDlg.SetCameraName(nPos, Module1.qn(m_pLiveViewer, nPos) ? oServer.sName + " - " + (nCams(nPos, nCamNo1, nCamNo2) + 1) : "");
@@ -288,7 +292,6 @@ namespace DorrezoCentralMonitor
         /// </summary>
         public void OnVideoCallback(int nPos, byte* pBuffer, int nWidth, int nHeight, int nFrameFlags, int nExportStatus, long nExportFileSize, long nUtcTime, long nUtcSyncTime, stObjectElement* pObjectArray, int nObjectCount)
         {
-            m_nPlaybackFrames++;
             int nWnd = 2 + nPos;
             if (pBuffer == null || nWnd > 3) return;
             Module1.VideoDisplayDrawYV12(ref *m_pVideoDisplay[nWnd], ref *pBuffer, nWidth, nHeight, 0, 0, nWidth, nHeight, (uint)nWidth, (uint)nHeight, 100u);
@@ -301,7 +304,6 @@ namespace DorrezoCentralMonitor
         /// </summary>
         public void OnVideoCallback(int nPos, byte* pBuffer, int nWidth, int nHeight, int nFrameErrorNo, stObjectElement* pObjectArray, int nObjectCount, int nPaintWidth, int nPaintHeight)
         {
-            m_nLiveFrames++;
             if (pBuffer == null || nPos < 0 || nPos > 1) return;
             Module1.VideoDisplayDrawYV12(ref *m_pVideoDisplay[nPos], ref *pBuffer, nWidth, nHeight, 0, 0, nPaintWidth, nPaintHeight, (uint)nWidth, (uint)nHeight, 100u);
         }
@@ -312,8 +314,8 @@ namespace DorrezoCentralMonitor
         /// </summary>
         internal void ShowSetup()
         {
+            if (!IsPasswordGiven()) return;
             string sPassword = new string(&m_pGlobal->szPassword[0]);
-            if (sPassword != "" && AskPassword() != sPassword) return;
             Form oForm = new Form();
             oForm.Text = "Setup";
             oForm.ClientSize = new Size(640, 480);
@@ -336,6 +338,7 @@ namespace DorrezoCentralMonitor
             m_oSetupDlg.ButtonAccept += (s, a) => { AcceptSetup(m_oSetupDlg); oForm.Close(); };
             m_oSetupDlg.ButtonCancel += (s, a) => oForm.Close();
             m_oSetupDlg.ButtonTest += (s, a) => { StartAlarmSound(a.sParam); };
+            m_oSetupDlg.ButtonEmailSettings += (s, a) => ShowEmailSettings();
             oForm.ShowDialog(this);
         }
 
@@ -354,6 +357,50 @@ namespace DorrezoCentralMonitor
             m_oNotificationDlg.SetIgnoreDisplayMode(m_pGlobal->bHideIgnoredEvents != 0);
             SaveConfig(oServers);
             LoadServers();
+        }
+
+        /// <summary>
+        /// The setup password (needed to configure and to quit) when one is set.
+        /// </summary>
+        internal bool IsPasswordGiven()
+        {
+            string sPassword = new string(&m_pGlobal->szPassword[0]);
+            return sPassword == "" || AskPassword() == sPassword;
+        }
+
+        /// <summary>
+        /// Where the communication-lost mail goes: SMTP server, port and recipient.
+        /// </summary>
+        private void ShowEmailSettings()
+        {
+            Form oForm = new Form();
+            oForm.Text = "E-mail";
+            oForm.ClientSize = new Size(330, 140);
+            string[] sLabels = { "SMTP server:", "Port:", "Send to:" };
+            string[] sValues = { new string(&m_pGlobal->szSmtpServer[0]), (m_pGlobal->nSmtpPort != 0 ? m_pGlobal->nSmtpPort : 25).ToString(), new string(&m_pGlobal->szEmailAddress[0]) };
+            TextBox[] oBoxes = new TextBox[3];
+            for (int i = 0; i < 3; ++i)
+            {
+                Label oLabel = new Label();
+                oLabel.Text = sLabels[i];
+                oLabel.SetBounds(10, 13 + i * 30, 100, 22);
+                oBoxes[i] = new TextBox();
+                oBoxes[i].Text = sValues[i];
+                oBoxes[i].SetBounds(110, 10 + i * 30, 210, 22);
+                oForm.Controls.Add(oLabel);
+                oForm.Controls.Add(oBoxes[i]);
+            }
+            Button oOk = new Button();
+            oOk.Text = "OK";
+            oOk.DialogResult = DialogResult.OK;
+            oOk.SetBounds(240, 105, 80, 24);
+            oForm.Controls.Add(oOk);
+            oForm.AcceptButton = oOk;
+            if (oForm.ShowDialog(this) != DialogResult.OK) return;
+            int nPort;
+            Module1.qd(&m_pGlobal->szSmtpServer[0], 256u, oBoxes[0].Text.Trim());
+            m_pGlobal->nSmtpPort = int.TryParse(oBoxes[1].Text.Trim(), out nPort) ? nPort : 25;
+            Module1.qd(&m_pGlobal->szEmailAddress[0], 256u, oBoxes[2].Text.Trim());
         }
 
         /// <summary>
@@ -406,6 +453,11 @@ namespace DorrezoCentralMonitor
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            if (e.CloseReason == CloseReason.UserClosing && m_pGlobal != null && !IsPasswordGiven())
+            {
+                e.Cancel = true;
+                return;
+            }
             if (m_oTimer != null) m_oTimer.Stop();
             if (m_pServers != null) Module1.sm(m_pServers);
             if (m_pAudioPlayer != null) StopAlarmSound();
