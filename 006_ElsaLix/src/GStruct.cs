@@ -3,6 +3,41 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Security;
 
+// Also defined, public, in 007_BradeLia (stCameraStatus in BradeLia.cs, CPlaybackSyncHelper.cs, CUserPermissionManager.cs),
+// which this part references: that copy builds and this one stays out of the build.
+#if DUPLICATE_OF_007
+[StructLayout(LayoutKind.Sequential, Size = 4)]
+unsafe public struct stCameraStatus
+{
+    public byte status;
+};
+
+[StructLayout(LayoutKind.Explicit)]
+unsafe public struct CPlaybackSyncHelper
+{
+    /// <summary>
+    /// The explicit offsets follow a native layout of 144 bytes. Arrays hold one slot per camera,
+    /// for up to four cameras; times are in 100 ns ticks.
+    /// </summary>
+    [FieldOffset(0)] public fixed bool bActivated[4];
+    [FieldOffset(8)] public fixed long dUTCTime[4];
+    [FieldOffset(40)] public fixed long m_nStartFramePlayTime[4];
+    [FieldOffset(72)] public fixed int m_nResyncCount[4];
+    [FieldOffset(88)] public long m_nMasterTime;
+    [FieldOffset(96)] public bool m_bForceDelay;
+    [FieldOffset(100)] public int m_nCurrentSpeed;
+    [FieldOffset(104)] public bool m_bIsReverse;
+    [FieldOffset(108)] public uint m_nFrameDropCount;
+    [FieldOffset(112)] public byte m_nWaitForMotion;
+    [FieldOffset(116)] public uint m_nWaitStartTime;
+    [FieldOffset(120)] public int m_nActivateCount;
+    [FieldOffset(124)] public int m_nUseMasterCam;
+    [FieldOffset(128)] public int m_nStepPlay;
+    [FieldOffset(136)] public long m_nStartPlayTime;
+}
+
+#endif
+
 [StructLayout(LayoutKind.Explicit)]
 unsafe public struct CStatusManager
 {
@@ -17,6 +52,17 @@ unsafe public struct CStatusManager
     [FieldOffset(24)] public fixed uint m_arrCameraStatus[32];
     [FieldOffset(664)] public fixed char m_szPlaybackFilePath[260];
 }
+
+#if DUPLICATE_OF_007
+[StructLayout(LayoutKind.Explicit)]
+unsafe public struct CUserPermissionManager
+{
+    [FieldOffset(4)] public uint m_nGlobalPermission;
+    [FieldOffset(8)] public fixed uint m_nCameraPermission[32];
+    [FieldOffset(136)] public fixed bool m_bCameraOption[32];
+}
+
+#endif
 
 internal partial class Module1
 {
