@@ -14,87 +14,88 @@
 #include <stdint.h>
 #include <unistd.h>
 
-/* record sizes (bytes) of the C# stCfgFile* structs; 0 = not known yet, refused */
+/* record sizes (bytes) of the C# stCfgFile* structs (005_ValroZo/src/GStruct.cs, Marshal.SizeOf);
+   0 = the C# struct is empty (Maintenance, Schedule): refused */
 #ifndef SZ_stCfgFileAdvancedSettings
-#define SZ_stCfgFileAdvancedSettings 0
+#define SZ_stCfgFileAdvancedSettings 4
 #endif
 #ifndef SZ_stCfgFileAlarm
-#define SZ_stCfgFileAlarm 0
+#define SZ_stCfgFileAlarm 992
 #endif
 #ifndef SZ_stCfgFileAlarmOutput
-#define SZ_stCfgFileAlarmOutput 0
+#define SZ_stCfgFileAlarmOutput 48
 #endif
 #ifndef SZ_stCfgFileAlarmSettings
-#define SZ_stCfgFileAlarmSettings 0
+#define SZ_stCfgFileAlarmSettings 32
 #endif
 #ifndef SZ_stCfgFileBridgePoint
-#define SZ_stCfgFileBridgePoint 0
+#define SZ_stCfgFileBridgePoint 276
 #endif
 #ifndef SZ_stCfgFileCommunication
-#define SZ_stCfgFileCommunication 0
+#define SZ_stCfgFileCommunication 840
 #endif
 #ifndef SZ_stCfgFileDimensionObject
-#define SZ_stCfgFileDimensionObject 0
+#define SZ_stCfgFileDimensionObject 20
 #endif
 #ifndef SZ_stCfgFileDvrSettings
-#define SZ_stCfgFileDvrSettings 0
+#define SZ_stCfgFileDvrSettings 4
 #endif
 #ifndef SZ_stCfgFileEmailSettings
 #define SZ_stCfgFileEmailSettings 2316
 #endif
 #ifndef SZ_stCfgFileFtpSettings
-#define SZ_stCfgFileFtpSettings 0
+#define SZ_stCfgFileFtpSettings 1028
 #endif
 #ifndef SZ_stCfgFileGeolocationSettings
-#define SZ_stCfgFileGeolocationSettings 0
+#define SZ_stCfgFileGeolocationSettings 68
 #endif
 #ifndef SZ_stCfgFileMaintenance
 #define SZ_stCfgFileMaintenance 0
 #endif
 #ifndef SZ_stCfgFileMotionZonePattern
-#define SZ_stCfgFileMotionZonePattern 0
+#define SZ_stCfgFileMotionZonePattern 264
 #endif
 #ifndef SZ_stCfgFilePreset
 #define SZ_stCfgFilePreset 288
 #endif
 #ifndef SZ_stCfgFileProfile
-#define SZ_stCfgFileProfile 0
+#define SZ_stCfgFileProfile 364
 #endif
 #ifndef SZ_stCfgFileRecording
-#define SZ_stCfgFileRecording 0
+#define SZ_stCfgFileRecording 36
 #endif
 #ifndef SZ_stCfgFileSchedule
 #define SZ_stCfgFileSchedule 0
 #endif
 #ifndef SZ_stCfgFileSpecialDay
-#define SZ_stCfgFileSpecialDay 0
+#define SZ_stCfgFileSpecialDay 32
 #endif
 #ifndef SZ_stCfgFileStreamingSettings
-#define SZ_stCfgFileStreamingSettings 0
+#define SZ_stCfgFileStreamingSettings 12
 #endif
 #ifndef SZ_stCfgFileTour
-#define SZ_stCfgFileTour 0
+#define SZ_stCfgFileTour 260
 #endif
 #ifndef SZ_stCfgFileTourPreset
-#define SZ_stCfgFileTourPreset 0
+#define SZ_stCfgFileTourPreset 32
 #endif
 #ifndef SZ_stCfgFileUserAccount
-#define SZ_stCfgFileUserAccount 0
+#define SZ_stCfgFileUserAccount 644
 #endif
 #ifndef SZ_stCfgFileVideoAdjustPattern
-#define SZ_stCfgFileVideoAdjustPattern 0
+#define SZ_stCfgFileVideoAdjustPattern 268
 #endif
 #ifndef SZ_stCfgFileVideoSource
-#define SZ_stCfgFileVideoSource 0
+#define SZ_stCfgFileVideoSource 1344
 #endif
 #ifndef SZ_stCfgFileZone
-#define SZ_stCfgFileZone 0
+#define SZ_stCfgFileZone 288
 #endif
 #ifndef SZ_stCfgFileZonePattern
-#define SZ_stCfgFileZonePattern 0
+#define SZ_stCfgFileZonePattern 268
 #endif
 #ifndef SZ_stCfgFileZonePoint
-#define SZ_stCfgFileZonePoint 0
+#define SZ_stCfgFileZonePoint 8
 #endif
 
 typedef struct { sdk_kvs kv; char file[1100], cfile[1100]; } vcss_t;
@@ -375,10 +376,10 @@ int VCSSResetProfiles(int h, int cam) { return rec_clear(h, "Profile", (int[]){c
 
 /* a store for nCamCount cameras from the wizard's answers */
 #ifndef SZ_stCfgFileWizardSystem
-#define SZ_stCfgFileWizardSystem 0
+#define SZ_stCfgFileWizardSystem 16
 #endif
 #ifndef SZ_stCfgFileWizardCamera
-#define SZ_stCfgFileWizardCamera 0
+#define SZ_stCfgFileWizardCamera 1584
 #endif
 int VCSSCreateFromWizard(int h, int ncam, const unsigned char *sys, const unsigned char *cams)
 {

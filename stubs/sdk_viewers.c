@@ -33,12 +33,16 @@ static long long now_ms(void)
 static long long ft_to_ms(long long ft) { return (ft - FT_EPOCH) / 10000; }
 static long long ms_to_ft(long long ms) { return ms * 10000 + FT_EPOCH; }
 
-/* The frame threads call the program's callbacks (managed code): they keep the caller's signal
-   mask, since the runtime stops such threads with signals for its collections. */
+/* The frame threads call the program's callbacks (managed code): they run with no signal
+   blocked, since the runtime stops such threads with signals for its collections. */
 static pthread_t start_thread(void *(*fn)(void *), void *arg, int *ok)
 {
     pthread_t t;
+    sigset_t none, old;
+    sigemptyset(&none);
+    pthread_sigmask(SIG_SETMASK, &none, &old);
     *ok = pthread_create(&t, NULL, fn, arg) == 0;
+    pthread_sigmask(SIG_SETMASK, &old, NULL);
     return t;
 }
 
@@ -493,11 +497,18 @@ void VLVPtzAbsoluteMoveWorldCoord(int h, int cam, float x, float y, float z, uns
 /* the field of view narrows with the zoom: 60 degrees wide at zoom 0, 15 at zoom 100 */
 static double fov(double zoom) { return 60.0 / (1.0 + zoom / 33.3); }
 
-/* centres the camera on the rectangle drawn on its picture; track type 1 also zooms to it */
+/* centres the camera on the rectangle drawn on its picture; track type 1 also zooms to it;
+   type 10 is the mouse wheel: x1 is the wheel delta, 10 zoom steps a notch (120) */
 void VLVPtzWindowMove(int h, int type, int x1, int y1, int x2, int y2, int iw, int ih)
 {
     vlv_t *v = vlv(h);
     double p, t, z;
+    if (v && v->open && type == 10 && sdk_ptz_get(v->cam, &p, &t, &z))
+    {
+        ptz_stop(v->cam);
+        sdk_ptz_set(v->cam, p, t, z + x1 / 12.0);
+        return;
+    }
     if (!v || !v->open || iw <= 0 || ih <= 0 || !sdk_ptz_get(v->cam, &p, &t, &z)) return;
     double f = fov(z);
     double cx = (x1 + x2) / 2.0 / iw - 0.5, cy = (y1 + y2) / 2.0 / ih - 0.5;
@@ -611,7 +622,7 @@ static long long pb_advance(vpv_t *v)
     pthread_mutex_lock(&g_pb_mx);
     if (v->playing) v->pos_ms += (wall - v->wall_ms) * v->speed * v->dir;
     v->wall_ms = wall;
-    if (v->pos_ms > wall) { v->pos_ms = wall; v->playing = 0; }   /* reached live time: nothing recorded yet */
+    if (v->playing && v->pos_ms > wall) { v->pos_ms = wall; v->playing = 0; }   /* reached live time */
     long long p = v->pos_ms;
     pthread_mutex_unlock(&g_pb_mx);
     return p;
@@ -622,6 +633,7 @@ static int pb_frame(vpv_t *v, unsigned char **buf, int *w, int *hh, long long *u
     int W = 640, H = 480;
     long long t = pb_advance(v);
     t -= t % 100;
+    if (t > now_ms()) return 0;   /* nothing recorded yet at a position after the present */
     unsigned char *b = arena_alloc((size_t)W * H * 3 / 2);
     if (!b) return 0;
     double p = 0, tl = 0, z = 0;
@@ -697,7 +709,8 @@ int VPVGetServerInfo(int h, unsigned char *info)
 int VPVGetCameraType(int h) { vpv_t *v = vpv(h); return v && v->open ? (int)cam_key(v->cam, "type", 0) : -1; }
 void VPVGetCameraName(int h, char *buf, int dim) { vpv_t *v = vpv(h); sdk_copy_str(buf, dim, ""); if (v && v->open) cam_str(v->cam, "name", buf, dim); }
 
-/* commands: 0 stop, 1 play, 2 pause, 3 play backwards, 4 step forward, 5 step back; speed x1..x64 */
+/* commands as the client's player buttons send them: 0 stop, 1 play, 2 pause, 3 fast forward,
+   4 fast backward, 5 step back, 6 step forward; speed x1..x64 (0 = x1) */
 void VPVPlaybackNavigate(int h, int cmd, int speed)
 {
     vpv_t *v = vpv(h);
@@ -708,10 +721,11 @@ void VPVPlaybackNavigate(int h, int cmd, int speed)
     switch (cmd)
     {
     case 0: case 2: v->playing = 0; break;
-    case 1: v->playing = 1; v->dir = 1; break;
-    case 3: v->playing = 1; v->dir = -1; break;
-    case 4: v->playing = 0; v->pos_ms += 100; break;
+    case 1: v->playing = 1; v->dir = 1; v->speed = 1; break;
+    case 3: v->playing = 1; v->dir = 1; break;
+    case 4: v->playing = 1; v->dir = -1; break;
     case 5: v->playing = 0; v->pos_ms -= 100; break;
+    case 6: v->playing = 0; v->pos_ms += 100; break;
     }
     pthread_mutex_unlock(&g_pb_mx);
 }
@@ -788,7 +802,7 @@ void VPVExportStart(int h, long long start, long long stop, const char *file, un
     v->exp_size = 0;
     v->exp_status = 1;
     VPVPlaybackAbsolute(h, start);
-    VPVPlaybackNavigate(h, 1, 8);
+    VPVPlaybackNavigate(h, 3, 8);
 }
 
 void VPVExportStop(int h)
@@ -799,13 +813,17 @@ void VPVExportStop(int h)
     VPVPlaybackNavigate(h, 2, 1);
 }
 
-/* The day's recording log: one line per recorded hour of the day holding utc, up to now:
-   <utc start>|<utc end>|<event mask>|<camera>  (FILETIME values; mask from events.txt lines
-   whose param2 is this camera number is not kept: 0). 0 written, 11 not connected, 3 no room. */
+/* The day's recording log, as the playback dialog reads it: one line per recorded hour of the
+   (local) day holding utc, up to now: HH:MM:SS.mmm|<camera>|0|Recording (type 0: recording, not an
+   event). 0 written, 11 not connected, 3 no room. */
 static int write_log(vpv_t *v, long long utc, char *name, int dim)
 {
     if (!v || !v->open) return 11;
-    long long ms = ft_to_ms(utc), day = ms - ms % 86400000LL, now = now_ms();
+    time_t secs = (time_t)(ft_to_ms(utc) / 1000);
+    struct tm lt;
+    localtime_r(&secs, &lt);
+    long long ms = ft_to_ms(utc), now = now_ms();
+    long long day = ms - ((long long)lt.tm_hour * 3600 + lt.tm_min * 60 + lt.tm_sec) * 1000 - ms % 1000;
     char dir[1024];
     sdk_path(dir, sizeof dir, "transfer");
     mkdir(dir, 0755);
@@ -813,7 +831,7 @@ static int write_log(vpv_t *v, long long utc, char *name, int dim)
     FILE *f = fopen(v->log_file, "w");
     if (!f) return 3;
     for (long long t = day; t < day + 86400000LL && t < now; t += 3600000LL)
-        fprintf(f, "%lld|%lld|0|%d\n", ms_to_ft(t), ms_to_ft(t + 3600000LL < now ? t + 3600000LL : now), v->cam);
+        fprintf(f, "%02lld:00:00.000|%d|0|Recording\n", (t - day) / 3600000LL, v->cam);
     fclose(f);
     if (name && (int)strlen(v->log_file) >= dim) return 3;
     if (name) sdk_copy_str(name, dim, v->log_file);

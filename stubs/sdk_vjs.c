@@ -37,6 +37,24 @@ void VJSSetCallback(int h, js_fn fn, void *ctx)
     if (j) { j->fn = fn; j->ctx = ctx; }
 }
 
+typedef struct { js_fn fn; void *ctx; int e, a, b, c; } js_call;
+
+static void *js_call_run(void *arg)
+{
+    js_call *k = arg;
+    k->fn(k->ctx, k->e, k->a, k->b, k->c);
+    return NULL;
+}
+
+/* The callback runs on a thread of its own that ends after it: a thread that has run managed code
+   is the runtime's until it ends, and the runtime waits for it when the program exits. */
+static void js_deliver(js_fn fn, void *ctx, int e, int a, int b, int c)
+{
+    js_call k = {fn, ctx, e, a, b, c};
+    pthread_t t;
+    if (pthread_create(&t, NULL, js_call_run, &k) == 0) pthread_join(t, NULL);
+}
+
 static void *js_thread(void *arg)
 {
     int h = (int)(intptr_t)arg;
@@ -55,7 +73,7 @@ static void *js_thread(void *arg)
             {
                 j->off += (long long)strlen(line);
                 int e, a = 0, b = 0, c = 0;
-                if (sscanf(line, "%d %d %d %d", &e, &a, &b, &c) >= 1 && j->fn) j->fn(j->ctx, e, a, b, c);
+                if (sscanf(line, "%d %d %d %d", &e, &a, &b, &c) >= 1 && j->fn) js_deliver(j->fn, j->ctx, e, a, b, c);
             }
             fclose(f);
         }
@@ -76,7 +94,7 @@ int VJSStart(int h, void *hwnd)
     j->off = st.st_size;                         /* only events appended from now on */
     j->running = 1;
     sigset_t all, old;
-    sigfillset(&all);
+    sigemptyset(&all);     /* the thread calls managed code: the runtime stops it with signals */
     pthread_sigmask(SIG_SETMASK, &all, &old);
     int ok = pthread_create(&j->th, NULL, js_thread, (void *)(intptr_t)h) == 0;
     pthread_sigmask(SIG_SETMASK, &old, NULL);

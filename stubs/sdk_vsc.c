@@ -5,7 +5,20 @@
    version 2.9.2 (server.txt), reports no licence and refuses every activation. Each line
    appended to events.txt - by hand or by a client action such as an alarm output - is queued
    for every connected client (VSCGetLastNotification) and announced through the notify
-   callback (stand-in extension VSCSetNotifyCallback). */
+   callback (stand-in extension VSCSetNotifyCallback).
+   Notify types the stand-in sends, each to the connections whose program reads it so:
+   10 the configuration was saved by another connection   (ElsaLix MainForm: refresh)
+   11 the connection is lost (server down or moved)         (ElsaLix MainForm)
+   13 to a connection that held configuration access and lost it to a forced request
+      (ValroZo CVstConfigForm: access lost); to a connection that reads the alarm pins
+      (VSCGetAlarmPinStates) and never asked for configuration access: the pins changed
+      (ElsaLix MainForm)
+   14 a server event is queued (VSCGetLastNotification)
+   15 the bandwidth changed, while bandwidth transmission is enabled (ElsaLix MainForm)
+   18 the meters changed, to a connection that reads them (VSCGetMetersInfo) (ElsaLix MainForm)
+   27 the stream profiles are there (VSCGetStreamProfiles), once after VSCOpen (ValroZo)
+   The watcher thread runs with no signal blocked (the runtime stops threads that run managed
+   code with signals for its collections) and makes the calls from a short-lived thread. */
 #define _GNU_SOURCE
 #include "standin.h"
 #include <stdio.h>
@@ -20,7 +33,8 @@
 #include <sys/stat.h>
 
 /* notify types (OnNotifyCallback): the stand-in sends these */
-enum { NT_CONFIG = 10, NT_CONNECTION = 11, NT_ALARM_PINS = 13, NT_EVENT = 14, NT_BANDWIDTH = 15, NT_METERS = 18 };
+enum { NT_CONFIG = 10, NT_CONNECTION = 11, NT_ALARM_PINS = 13, NT_CFG_ACCESS_LOST = 13, NT_EVENT = 14, NT_BANDWIDTH = 15,
+       NT_METERS = 18, NT_STREAM_PROFILES = 27 };
 
 #define EV_SIZE 152
 #define EV_QUEUE 256
@@ -35,10 +49,13 @@ typedef struct
     long long ev_off;
     unsigned char ev[EV_QUEUE][EV_SIZE];
     int ev_head, ev_count;
-    uint64_t pins_seen;
+    uint64_t pins_seen, meters_seen;
+    int reads_pins, reads_meters, cfg_session, cfg_held, profiles_sent;
+    uint32_t bw_seen;
     char cfg_file[1300];
     notify_fn notify;
     void *notify_ctx;
+    int notify_busy;        /* callbacks of this connection running now */
     int tour_cam, tour_run;
 } vsc_t;
 
@@ -147,19 +164,73 @@ static int read_events(vsc_t *v)
     return got;
 }
 
+int sdk_viewers_streaming(int cam, int *bytes_per_s);   /* sdk_viewers.c */
+
+#define MAX_CALLS 256
+#define QUEUE_CALL(t) do { if (v->notify && ncalls < MAX_CALLS) { calls[ncalls].fn = v->notify; \
+    calls[ncalls].ctx = v->notify_ctx; calls[ncalls].h = g_list[i]; calls[ncalls++].type = (t); } } while (0)
+
+typedef struct { notify_fn fn; void *ctx; uint32_t type; int h; } call_t;
+
+/* A callback runs only while its connection still has it registered; VSCSetNotifyCallback waits
+   for the running ones, so that after it returns no call reaches the old receiver. */
+static void call_one(call_t *c)
+{
+    pthread_mutex_lock(&g_mx);
+    vsc_t *v = vsc(c->h);
+    int ok = v && v->notify == c->fn && v->notify_ctx == c->ctx;
+    if (ok) v->notify_busy++;
+    pthread_mutex_unlock(&g_mx);
+    if (!ok) return;
+    c->fn(c->ctx, c->type, 0);
+    pthread_mutex_lock(&g_mx);
+    if ((v = vsc(c->h))) v->notify_busy--;
+    pthread_mutex_unlock(&g_mx);
+}
+typedef struct { call_t *calls; int n; } batch_t;
+
+static void *call_batch(void *arg)
+{
+    batch_t *b = arg;
+    for (int i = 0; i < b->n; i++) call_one(&b->calls[i]);
+    return NULL;
+}
+
+/* The callbacks run on a thread of their own that ends after them: a thread that has run managed
+   code is the runtime's until it ends, and the runtime waits for it when the program exits. */
+static void run_calls(call_t *calls, int n)
+{
+    if (!n) return;
+    batch_t b = {calls, n};
+    pthread_t t;
+    if (pthread_create(&t, NULL, call_batch, &b) == 0) pthread_join(t, NULL);
+}
+
 static void *watcher(void *arg)
 {
     (void)arg;
     for (;;)
     {
-        struct { notify_fn fn; void *ctx; uint32_t type; } calls[64];
+        static call_t calls[MAX_CALLS];
         int ncalls = 0;
         int down = sdk_srv_down();
-        sdk_kvs *s = sdk_srv_lock();
-        uint64_t pins = pin_states(s);
-        long port = sdk_kvs_geti(s, "port", 9393);
-        sdk_srv_unlock(0);
+        /* what the meters and the bandwidth show: the streams served (and the pins) */
+        uint64_t streams = 0;
+        uint32_t bw = 0;
+        for (int c = 0; c < 64; c++)
+        {
+            int b = 0, n = sdk_viewers_streaming(c, &b);
+            streams = streams * 31 + (uint64_t)n;
+            bw += (uint32_t)b;
+        }
+        /* the state is read under g_mx: an access granted meanwhile has its owner written */
         pthread_mutex_lock(&g_mx);
+        sdk_kvs *s = sdk_srv_lock();
+        uint64_t pins = pin_states(s), meters = streams ^ pins;
+        long port = sdk_kvs_geti(s, "port", 9393);
+        char owner[64];
+        snprintf(owner, sizeof owner, "%s", sdk_kvs_get(s, "cfg.owner") ? sdk_kvs_get(s, "cfg.owner") : "");
+        sdk_srv_unlock(0);
         for (int i = 0; i < g_nlist; i++)
         {
             vsc_t *v = vsc(g_list[i]);
@@ -168,21 +239,41 @@ static void *watcher(void *arg)
             {
                 v->connected = 0;
                 v->cfg_access = 0;
-                if (v->notify && ncalls < 64) { calls[ncalls].fn = v->notify; calls[ncalls].ctx = v->notify_ctx; calls[ncalls++].type = NT_CONNECTION; }
+                v->cfg_held = 0;
+                QUEUE_CALL(NT_CONNECTION);
                 continue;
             }
-            if (read_events(v) && v->notify && ncalls < 64)
+            if (!v->profiles_sent)
             {
-                calls[ncalls].fn = v->notify; calls[ncalls].ctx = v->notify_ctx; calls[ncalls++].type = NT_EVENT;
+                v->profiles_sent = 1;
+                QUEUE_CALL(NT_STREAM_PROFILES);
+            }
+            if (read_events(v)) QUEUE_CALL(NT_EVENT);
+            char me[64];
+            snprintf(me, sizeof me, "%d:%d", (int)getpid(), g_list[i]);
+            if (v->cfg_held && strcmp(owner, me))
+            {
+                v->cfg_held = 0;
+                QUEUE_CALL(NT_CFG_ACCESS_LOST);
             }
             if (pins != v->pins_seen)
             {
                 v->pins_seen = pins;
-                if (v->notify && ncalls < 64) { calls[ncalls].fn = v->notify; calls[ncalls].ctx = v->notify_ctx; calls[ncalls++].type = NT_ALARM_PINS; }
+                if (v->reads_pins && !v->cfg_session) QUEUE_CALL(NT_ALARM_PINS);
+            }
+            if (v->reads_meters && meters != v->meters_seen)
+            {
+                v->meters_seen = meters;
+                QUEUE_CALL(NT_METERS);
+            }
+            if (v->bw_enabled && bw != v->bw_seen)
+            {
+                v->bw_seen = bw;
+                QUEUE_CALL(NT_BANDWIDTH);
             }
         }
         pthread_mutex_unlock(&g_mx);
-        for (int i = 0; i < ncalls; i++) calls[i].fn(calls[i].ctx, calls[i].type, 0);
+        run_calls(calls, ncalls);
         usleep(200000);
     }
     return NULL;
@@ -190,7 +281,7 @@ static void *watcher(void *arg)
 
 static void notify_all(uint32_t type, int except)
 {
-    struct { notify_fn fn; void *ctx; } calls[64];
+    call_t calls[64];
     int n = 0;
     pthread_mutex_lock(&g_mx);
     for (int i = 0; i < g_nlist; i++)
@@ -199,11 +290,13 @@ static void notify_all(uint32_t type, int except)
         if (v && v->connected && v->notify && g_list[i] != except && n < 64)
         {
             calls[n].fn = v->notify;
-            calls[n++].ctx = v->notify_ctx;
+            calls[n].ctx = v->notify_ctx;
+            calls[n].type = type;
+            calls[n++].h = g_list[i];
         }
     }
     pthread_mutex_unlock(&g_mx);
-    for (int i = 0; i < n; i++) calls[i].fn(calls[i].ctx, type, 0);
+    for (int i = 0; i < n; i++) call_one(&calls[i]);
 }
 
 /* ---- create, connect ---- */
@@ -245,6 +338,14 @@ void VSCSetNotifyCallback(int h, notify_fn fn, void *ctx)
     pthread_mutex_lock(&g_mx);
     v->notify = fn;
     v->notify_ctx = ctx;
+    /* wait (bounded, so that a callback waiting for this thread cannot lock both) for the calls
+       already running */
+    for (int i = 0; i < 2000 && v->notify_busy > 0; i++)
+    {
+        pthread_mutex_unlock(&g_mx);
+        usleep(1000);
+        pthread_mutex_lock(&g_mx);
+    }
     pthread_mutex_unlock(&g_mx);
 }
 
@@ -308,10 +409,11 @@ int VSCOpen(int h)
     sdk_kvs *s = sdk_srv_lock();
     v->pins_seen = pin_states(s);
     sdk_srv_unlock(0);
+    v->cfg_session = v->cfg_held = v->profiles_sent = 0;
     if (!g_thread_on)
     {
         sigset_t all, old;
-        sigfillset(&all);
+        sigemptyset(&all);
         pthread_sigmask(SIG_SETMASK, &all, &old);
         if (pthread_create(&g_thread, NULL, watcher, NULL) == 0) { pthread_detach(g_thread); g_thread_on = 1; }
         pthread_sigmask(SIG_SETMASK, &old, NULL);
@@ -333,6 +435,7 @@ void VSCClose(int h)
     vsc_t *v = vsc(h);
     if (!v) return;
     if (v->cfg_access) VSCReleaseCfgAccess(h);
+    v->cfg_held = 0;
     v->tour_run = 0;
     v->connected = 0;
 }
@@ -483,6 +586,7 @@ int VSCGetAlarmOutputType(int h, int n)
 int VSCGetAlarmPinStates(int h, uint32_t *out_lo, uint32_t *out_hi, uint32_t *in_lo, uint32_t *in_hi)
 {
     WITH_STATE(h, 0)
+    v->reads_pins = 1;
     uint64_t o = strtoull(sdk_kvs_get(s, "alarm.output.state") ? sdk_kvs_get(s, "alarm.output.state") : "0", NULL, 0);
     uint64_t i = strtoull(sdk_kvs_get(s, "alarm.input.state") ? sdk_kvs_get(s, "alarm.input.state") : "0", NULL, 0);
     sdk_srv_unlock(0);
@@ -519,7 +623,6 @@ int VSCSetAlarmPinState(int h, int pin, int type, unsigned char state)
 
 /* ---- meters, bandwidth ---- */
 
-int sdk_viewers_streaming(int cam, int *bytes_per_s);   /* sdk_viewers.c */
 void sdk_fill_server_info(unsigned char *info);
 
 int VSCEnableBandwidthTransmission(int h, unsigned char enable)
@@ -557,6 +660,7 @@ int VSCGetCameraBandwidth(int h, int cam, unsigned char *info)
 int VSCGetMetersInfo(int h, unsigned char *info)
 {
     if (!VSCbIsConnected(h) || !info) return 0;
+    vsc(h)->reads_meters = 1;
     sdk_kvs *s = sdk_srv_lock();
     int n = (int)cam_count(s);
     uint64_t o = strtoull(sdk_kvs_get(s, "alarm.output.state") ? sdk_kvs_get(s, "alarm.output.state") : "0", NULL, 0);
@@ -772,6 +876,7 @@ static int cfg_access(int h, int force)
 {
     vsc_t *v = vsc(h);
     if (!VSCbIsConnected(h)) return 11;
+    v->cfg_session = 1;
     char me[64];
     snprintf(me, sizeof me, "%d:%d", (int)getpid(), h);
     sdk_kvs *s = sdk_srv_lock();
@@ -790,9 +895,10 @@ static int cfg_access(int h, int force)
     }
     sdk_kvs_set(s, "cfg.owner", me);
     sdk_srv_unlock(1);
-    v->cfg_access = 1;
-    if (took_over) notify_all(NT_CONFIG, h);
-    return 0;
+    pthread_mutex_lock(&g_mx);
+    v->cfg_access = v->cfg_held = 1;
+    pthread_mutex_unlock(&g_mx);
+    return 0;   /* the connection that lost the access hears it from the watcher (13) */
 }
 
 int VSCRequestCfgAccess(int h, unsigned char wizard) { (void)wizard; return cfg_access(h, 0); }
@@ -802,6 +908,9 @@ int VSCReleaseCfgAccess(int h)
 {
     vsc_t *v = vsc(h);
     if (!v) return -1;
+    pthread_mutex_lock(&g_mx);
+    v->cfg_held = 0;           /* given up, not lost: no 13 */
+    pthread_mutex_unlock(&g_mx);
     char me[64];
     snprintf(me, sizeof me, "%d:%d", (int)getpid(), h);
     sdk_kvs *s = sdk_srv_lock();
@@ -1226,25 +1335,46 @@ int VSCPtzTourTestStop(int h, int cam)
     return 0;
 }
 
+/* stSupportedRecordRes, 354 bytes, as the Recording dialog reads it: the level count at 0, the
+   level bytes from 1 (32 at most), then from 33 one 10-byte entry per level: average-size flag,
+   width and height (uint16) at 1 and 3, quality flag at 5, maximum frame rate at 6, codec at 7,
+   frame rate and idle frame rate flags at 8 and 9. The levels are camera.N.recordres, else
+   recordres, else 0,2,3,4 (same as source, low, medium, high); the sizes follow from the camera's
+   picture (camera.N.width / height, else the largest live picture, 1280 x 720): low a quarter,
+   medium a half, high and HD the whole; the frame rate is camera.N.fps (30). */
 int VSCRequestSupportedRecordRes(int h, int cam, unsigned char *res)
 {
     if (!VSCbIsConnected(h)) return 11;
     if (!res) return -1;
     char k[96];
     sdk_kvs *s = sdk_srv_lock();
-    int32_t *w = (int32_t *)res;
+    if (cam < 0 || cam >= cam_count(s)) { sdk_srv_unlock(0); return 1; }
     const char *list = sdk_kvs_get(s, keyf(k, "camera.%d.recordres", cam, 0));
     if (!list) list = sdk_kvs_get(s, "recordres");
-    if (!list) list = "0,1,2,3";
+    if (!list) list = "0,2,3,4";
+    int w = (int)sdk_kvs_geti(s, keyf(k, "camera.%d.width", cam, 0), 1280);
+    int hh = (int)sdk_kvs_geti(s, keyf(k, "camera.%d.height", cam, 0), 720);
+    int fps = (int)sdk_kvs_geti(s, keyf(k, "camera.%d.fps", cam, 0), 30);
+    static const int div[6] = {1, 8, 4, 2, 1, 1};
     char *p = (char *)list;
     int n = 0;
-    memset(res, 0, 36);
-    while (*p && n < 8)
+    memset(res, 0, 354);
+    while (*p && n < 32)
     {
-        w[1 + n++] = (int32_t)strtol(p, &p, 10);
-        while (*p == ',' || *p == ' ') p++;
+        int level = (int)strtol(p, &p, 10);
+        int d = level >= 0 && level < 6 ? div[level] : 1;
+        unsigned char *e = res + 33 + n * 10;
+        res[1 + n++] = (unsigned char)level;
+        uint16_t ew = (uint16_t)(w / d), eh = (uint16_t)(hh / d);
+        memcpy(e + 1, &ew, 2);
+        memcpy(e + 3, &eh, 2);
+        e[5] = 1;
+        e[6] = (unsigned char)(fps > 255 ? 255 : fps < 1 ? 1 : fps);
+        e[8] = 1;
+        e[9] = 1;
+        while (*p && (*p < '0' || *p > '9') && *p != '-') p++;
     }
-    w[0] = n;
+    res[0] = (unsigned char)n;
     sdk_srv_unlock(0);
     return 0;
 }

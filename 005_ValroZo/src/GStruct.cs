@@ -265,12 +265,12 @@ namespace std
 [StructLayout(LayoutKind.Sequential, Size = 992)] unsafe public struct stCfgFileAlarm { }
 [StructLayout(LayoutKind.Sequential, Size = 48)] unsafe public struct stCfgFileAlarmOutput { }
 [StructLayout(LayoutKind.Sequential, Size = 32)] unsafe public struct stCfgFileAlarmSettings { }
-unsafe public struct stCfgFileBridgePoint { }
-unsafe public struct stCfgFileCommunication { }
+[StructLayout(LayoutKind.Sequential, Size = 276)] unsafe public struct stCfgFileBridgePoint { }
+[StructLayout(LayoutKind.Sequential, Size = 840)] unsafe public struct stCfgFileCommunication { }
 [StructLayout(LayoutKind.Sequential, Size = 20)] unsafe public struct stCfgFileDimensionObject { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] unsafe public struct stCfgFileDvrSettings { }
 [StructLayout(LayoutKind.Sequential, Size = 1028)] unsafe public struct stCfgFileFtpSettings { }
-unsafe public struct stCfgFileGeolocationSettings { }
+[StructLayout(LayoutKind.Sequential, Size = 68)] unsafe public struct stCfgFileGeolocationSettings { }
 unsafe public struct stCfgFileMaintenance { }
 [StructLayout(LayoutKind.Sequential, Size = 264)] unsafe public struct stCfgFileMotionZonePattern { }
 [StructLayout(LayoutKind.Sequential, Size = 364)] unsafe public struct stCfgFileProfile { }
@@ -282,9 +282,9 @@ unsafe public struct stCfgFileSchedule { }
 [StructLayout(LayoutKind.Sequential, Size = 32)] unsafe public struct stCfgFileTourPreset { }
 [StructLayout(LayoutKind.Sequential, Size = 644)] unsafe public struct stCfgFileUserAccount { }
 [StructLayout(LayoutKind.Sequential, Size = 268)] unsafe public struct stCfgFileVideoAdjustPattern { }
-unsafe public struct stCfgFileVideoSource { }
-unsafe public struct stCfgFileWizardCamera { }
-unsafe public struct stCfgFileWizardSystem { }
+[StructLayout(LayoutKind.Sequential, Size = 1344)] unsafe public struct stCfgFileVideoSource { }
+[StructLayout(LayoutKind.Sequential, Size = 1584)] unsafe public struct stCfgFileWizardCamera { }
+[StructLayout(LayoutKind.Sequential, Size = 16)] unsafe public struct stCfgFileWizardSystem { }
 [StructLayout(LayoutKind.Sequential, Size = 288)] unsafe public struct stCfgFileZone { }
 [StructLayout(LayoutKind.Sequential, Size = 268)] unsafe public struct stCfgFileZonePattern { }
 [StructLayout(LayoutKind.Sequential, Size = 8)] unsafe public struct stCfgFileZonePoint { }

@@ -547,7 +547,7 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// The dialog entry points. VDLGShowDialog creates the form for the id, hands it the
-    /// connection, shows it and returns its result; ids whose form does not exist yet give 107,
+    /// connection, shows it and returns its result; other ids give 107,
     /// the code the forms use for an invalid dialog.
     /// </summary>
     internal static int VDLGGetDialogInfo(int nDialogNo, sbyte* pName, int nDim, void* pReserved)
@@ -567,13 +567,17 @@ internal unsafe partial class Module1
     internal static int VDLGShowDialog(IWin32Window oOwner, int nDialogNo, int nCamNo, int nNetworkType, sbyte* pAddress, int nPort, sbyte* pUsername, sbyte* pPassword, [MarshalAs(UnmanagedType.U1)] bool bForceAccess)
     {
         CVstConfigForm oForm;
+        int nResult;
         switch (nDialogNo)
         {
+            case 0: oForm = new WizardForm(); break;
+            case 1: oForm = new GeneralForm(); break;
             case 2: oForm = new ZoneForm(); break;
             case 3: oForm = new PresetForm(); break;
             case 4: oForm = new TourForm(); break;
             case 5: oForm = new AlarmForm(); break;
             case 6: oForm = new ProfileForm(); break;
+            case 7: oForm = new BridgeForm(); break;
             case 8: oForm = new ScheduleForm(); break;
             case 9: oForm = new SystemForm(); break;
             case 10: oForm = new RecordingForm(); break;
@@ -589,10 +593,12 @@ internal unsafe partial class Module1
             }
             else
             {
-                oForm.SetConnectionInfo(nNetworkType, pAddress, nPort, pUsername, pPassword, bForceAccess, false);
+                oForm.SetConnectionInfo(nNetworkType, pAddress, nPort, pUsername, pPassword, bForceAccess, nDialogNo == 0);
             }
-            return oOwner != null ? oForm.ShowDialog(oOwner) : oForm.ShowDialog();
+            nResult = oOwner != null ? oForm.ShowDialog(oOwner) : oForm.ShowDialog();
         }
+        // 10103: the dialog asked for the setup wizard, which opens in its place.
+        return nResult == 10103 ? VDLGShowDialog(oOwner, 0, nCamNo, nNetworkType, pAddress, nPort, pUsername, pPassword, bForceAccess) : nResult;
     }
 }
 

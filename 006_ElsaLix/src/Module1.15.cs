@@ -379,16 +379,24 @@ internal unsafe partial class Module1
     internal static int GetStatusCount(CStatusManager* pManager) => StatusManagerGetLastReportedStatus(pManager);
 
     /// <summary>
-    /// The text of the reported status. The status texts are not in this part: the line stays
-    /// empty (length 0) until they are given.
+    /// The text of the reported status (as the connection manager sets them: 2 connected, 4 unknown
+    /// user, 5 wrong password, 8 connecting, 9 and the other failures disconnected; 0 none), in the
+    /// suite's own default wording; its length.
     /// </summary>
     internal static int GetStatusString(CStatusManager* pManager, char* pString, int nDim)
     {
+        int nStatus = GetStatusCount(pManager);
+        string sText = nStatus == 0 ? "" : nStatus == 2 ? "Connected" : nStatus == 8 ? "Connecting..." : nStatus == 4 ? "Invalid Username" : nStatus == 5 ? "The specified password is invalid." : "Disconnected";
+        int nLength = Math.Min(sText.Length, nDim - 1);
+        for (int i = 0; i < nLength; i++)
+        {
+            pString[i] = sText[i];
+        }
         if (nDim > 0)
         {
-            *pString = '\0';
+            pString[Math.Max(nLength, 0)] = '\0';
         }
-        return 0;
+        return Math.Max(nLength, 0);
     }
 
     internal static void SetConnectionEnabled(CConnectionManager* manager, bool bEnabled, stConnectionInfo* pConnectionInfo)

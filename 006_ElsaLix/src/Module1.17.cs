@@ -25,11 +25,12 @@ internal unsafe partial class Module1
     #region "CMultiServerInstance"
 
     /// <summary>
-    /// The status callback every server gets (bhf): the instance polls its servers' status
-    /// managers, so a notification needs nothing more here.
+    /// The status callback every server gets (bhf): a change of link (10 up, 11 down) goes to the
+    /// main window as a notification.
     /// </summary>
     internal static void aaz(IntPtr pContext, int nStatusNo)
     {
+        RaiseClientNotify((uint)nStatusNo, 0u);
     }
 
     /// <summary>Clears the list of loaded servers and the camera map.</summary>
@@ -147,6 +148,7 @@ internal unsafe partial class Module1
             p[i] = 0;
         }
         InitWrapper((CVstSystemConnectionWrapper*)(p + 8), VSCCreate());
+        SetSystemNotifyCallback(*(int*)(p + 16));
         SetServerInstance((CConnectionManager*)(p + 316), server);
         *(int*)(p + 2968) = CreateSemaphoreW(0, 1, 1, 0);
         // The server's worker: its connection manager runs every 100 ms while the server lives
@@ -243,6 +245,7 @@ internal unsafe partial class Module1
             InitFpsCounter((CFpsCounter*)(camera + CameraFpsCounterOffset), 30);
             CVstLiveViewer* viewer = (CVstLiveViewer*)@new(12u);
             *(int*)(camera + CameraViewerOffset) = (int)InitWrapper(viewer, VLVCreate());
+            SetLiveFrameCallback(viewer, (CCameraInstance*)camera);
             *(int*)(camera + CameraSemaphoreOffset) = CreateSemaphoreW(0, 1, 1, 0);
             camera[CameraDisplayEnabledOffset] = 1;
             camera[213] = *((byte*)server + 5);
@@ -282,6 +285,23 @@ internal unsafe partial class Module1
         }
         int state = SystemOpen((CVstSystemConnectionWrapper*)((byte*)server + 8));
         *((byte*)server + 2944) = (byte)(state == 0 ? 1 : 0);
+        // The user's rights on this server (148): global, then per camera with its enabled state.
+        CVstSystemConnectionWrapper* pSystem = (CVstSystemConnectionWrapper*)((byte*)server + 8);
+        CUserPermissionManager* pPermissions = (CUserPermissionManager*)((byte*)server + 148);
+        ClearPermissions(pPermissions);
+        if (state == 0)
+        {
+            SetGlobalPermission(pPermissions, SystemGetGlobalPermissions(pSystem));
+            sbyte* pName = stackalloc sbyte[256];
+            for (int camNo = 0; camNo < 32; camNo++)
+            {
+                bool bEnabled = false, bAbsolute = false, bUseCameraPresets = false;
+                int nType = 0;
+                GetCameraInfo(pSystem, camNo, pName, 256, &bEnabled, &bAbsolute, &nType, &bUseCameraPresets);
+                SetCameraPermission(pPermissions, camNo, SystemGetCameraPermissions(pSystem, camNo));
+                SetCameraOption(pPermissions, camNo, bEnabled);
+            }
+        }
         ReleaseSemaphore(*(int*)((byte*)server + 2968), 1, 0);
         return state;
     }

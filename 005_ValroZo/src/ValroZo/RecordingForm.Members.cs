@@ -16,6 +16,27 @@ namespace ValroZo
         private const int RECORDING_SIZE = 36;
 
         /// <summary>
+        /// As the other camera forms: the cameras the user may see, the live view in the header,
+        /// the first permitted camera entered, then the page shown (Load hid it).
+        /// </summary>
+        protected override unsafe int OnFormOpened(int nConnectionResult)
+        {
+            recordingDlg1.CameraCount = m_nCamCount;
+            SetCameraTypes();
+            m_nCamNo = UserPermissionInterface.GetNextPermittedCameraNo(m_pUserPermissionManager, m_nCamNo);
+            recordingDlg1.SelectCamera(m_nCamNo);
+            for (int i = 0; i < m_nCamCount; i++)
+            {
+                recordingDlg1.LockCamera(i, !UserPermissionInterface.IsCameraPermitted(m_pUserPermissionManager, i));
+            }
+            DisplayWindowAdd((HWND__*)recordingDlg1.GetHeaderVideoWnd().ToPointer(), true);
+            EnterCamera();
+            StartUpdating();
+            recordingDlg1.Visible = true;
+            return nConnectionResult;
+        }
+
+        /// <summary>
         /// Same as source, low, medium and high, all with settable quality and frame rates.
         /// </summary>
         private unsafe void SetDefaultSupportedRecordRes()

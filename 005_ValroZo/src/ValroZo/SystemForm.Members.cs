@@ -11,11 +11,13 @@ namespace ValroZo
 	/// Hikvision flag), stCfgFileFtpSettings (1028: enable flag, server, port at 260, user at 264,
 	/// password at 520, folder at 776 — 256 bytes each), stNetworkSettings (100: address, mask,
 	/// gateway and DNS of 16 bytes, domain of 31 at 64, DHCP flag at 96); accounts as in
-	/// UserAccountForm, kept in m_pUserAccountList.
+	/// UserAccountForm, kept in m_pUserAccountList; stCfgFileGeolocationSettings (68: latitude
+	/// and longitude as typed, 32 bytes each, manual flag at 64).
 	/// </summary>
 	public partial class SystemForm
 	{
 		private const int FTP_SETTINGS_SIZE = 1028;
+		private const int GEOLOCATION_SIZE = 68;
 
 		public unsafe SystemForm()
 		{
@@ -89,6 +91,12 @@ namespace ValroZo
 			{
 				systemDlg1.IgnoreHikvision = pValues[0] != 0;
 			}
+			byte* pGeo = stackalloc byte[GEOLOCATION_SIZE];
+			Module1.RecordClear(pGeo, GEOLOCATION_SIZE);
+			if (Module1.ServerSystemGetGeolocationSettings(m_pConfigTemp, (stCfgFileGeolocationSettings*)pGeo))
+			{
+				systemDlg1.SetLocation(new string((sbyte*)pGeo), new string((sbyte*)(pGeo + 32)), *(int*)(pGeo + 64) != 0);
+			}
 			byte* pNet = (byte*)m_pNetworkSettings;
 			systemDlg1.SetNetworkSettings(new string((sbyte*)pNet), new string((sbyte*)(pNet + 16)), new string((sbyte*)(pNet + 32)), new string((sbyte*)(pNet + 48)), new string((sbyte*)(pNet + 64)), *(int*)(pNet + 96) != 0);
 			Module1.bny(m_pUserAccountList);
@@ -139,6 +147,15 @@ namespace ValroZo
 			Module1.ServerSystemSetStreamingSettings(m_pConfigTemp, (stCfgFileStreamingSettings*)pValues);
 			pValues[0] = systemDlg1.IgnoreHikvision ? 1 : 0;
 			Module1.ServerSystemSetAdvancedSettings(m_pConfigTemp, (stCfgFileAdvancedSettings*)pValues);
+			string sLatitude = "", sLongitude = "";
+			bool bManual = false;
+			systemDlg1.GetLocation(ref sLatitude, ref sLongitude, ref bManual);
+			byte* pGeo = stackalloc byte[GEOLOCATION_SIZE];
+			Module1.RecordClear(pGeo, GEOLOCATION_SIZE);
+			Module1.CopyAnsiString((sbyte*)pGeo, 32u, sLatitude ?? "");
+			Module1.CopyAnsiString((sbyte*)(pGeo + 32), 32u, sLongitude ?? "");
+			*(int*)(pGeo + 64) = bManual ? 1 : 0;
+			Module1.ServerSystemSetGeolocationSettings(m_pConfigTemp, (stCfgFileGeolocationSettings*)pGeo);
 			Module1.ServerSystemSetEmailSettings(m_pConfigTemp, m_pEmailSettingsTemp);
 			Module1.ServerSystemSetFtpSettings(m_pConfigTemp, m_pFtpSettingsTemp);
 			string sAddress = "", sNetmask = "", sGateway = "", sDns = "", sDomain = "";

@@ -39,6 +39,11 @@ namespace ElsaLix
       m_pCameraStatus = (stCameraStatus*)Module1.cvj(32u * 4u);
       m_pMultiServerInstance = Module1.CreateMultiServerInstance();
       m_pConfigClientSystem = Module1.ayb((CConfigClientSystem*)Module1.@new(12u));
+      m_pNotifyCallback = Module1.CreateNotifyCallback((CNotifyCallback*)Module1.@new(4u));
+      Module1.SetGcHandleTarget((GcHandleSlot*)(*(int*)m_pNotifyCallback), this);
+      Module1.SetClientNotifyCallback(m_pNotifyCallback);
+      m_pJoystickCallback = Module1.InitJoystickCallback((CJoystickCallback*)Module1.@new(8u));
+      Module1.SetGcHandleTarget((GcHandleSlot*)(*(int*)m_pJoystickCallback), this);
 
       m_nCurrentViewMode = 0;
       m_nCurrentCamIdx = m_nCmdLineDefaultCam;
@@ -69,6 +74,7 @@ namespace ElsaLix
 
       LoadOemSkin();
       FillServerList();
+      FillConfigButtons();
       UIMainDlg.SetCmdLineMode(m_bCmdLineServer);
       if (m_bCmdLineServer)
         UIMainDlg.SetCmdLineServerName(new string(m_pCmdLineServerName));
@@ -77,6 +83,7 @@ namespace ElsaLix
       m_oFormPositionManager.RestoreWindowPositionning(this, null, (CConfigSystemBase*)m_pConfigClientSystem, ref nSplitMode, ref nSelectedCam, false);
 
       m_pAppMessageFilter.Initialize(this);
+      Module1.StartJoystickCallback(m_pJoystickCallback, (HWND__*)Handle.ToPointer());
       m_bThreadStop = false;
       m_pInterfaceThread = new System.Threading.Thread(InterfaceThread);
       m_pInterfaceThread.IsBackground = true;
@@ -114,7 +121,8 @@ namespace ElsaLix
 
     /// <summary>
     /// The interface thread: every 200 ms it asks the UI thread for one refresh, in turn status,
-    /// camera status, manual mode, zoom, pan and tilt, and the pending ones flagged by notifications.
+    /// camera status, manual mode, zoom, pan and tilt, and the pending ones flagged by notifications;
+    /// stopped by closing, it asks for the close again.
     /// </summary>
     private unsafe void InterfaceThread()
     {
@@ -136,7 +144,7 @@ namespace ElsaLix
           if (nEvent >= 112)
           {
             float nPan, nTilt, nZoom;
-            Module1.RequestPanTiltZoom(m_pMultiServerInstance, m_nCurrentCamIdx, &nPan, &nTilt, &nZoom, false);
+            Module1.RequestPanTiltZoom(m_pMultiServerInstance, m_nCurrentCamIdx, &nPan, &nTilt, &nZoom, true);
             m_nPanPosRound = (int)Math.Round(nPan);
             m_nTiltPosRound = (int)Math.Round(nTilt);
             m_nZoomPosRound = (int)Math.Round(nZoom);
@@ -156,11 +164,23 @@ namespace ElsaLix
           return;
         }
       }
+      // Stopped by the first pass of closing: the second pass can join this thread now.
+      if (m_bClosing)
+      {
+        try
+        {
+          BeginInvoke(new MethodInvoker(Close));
+        }
+        catch (InvalidOperationException)
+        {
+        }
+      }
     }
 
     private unsafe void Cleanup()
     {
       m_bThreadStop = true;
+      Module1.SetClientNotifyCallback(null);
       if (m_pMultiServerInstance != null)
       {
         Module1.DisposeMultiServerInstance(m_pMultiServerInstance, 1u);
@@ -184,11 +204,23 @@ namespace ElsaLix
 
     public unsafe void RefreshInterface()
     {
+      UIMainDlg.SetConnectionState(Module1.IsServerOnline(m_pMultiServerInstance, 0));
+      // Each camera's live window joins its renderer (once) and its viewer runs.
+      int nCount = Module1.GetCameraCount(m_pMultiServerInstance);
+      for (int i = 0; i < nCount; i++)
+      {
+        HWND__* hWnd = (HWND__*)UIMainDlg.GetSmallVideoWnd(i).ToPointer();
+        Module1.DetachVideoWindow(m_pMultiServerInstance, i, hWnd);
+        Module1.AttachVideoWindow(m_pMultiServerInstance, i, hWnd);
+        Module1.SetCameraEnable(m_pMultiServerInstance, i, true);
+      }
+      EnableLiveVideo(1);
       FillCameraNames();
       FillPresetListBox();
       FillAlarmNames();
       FillPermissions();
       FillPermissionsSelectedCamera(m_nCurrentCamIdx);
+      RefreshAlarmPins();
       RefreshDisplayWindowVisibility();
       HideHourglass();
     }
@@ -325,6 +357,7 @@ namespace ElsaLix
       if (bFullScreen == m_bFullScreen)
         return;
       m_bFullScreen = bFullScreen;
+      UIMainDlg.SetFullScreen(bFullScreen);
       if (bFullScreen)
         m_oFormPositionManager.EnterFullScreen(this);
       else
@@ -365,6 +398,23 @@ namespace ElsaLix
       m_bMustRefreshInterface = true;
     }
 
+    /// <summary>
+    /// One settings button per configuration dialog, its index the dialog's number (the wizard
+    /// 0 .. the camera 11), named as the configuration library names them; then the client setup.
+    /// </summary>
+    private unsafe void FillConfigButtons()
+    {
+      sbyte* pName = stackalloc sbyte[256];
+      UIMainDlg.RemoveAllCfgButtons();
+      for (int i = 0; i < ValroZo.VDLG.VDLGGetDialogCount(); i++)
+      {
+        *pName = 0;
+        ValroZo.VDLG.VDLGGetDialogInfo(i, pName, 256);
+        UIMainDlg.AddCfgButton("BTN_DIALOG" + i.ToString(), new string(pName), 1 + i / 4);
+      }
+      UIMainDlg.AddCfgButtonClientSetup();
+    }
+
     private unsafe void UIMainDlg_ButtonSetup(object sender, EventArgs e)
     {
       LocalSetupForm oForm = new LocalSetupForm(m_bEmbeddedMode);
@@ -391,6 +441,13 @@ namespace ElsaLix
         return;
       CMultiPlaybackViewer* pViewer = Module1.CreateMultiPlaybackViewer();
       m_pPlaybackForm = new PlaybackForm(m_bEmbeddedMode, m_pInstalledPath, pViewer);
+      // The cameras of the servers logged on to, the current one in the first slot.
+      sbyte* pName = stackalloc sbyte[1024];
+      int nServerNo = 0, nCamNo = 0, nNetworkType = 0, nPort = 0;
+      for (int i = 0; i < Module1.GetCameraCount(m_pMultiServerInstance); i++)
+        if (Module1.GetCameraConnectionInfo(m_pMultiServerInstance, i, pName, 256, &nServerNo, &nCamNo, &nNetworkType, pName + 256, 256, &nPort, pName + 512, 256, pName + 768, 256))
+          m_pPlaybackForm.AddCamera(pName, nServerNo, nCamNo, false, nNetworkType, pName + 256, nPort, pName + 512, pName + 768);
+      m_pPlaybackForm.SetInitialCamera((m_nCurrentCamIdx >= 0) ? m_nCurrentCamIdx : 0);
       EnableLiveVideo(0);
       m_pPlaybackForm.ShowDialog(this);
       m_pPlaybackForm.Dispose();
@@ -407,6 +464,7 @@ namespace ElsaLix
     {
       ShowHourglass(5000U);
       Module1.ClearServerState(m_pMultiServerInstance);
+      Module1.ClearServerElements(m_pMultiServerInstance);
       if (m_bCmdLineServer)
       {
         stConnectionInfo* p = m_pCmdLineConnectionInfo;
@@ -434,7 +492,9 @@ namespace ElsaLix
         }
         Module1.AddServerElement(m_pMultiServerInstance, oServer.szName, oServer.nNetworkType, oServer.szAddress, oServer.nPort, pUsername, pPassword);
       }
-      Module1.AddCameraIndex(m_pMultiServerInstance, 0, m_nCmdLineDefaultCam);
+      // Every camera of the server, in its own order; -dc: only chooses the one shown first.
+      for (int nCamNo = 0; nCamNo < 32; nCamNo++)
+        Module1.AddCameraIndex(m_pMultiServerInstance, 0, nCamNo);
       Module1.RestartServers(m_pMultiServerInstance);
       m_bMustRefreshInterface = true;
     }
