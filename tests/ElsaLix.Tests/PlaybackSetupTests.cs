@@ -269,9 +269,11 @@ namespace ElsaLix.Tests
             Ui.Run(() => oLauncher.SetInstalledPath(Path.GetDirectoryName(typeof(MainForm).Assembly.Location)));
             Ui.Run(() => oLauncher.SetArguments("-id:99 -cn:0 -nt:0 \"-ad:localhost\" -po:9393 \"-un:admin\" \"-pa:admin\""));
             Assert.True(Ui.Run(() => oLauncher.InitLibrary()));
+            // The launcher closes itself once the configurator exits: that may be before a poll sees it.
+            ManualResetEvent oClosed = new ManualResetEvent(false);
+            Ui.Run(() => oLauncher.FormClosed += (s, e) => oClosed.Set());
             Post(() => oLauncher.ShowDialog());
-            WaitFor(f => f == oLauncher);
-            Wait(() => !Ui.Run(() => oLauncher.Visible), 30000);
+            Assert.True(oClosed.WaitOne(60000));
             Assert.NotEqual(0, Ui.Run(() => oLauncher.GetReturnValue()));
             Ui.Run(() => oLauncher.Dispose());
         }
