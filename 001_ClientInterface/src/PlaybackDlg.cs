@@ -324,22 +324,23 @@ namespace ClientInterface
         public bool LoadLogFileBegin()
         {
             LoadLogFileDone();
-            m_oLogEntries.Clear();
-            listLog.Clear();
+            m_oLoadedEntries = new List<stLogEntry>();
             m_nLogLineCount = 0;
-            UpdateSecretInfo();
             try
             {
                 if (m_sLogFileName == "" || !File.Exists(m_sLogFileName))
+                {
+                    ShowLoadedEntries();
                     return false;
+                }
                 m_oLogReader = new StreamReader(m_sLogFileName);
             }
             catch (Exception oExc)
             {
                 oExc.ToString();
+                ShowLoadedEntries();
                 return false;
             }
-            listLog.BatchModeBegin();
             return true;
         }
 
@@ -361,8 +362,7 @@ namespace ClientInterface
                 stLogEntry oEntry;
                 if (ParseLogLine(sLine, out oEntry) && MatchesFilter(oEntry))
                 {
-                    m_oLogEntries.Add(oEntry);
-                    listLog.Add(FormatLogEntry(oEntry));
+                    m_oLoadedEntries.Add(oEntry);
                 }
             }
             return !m_oLogReader.EndOfStream;
@@ -374,8 +374,31 @@ namespace ClientInterface
                 return;
             m_oLogReader.Close();
             m_oLogReader = null;
-            listLog.BatchModeEnd();
-            UpdateSecretInfo();
+            ShowLoadedEntries();
+        }
+
+        // The log is read on the downloader's worker thread; what was read is listed at once on the
+        // thread that made the dialog, without waiting for it (the owner may be waiting for the worker).
+        private List<stLogEntry> m_oLoadedEntries = new List<stLogEntry>();
+        private readonly System.Threading.SynchronizationContext m_oDialogContext = System.Threading.SynchronizationContext.Current;
+
+        private void ShowLoadedEntries()
+        {
+            List<stLogEntry> oEntries = m_oLoadedEntries;
+            MethodInvoker oShow = () =>
+            {
+                m_oLogEntries = oEntries;
+                listLog.Clear();
+                listLog.BatchModeBegin();
+                foreach (stLogEntry oEntry in oEntries)
+                    listLog.Add(FormatLogEntry(oEntry));
+                listLog.BatchModeEnd();
+                UpdateSecretInfo();
+            };
+            if (m_oDialogContext != null && System.Threading.SynchronizationContext.Current != m_oDialogContext)
+                m_oDialogContext.Post(o => { if (!IsDisposed) oShow(); }, null);
+            else
+                oShow();
         }
 
         private static bool ParseLogLine(string sLine, out stLogEntry oEntry)
