@@ -5,7 +5,9 @@
      events.txt  one server event per line: source|custom|diagnostic|cmd|param1|param2
                  (appended by hand or by a client action; every connected client receives it)
      down        when this file exists the server is down: connections fail and drop
-     config.txt  the server configuration store (VCSS, VSCRequestCfgFull / VSCRequestCfgFullSave)
+     config.txt  the server configuration store (VCSS, VSCRequestCfgFull / VSCRequestCfgFullSave);
+                 the cameras' presets and the user accounts are server.txt's and join it on
+                 the way (sdk_vcss.c)
    Shared helpers of the sdk*.c files: key=value files, the locked server state, handles,
    strings, time, the generated camera picture. */
 #define _GNU_SOURCE

@@ -15,7 +15,7 @@
 #include <unistd.h>
 
 /* record sizes (bytes) of the C# stCfgFile* structs (005_ValroZo/src/GStruct.cs, Marshal.SizeOf);
-   0 = the C# struct is empty (Maintenance, Schedule): refused */
+   0 = the C# struct is empty (Schedule): refused */
 #ifndef SZ_stCfgFileAdvancedSettings
 #define SZ_stCfgFileAdvancedSettings 4
 #endif
@@ -50,7 +50,7 @@
 #define SZ_stCfgFileGeolocationSettings 68
 #endif
 #ifndef SZ_stCfgFileMaintenance
-#define SZ_stCfgFileMaintenance 0
+#define SZ_stCfgFileMaintenance 16
 #endif
 #ifndef SZ_stCfgFileMotionZonePattern
 #define SZ_stCfgFileMotionZonePattern 264
@@ -213,9 +213,8 @@ static int one_get(int h, const char *name, const int *idx, int n, void *rec, in
 {
     vcss_t *c = store(h);
     char k[256];
-    if (!c || !rec || size <= 0) return 0;
-    if (!get_blob(&c->kv, path_key(k, sizeof k, name, idx, n, "@"), rec, size)) memset(rec, 0, size);
-    return 1;
+    /* never set: false, and the caller keeps its own defaults */
+    return c && rec && size > 0 && get_blob(&c->kv, path_key(k, sizeof k, name, idx, n, "@"), rec, size);
 }
 
 /* ---- the store itself ---- */
@@ -417,6 +416,148 @@ void VCSSGetAlarmBehaviorDuration2(int h, const void *settings, int pin, char *n
 void VCSSGetAlarmBehaviorDuration(int h, const void *settings, int pin, char *name, int dim)
 {
     VCSSGetAlarmBehaviorDuration2(h, settings, pin, name, dim, 0);
+}
+
+/* The cameras' presets have one home, server.txt (camera.N.presets, camera.N.preset.I and its
+   .pan .tilt .zoom), which the live clients call. The configuration handed out (VSCRequestCfgFull)
+   carries them as Preset records: name[256], then pan, tilt and zoom floats at 256, 260 and 264;
+   a configuration saved back (VSCRequestCfgFullSave) hands them to server.txt and keeps none.
+   A store built anew (VCSSClear, the wizard's VCSSCreateFromWizard) lacks the mark
+   Preset.from_server: it sets the presets of the cameras it has a list for, and leaves the
+   others' as they are. */
+void sdk_cfg_presets_in(sdk_kvs *cfg)
+{
+    char k[96], e[96];
+    unsigned char rec[SZ_stCfgFilePreset];
+    sdk_kvs_del_prefix(cfg, "Preset.");
+    sdk_kvs_set(cfg, "Preset.from_server", "1");
+    sdk_kvs *s = sdk_srv_lock();
+    for (int cam = 0; cam < sdk_kvs_geti(s, "camera.count", 0); cam++)
+    {
+        snprintf(k, sizeof k, "camera.%d.presets", cam);
+        int n = (int)sdk_kvs_geti(s, k, 0);
+        for (int i = 0; i < n; i++)
+        {
+            memset(rec, 0, sizeof rec);
+            snprintf(k, sizeof k, "camera.%d.preset.%d", cam, i);
+            sdk_copy_str((char *)rec, 256, sdk_kvs_get(s, k));
+            static const char *axis[] = {"pan", "tilt", "zoom"};
+            for (int a = 0; a < 3; a++)
+            {
+                snprintf(k, sizeof k, "camera.%d.preset.%d.%s", cam, i, axis[a]);
+                float f = (float)sdk_kvs_getf(s, k, 0);
+                memcpy(rec + 256 + 4 * a, &f, 4);
+            }
+            snprintf(e, sizeof e, "Preset.%d#.%d", cam, i);
+            put_blob(cfg, e, rec, sizeof rec);
+        }
+        if (n > 0) { snprintf(e, sizeof e, "Preset.%d#n", cam); sdk_kvs_seti(cfg, e, n); }
+    }
+    sdk_srv_unlock(0);
+}
+
+void sdk_cfg_presets_out(sdk_kvs *cfg)
+{
+    char k[96], e[96], name[257];
+    unsigned char rec[SZ_stCfgFilePreset];
+    int all = sdk_kvs_get(cfg, "Preset.from_server") != NULL;
+    sdk_kvs *s = sdk_srv_lock();
+    for (int cam = 0; cam < sdk_kvs_geti(s, "camera.count", 0); cam++)
+    {
+        snprintf(e, sizeof e, "Preset.%d#n", cam);
+        if (!all && !sdk_kvs_get(cfg, e)) continue;
+        int n = (int)sdk_kvs_geti(cfg, e, 0), m = 0;
+        snprintf(k, sizeof k, "camera.%d.preset.", cam);
+        sdk_kvs_del_prefix(s, k);
+        for (int i = 0; i < n; i++)
+        {
+            snprintf(e, sizeof e, "Preset.%d#.%d", cam, i);
+            if (!get_blob(cfg, e, rec, sizeof rec)) continue;
+            memcpy(name, rec, 256);
+            name[256] = 0;
+            snprintf(k, sizeof k, "camera.%d.preset.%d", cam, m);
+            sdk_kvs_set(s, k, name);
+            static const char *axis[] = {"pan", "tilt", "zoom"};
+            for (int a = 0; a < 3; a++)
+            {
+                float f;
+                memcpy(&f, rec + 256 + 4 * a, 4);
+                snprintf(k, sizeof k, "camera.%d.preset.%d.%s", cam, m, axis[a]);
+                sdk_kvs_setf(s, k, f);
+            }
+            m++;
+        }
+        snprintf(k, sizeof k, "camera.%d.presets", cam);
+        sdk_kvs_seti(s, k, m);
+    }
+    sdk_srv_unlock(1);
+    sdk_kvs_del_prefix(cfg, "Preset.");
+}
+
+/* The user accounts, the logins the server checks (sdk_login), live in server.txt as well
+   (user.count, user.N.name .password .global .camera, user.N.camera.C): the configuration handed
+   out carries them as UserAccount records (name[256], password[256] at 256, global permissions
+   at 512, the 32 cameras' at 516); a configuration saved back with accounts replaces them. */
+void sdk_cfg_accounts_in(sdk_kvs *cfg)
+{
+    char k[96];
+    unsigned char rec[SZ_stCfgFileUserAccount];
+    sdk_kvs_del_prefix(cfg, "UserAccount#");
+    sdk_kvs *s = sdk_srv_lock();
+    int n = (int)sdk_kvs_geti(s, "user.count", 0);
+    for (int u = 0; u < n; u++)
+    {
+        memset(rec, 0, sizeof rec);
+        snprintf(k, sizeof k, "user.%d.name", u); sdk_copy_str((char *)rec, 256, sdk_kvs_get(s, k));
+        snprintf(k, sizeof k, "user.%d.password", u); sdk_copy_str((char *)rec + 256, 256, sdk_kvs_get(s, k));
+        snprintf(k, sizeof k, "user.%d.global", u); uint32_t p = (uint32_t)sdk_kvs_geti(s, k, 0);
+        memcpy(rec + 512, &p, 4);
+        snprintf(k, sizeof k, "user.%d.camera", u); uint32_t all = (uint32_t)sdk_kvs_geti(s, k, 0);
+        for (int cam = 0; cam < 32; cam++)
+        {
+            snprintf(k, sizeof k, "user.%d.camera.%d", u, cam); p = (uint32_t)sdk_kvs_geti(s, k, all);
+            memcpy(rec + 516 + 4 * cam, &p, 4);
+        }
+        snprintf(k, sizeof k, "UserAccount#.%d", u);
+        put_blob(cfg, k, rec, sizeof rec);
+    }
+    sdk_srv_unlock(0);
+    if (n > 0) sdk_kvs_seti(cfg, "UserAccount#n", n);
+}
+
+void sdk_cfg_accounts_out(sdk_kvs *cfg)
+{
+    char k[96], e[96], b[257];
+    unsigned char rec[SZ_stCfgFileUserAccount];
+    int n = (int)sdk_kvs_geti(cfg, "UserAccount#n", 0), m = 0;
+    if (n <= 0) return;   /* none saved (a new store): the logins stay */
+    sdk_kvs *s = sdk_srv_lock();
+    sdk_kvs_del_prefix(s, "user.");
+    for (int i = 0; i < n; i++)
+    {
+        snprintf(e, sizeof e, "UserAccount#.%d", i);
+        if (!get_blob(cfg, e, rec, sizeof rec)) continue;
+        uint32_t p;
+        memcpy(b, rec, 256); b[256] = 0;
+        snprintf(k, sizeof k, "user.%d.name", m); sdk_kvs_set(s, k, b);
+        memcpy(b, rec + 256, 256); b[256] = 0;
+        snprintf(k, sizeof k, "user.%d.password", m); sdk_kvs_set(s, k, b);
+        memcpy(&p, rec + 512, 4);
+        snprintf(k, sizeof k, "user.%d.global", m); sdk_kvs_seti(s, k, (long)p);
+        memcpy(&p, rec + 516, 4);
+        snprintf(k, sizeof k, "user.%d.camera", m); sdk_kvs_seti(s, k, (long)p);
+        for (int cam = 1; cam < 32; cam++)
+        {
+            uint32_t q;
+            memcpy(&q, rec + 516 + 4 * cam, 4);
+            snprintf(k, sizeof k, "user.%d.camera.%d", m, cam);
+            if (q != p) sdk_kvs_seti(s, k, (long)q);
+        }
+        m++;
+    }
+    sdk_kvs_seti(s, "user.count", m);
+    sdk_srv_unlock(1);
+    sdk_kvs_del_prefix(cfg, "UserAccount#");
 }
 
 /* ---- the lists and records (one line each; SZ_ sizes above) ---- */

@@ -468,6 +468,7 @@ void VLVCallPreset(int h, int n)
     snprintf(k, sizeof k, "camera.%d.preset.%d.pan", v->cam, n);
     int known = sdk_kvs_get(s, k) != NULL;
     double p = sdk_kvs_getf(s, k, 0);
+    snprintf(k, sizeof k, "camera.%d.presets", v->cam); known = known && n < sdk_kvs_geti(s, k, 0);
     snprintf(k, sizeof k, "camera.%d.preset.%d.tilt", v->cam, n); double t = sdk_kvs_getf(s, k, 0);
     snprintf(k, sizeof k, "camera.%d.preset.%d.zoom", v->cam, n); double z = sdk_kvs_getf(s, k, 0);
     sdk_srv_unlock(0);
@@ -536,8 +537,29 @@ void VLVPtzFixedWindowMove(int h, int cam, int coord, int type, float xc, float 
     sdk_ptz_set(cam, xc, yc, zc);
 }
 
-void VLVOsdMenu(int h, int cmd) { vlv_t *v = vlv(h); if (v && v->open) cam_set(v->cam, "osd_last", cmd); }
-void VLVCameraLens(int h, int cmd) { vlv_t *v = vlv(h); if (v && v->open) cam_set(v->cam, "lens_last", cmd); }
+/* the camera's on-screen menu: 0 hides it, 1 shows it; while shown 2 up and 4 down move its
+   cursor over 8 rows, the other keys (3 right, 5 left, 6 ok, 7 plus, 8 minus, 9 enter, 10 esc,
+   11 reset) go to the row under the cursor (osd_last) */
+void VLVOsdMenu(int h, int cmd)
+{
+    vlv_t *v = vlv(h);
+    if (!v || !v->open || cmd < 0 || cmd > 11) return;
+    if (cmd <= 1) { cam_set(v->cam, "osd", cmd); if (cmd) cam_set(v->cam, "osd_row", 0); return; }
+    if (!cam_key(v->cam, "osd", 0)) return;
+    long row = cam_key(v->cam, "osd_row", 0);
+    if (cmd == 2 || cmd == 4) cam_set(v->cam, "osd_row", (row + (cmd == 4 ? 1 : 7)) % 8);
+    else cam_set(v->cam, "osd_last", cmd);
+}
+
+/* the lens: 1 focus near, 2 focus far, 3 iris close, 4 iris open, a step of 5 in 0..100 each */
+void VLVCameraLens(int h, int cmd)
+{
+    vlv_t *v = vlv(h);
+    if (!v || !v->open || cmd < 1 || cmd > 4) return;
+    const char *k = cmd <= 2 ? "focus" : "iris";
+    long x = cam_key(v->cam, k, 50) + (cmd % 2 ? -5 : 5);
+    cam_set(v->cam, k, x < 0 ? 0 : x > 100 ? 100 : x);
+}
 
 /* ---- playback viewers: the server "recorded" every moment; a frame every 100 ms ---- */
 
@@ -549,6 +571,7 @@ typedef struct
     int nettype, port, cam, open, user_no, callback_mode, closing, thread_on;
     char addr[256], user[256], pass[256];
     long long pos_ms;            /* position of the next frame */
+    int positioned;              /* a time was asked for: before that the player shows nothing */
     int dir, speed, playing;     /* dir 1 forward, -1 back */
     long long wall_ms;           /* wall clock of the last advance */
     long long sync_ms;
@@ -633,7 +656,7 @@ static int pb_frame(vpv_t *v, unsigned char **buf, int *w, int *hh, long long *u
     int W = 640, H = 480;
     long long t = pb_advance(v);
     t -= t % 100;
-    if (t > now_ms()) return 0;   /* nothing recorded yet at a position after the present */
+    if (t > now_ms() || !v->positioned) return 0;   /* nothing recorded yet at a position after the present */
     unsigned char *b = arena_alloc((size_t)W * H * 3 / 2);
     if (!b) return 0;
     double p = 0, tl = 0, z = 0;
@@ -737,6 +760,7 @@ void VPVPlaybackAbsolute(int h, long long utc)
     pthread_mutex_lock(&g_pb_mx);
     v->pos_ms = ft_to_ms(utc);
     v->wall_ms = now_ms();
+    v->positioned = 1;
     pthread_mutex_unlock(&g_pb_mx);
 }
 

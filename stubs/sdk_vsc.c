@@ -1,7 +1,8 @@
 /* Stand-in for the video SDK ("ClientInterface.dll", native): VSC, the system connection to the
    recording server. The server is the state folder (sdk_state.c): it serves only this machine
    (localhost / 127.0.0.1) on the port in server.txt (9393), refuses an unknown user (101) or a
-   wrong password (102), answers 11 (connection failed) when it is down or elsewhere, reports
+   wrong password (102) (server.txt's accounts, which a saved configuration's accounts replace),
+   answers 11 (connection failed) when it is down or elsewhere, reports
    version 2.9.2 (server.txt), reports no licence and refuses every activation. Each line
    appended to events.txt - by hand or by a client action such as an alarm output - is queued
    for every connected client (VSCGetLastNotification) and announced through the notify
@@ -934,24 +935,6 @@ static int has_access(vsc_t *v, int h)
     return mine;
 }
 
-static int copy_file(const char *from, const char *to)
-{
-    FILE *a = fopen(from, "rb");
-    char tmp[1200];
-    snprintf(tmp, sizeof tmp, "%s.%d.part", to, (int)getpid());
-    FILE *b = fopen(tmp, "wb");
-    char buf[65536];
-    size_t n;
-    int ok = b != NULL;
-    while (a && b && (n = fread(buf, 1, sizeof buf, a)) > 0)
-        if (fwrite(buf, 1, n, b) != n) ok = 0;
-    if (a) fclose(a);
-    if (b && fclose(b)) ok = 0;
-    if (ok) ok = rename(tmp, to) == 0;
-    else unlink(tmp);
-    return ok;
-}
-
 /* the server's configuration store (config.txt) is handed over in a file of its own */
 int VSCRequestCfgFull(int h)
 {
@@ -963,14 +946,13 @@ int VSCRequestCfgFull(int h)
     sdk_path(dir, sizeof dir, "transfer");
     mkdir(dir, 0755);
     snprintf(v->cfg_file, sizeof v->cfg_file, "%s/config-%d-%d.txt", dir, (int)getpid(), h & 0xFFFF);
-    if (access(from, R_OK) != 0)
-    {
-        FILE *f = fopen(v->cfg_file, "w");   /* nothing stored yet: an empty store */
-        if (!f) return 202;
-        fclose(f);
-        return 0;
-    }
-    return copy_file(from, v->cfg_file) ? 0 : 202;
+    sdk_kvs c = {0};
+    if (access(from, R_OK) == 0 && !sdk_kvs_load(&c, from)) return 202;   /* none yet: an empty store */
+    sdk_cfg_presets_in(&c);   /* the presets are server.txt's */
+    sdk_cfg_accounts_in(&c);  /* and so are the accounts */
+    int ok = sdk_kvs_save(&c, v->cfg_file);
+    sdk_kvs_free(&c);
+    return ok ? 0 : 202;
 }
 
 int VSCGetCfgFile(int h, char *name, int dim)
@@ -991,7 +973,13 @@ int VSCRequestCfgFullSave(int h, const char *file, unsigned char save_net, int c
     snprintf(p, sizeof p, "%s", file ? file : "");
     for (char *c = p; *c; c++) if (*c == '\\') *c = '/';
     sdk_path(to, sizeof to, "config.txt");
-    if (!p[0] || !copy_file(p, to)) return 202;
+    sdk_kvs c = {0};
+    if (!p[0] || !sdk_kvs_load(&c, p)) return 202;
+    sdk_cfg_presets_out(&c);   /* to server.txt, their one home */
+    sdk_cfg_accounts_out(&c);  /* the accounts saved become the logins */
+    int ok = sdk_kvs_save(&c, to);
+    sdk_kvs_free(&c);
+    if (!ok) return 202;
     sdk_kvs *s = sdk_srv_lock();
     sdk_kvs_seti(s, "port", ctrl);
     sdk_kvs_seti(s, "stream_port", stream);
@@ -1052,7 +1040,9 @@ static void catalog_defaults(sdk_kvs *s)
     sdk_kvs_set(s, "catalog.protocol.0", "1|Generic serial PTZ|0|1|0");
     sdk_kvs_set(s, "catalog.protocol.1", "2|Generic network PTZ|1|1|1");
     sdk_kvs_set(s, "catalog.calibrations", "2");
-    sdk_kvs_set(s, "catalog.calibration.0", "1|1|Generic dome|1|0|0|0|1,2");
+    /* the dome moves to absolute positions and by directions (relative), and the server may
+       reset it (maintenance): flags 1 absolute, 2 relative, 4 unidirectional absolute, 8 reset */
+    sdk_kvs_set(s, "catalog.calibration.0", "1|1|Generic dome|1|0|11|0|1,2");
     sdk_kvs_set(s, "catalog.calibration.1", "2|2|Generic fixed|0|1|0|0|");
     sdk_kvs_set(s, "catalog.videosources", "4");
     sdk_kvs_set(s, "catalog.videosource.0", "Video input 1");
@@ -1263,11 +1253,7 @@ int VSCPtzPresetStore(int h, int cam, int preset)
     snprintf(k, sizeof k, "camera.%d.preset.%d.pan", cam, preset); sdk_kvs_setf(s, k, p);
     snprintf(k, sizeof k, "camera.%d.preset.%d.tilt", cam, preset); sdk_kvs_setf(s, k, t);
     snprintf(k, sizeof k, "camera.%d.preset.%d.zoom", cam, preset); sdk_kvs_setf(s, k, z);
-    snprintf(k, sizeof k, "camera.%d.preset.%d", cam, preset);
-    if (!sdk_kvs_get(s, k)) { char nm[32]; snprintf(nm, sizeof nm, "Preset %d", preset + 1); sdk_kvs_set(s, k, nm); }
-    snprintf(k, sizeof k, "camera.%d.presets", cam);
-    if (sdk_kvs_geti(s, k, 0) <= preset) sdk_kvs_seti(s, k, preset + 1);
-    sdk_srv_unlock(1);
+    sdk_srv_unlock(1);   /* the slot's position only: the list of presets is the configuration's */
     return 0;
 }
 

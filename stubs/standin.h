@@ -25,6 +25,10 @@ long sdk_kvs_geti(const sdk_kvs *s, const char *key, long def);
 double sdk_kvs_getf(const sdk_kvs *s, const char *key, double def);
 void sdk_kvs_seti(sdk_kvs *s, const char *key, long v);
 void sdk_kvs_setf(sdk_kvs *s, const char *key, double v);
+void sdk_cfg_presets_in(sdk_kvs *cfg);    /* server.txt presets -> configuration store */
+void sdk_cfg_presets_out(sdk_kvs *cfg);   /* and back (sdk_vcss.c) */
+void sdk_cfg_accounts_in(sdk_kvs *cfg);   /* server.txt accounts (the logins) -> configuration store */
+void sdk_cfg_accounts_out(sdk_kvs *cfg);  /* and back (sdk_vcss.c) */
 /* The server state (server.txt) under an inter-process lock: lock, read, change, save if dirty. */
 sdk_kvs *sdk_srv_lock(void);
 void sdk_srv_unlock(int dirty);

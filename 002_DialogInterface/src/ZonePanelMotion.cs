@@ -10,46 +10,21 @@ namespace DialogInterface
     /// Zone panel of the motion detection type: a pattern, the camera position, and in editing
     /// mode the two levels of the motion detector (sensitivity and motion threshold, 0 to 100).
     /// </summary>
-    public class ZonePanelMotion : UserControl
+    public class ZonePanelMotion : ZonePanelPtz
     {
         #region Events
 
         public event SimpleEventHandler PatternChanged;
         protected virtual void OnPatternChanged(SimpleEventArgs e) { if (PatternChanged != null) PatternChanged(this, e); }
 
-        public event SimpleEventHandler PtzStart;
-        protected virtual void OnPtzStart(SimpleEventArgs e) { if (PtzStart != null) PtzStart(this, e); }
-
-        public event SimpleEventHandler PtzAbsolutePositionning;
-        protected virtual void OnPtzAbsolutePositionning(SimpleEventArgs e) { if (PtzAbsolutePositionning != null) PtzAbsolutePositionning(this, e); }
-
-        public event SimpleEventHandler ZoomSliderChanged;
-        protected virtual void OnZoomSliderChanged(SimpleEventArgs e) { if (ZoomSliderChanged != null) ZoomSliderChanged(this, e); }
-
         public event SimpleEventHandler MotionLevelsChanged;
         protected virtual void OnMotionLevelsChanged(SimpleEventArgs e) { if (MotionLevelsChanged != null) MotionLevelsChanged(this, e); }
-
-        public event EventHandler ButtonPositionning;
-        protected virtual void OnButtonPositionning(EventArgs e) { if (ButtonPositionning != null) ButtonPositionning(this, e); }
-
-        public event EventHandler ButtonEdit;
-        protected virtual void OnButtonEdit(EventArgs e) { if (ButtonEdit != null) ButtonEdit(this, e); }
 
         public event EventHandler ButtonPattern;
         protected virtual void OnButtonPattern(EventArgs e) { if (ButtonPattern != null) ButtonPattern(this, e); }
 
-        public event EventHandler PtzStop;
-        protected virtual void OnPtzStop(EventArgs e) { if (PtzStop != null) PtzStop(this, e); }
-
         #endregion
 
-        /// <summary>
-        /// The public setters call EnableControls only once this is true; Load applies the state.
-        /// </summary>
-        private bool m_bLoaded = false;
-        private bool m_bPtzCam = true;        // ptz controls activation flag
-        private bool m_bEditingMode = false;  // true=editing the zones / false:setting the camera pos.
-        private CIniFileTools m_oIniFile = new CIniFileTools();
         /// <summary>
         /// Set while the host pushes levels, so that no MotionLevelsChanged goes back to it.
         /// </summary>
@@ -68,20 +43,6 @@ namespace DialogInterface
             EnableControls();
         }
 
-        private void EnableControls()
-        {
-            // With a PTZ camera, exactly one of Bullseye, Ptz and Edit is pushed; without one the
-            // mode buttons are hidden and the edit panel is always shown.
-            BtnBullseye.Pushed = !m_bEditingMode && ptzControl1.BullseyeMode;
-            BtnPtz.Pushed = !m_bEditingMode && !ptzControl1.BullseyeMode;
-            BtnEdit.Pushed = m_bEditingMode;
-            BtnBullseye.Visible = m_bPtzCam;
-            BtnPtz.Visible = m_bPtzCam;
-            BtnEdit.Visible = m_bPtzCam;
-            ptzControl1.Visible = !m_bEditingMode && m_bPtzCam;
-            panelEdit.Visible = m_bEditingMode || !m_bPtzCam;
-        }
-
         /// <summary>
         /// Open "Zone.ini" from a specific path, and add strings to theirs tags.
         /// </summary>
@@ -90,104 +51,6 @@ namespace DialogInterface
             if (m_oIniFile.SetNewPathAndFileName(oPath, "\\Captions\\", "Zone.ini"))
                 m_oIniFile.LoadOemStringsFromTag(this.Controls);
         }
-
-        #region Positionning
-
-        // Clic the Bullseye button
-        private void BtnBullseye_ButtonClick(object sender, ButtonEventArgs e)
-        {
-            ptzControl1.BullseyeMode = true;
-            m_bEditingMode = false;
-            EnableControls();
-            OnButtonPositionning(new EventArgs());
-        }
-
-        // Clic the PTZ button
-        private void BtnPtz_ButtonClick(object sender, ButtonEventArgs e)
-        {
-            ptzControl1.BullseyeMode = false;
-            m_bEditingMode = false;
-            EnableControls();
-            OnButtonPositionning(new EventArgs());
-        }
-
-        // Clic the Edit button
-        private void BtnEdit_ButtonClick(object sender, ButtonEventArgs e)
-        {
-            m_bEditingMode = true;
-            EnableControls();
-            OnButtonEdit(new EventArgs());
-        }
-
-        private void ptzControl1_PtzStart(object sender, SimpleEventArgs e) { OnPtzStart(e); }
-
-        private void ptzControl1_PtzStop(object sender, EventArgs e) { OnPtzStop(e); }
-
-        private void ptzControl1_PtzAbsolutePositionning(object sender, SimpleEventArgs e) { OnPtzAbsolutePositionning(e); }
-
-        private void ptzControl1_ZoomSliderChanged(object sender, SimpleEventArgs e) { OnZoomSliderChanged(e); }
-
-        /// <summary>
-        /// Sets the position of the zoom slider.
-        /// </summary>
-        public void SetZoomLevel(int nPos)
-        {
-            ptzControl1.ZoomLevel = nPos;
-        }
-
-        /// <summary>
-        /// Sets the absolute ptz position of the bullseye
-        /// </summary>
-        public void SetAbsolutePanTilt(int nPan, int nTilt)
-        {
-            ptzControl1.SetAbsolutePanTilt(nPan, nTilt);
-        }
-
-        /// <summary>
-        /// Enable or disable some ptz controls. A camera without PTZ has nothing to aim, so zone
-        /// editing is forced on.
-        /// </summary>
-        public void EnablePtzControls(bool bPtzCam, bool bEnableRelative, bool bEnableAbsolute)
-        {
-            m_bPtzCam = bPtzCam;
-            if (m_bPtzCam == false)
-                m_bEditingMode = true;
-            ptzControl1.EnablePtzControls(bEnableRelative, bEnableAbsolute);
-            if (m_bLoaded)
-                EnableControls();
-        }
-
-        /// <summary>
-        /// Get the mode of the picture control: True = bullseye, False = Ptz.
-        /// </summary>
-        public bool GetBullseyeMode()
-        {
-            return ptzControl1.BullseyeMode;
-        }
-
-        public void SetBullseyeMode(bool bBullseye)
-        {
-            ptzControl1.BullseyeMode = bBullseye;
-        }
-
-        /// <summary>
-        /// True = editing the zones, False = setting the camera position.
-        /// </summary>
-        public bool GetEditingMode()
-        {
-            return m_bEditingMode;
-        }
-
-        public void SetEditingMode(bool bEditMode)
-        {
-            m_bEditingMode = bEditMode;
-            if (m_bPtzCam == false)
-                m_bEditingMode = true;
-            if (m_bLoaded)
-                EnableControls();
-        }
-
-        #endregion
 
         #region Patterns
 
@@ -472,11 +335,6 @@ namespace DialogInterface
 
         private GalraRo.VstButtonV03 BtnPattern;
         private GalraRo.DorrezoComboBoxV03 comboPattern;
-        private GalraRo.VstButtonV03 BtnBullseye;
-        private GalraRo.VstButtonV03 BtnPtz;
-        private GalraRo.VstButtonV03 BtnEdit;
-        private GalraRo.PtzControl ptzControl1;
-        private System.Windows.Forms.Panel panelEdit;
         private GalraRo.VstLabelV02 lbSensibility;
         private GalraRo.VstSliderV01 sliderSensibility;
         private GalraRo.VstLabelV02 lbMotionLevel;

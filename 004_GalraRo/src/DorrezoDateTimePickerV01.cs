@@ -745,6 +745,7 @@ namespace GalraRo
 		/// </summary>
 		protected override void OnPaint(PaintEventArgs e)
 		{
+			base.OnPaint(e); // Mono's picker lays out its typed fields while it paints
 			StringFormat oStringFormat = new StringFormat();
 			oStringFormat.LineAlignment = StringAlignment.Center;
 

@@ -271,7 +271,7 @@ namespace std
 [StructLayout(LayoutKind.Sequential, Size = 4)] unsafe public struct stCfgFileDvrSettings { }
 [StructLayout(LayoutKind.Sequential, Size = 1028)] unsafe public struct stCfgFileFtpSettings { }
 [StructLayout(LayoutKind.Sequential, Size = 68)] unsafe public struct stCfgFileGeolocationSettings { }
-unsafe public struct stCfgFileMaintenance { }
+[StructLayout(LayoutKind.Sequential, Size = 16)] unsafe public struct stCfgFileMaintenance { }
 [StructLayout(LayoutKind.Sequential, Size = 264)] unsafe public struct stCfgFileMotionZonePattern { }
 [StructLayout(LayoutKind.Sequential, Size = 364)] unsafe public struct stCfgFileProfile { }
 [StructLayout(LayoutKind.Sequential, Size = 36)] unsafe public struct stCfgFileRecording { }

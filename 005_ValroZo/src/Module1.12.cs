@@ -247,7 +247,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Moves the selected zone by 2 (cbh) or 10 (cbi) pixels: 0 up, 1 down, 2 left, 3 right.
+    /// Moves the selected zone by 2 (cbh) or 10 (cbi) pixels: 0 up, 1 right, 2 down, 3 left.
     /// </summary>
     internal static void cbh(CZones* pZones, int nMoveType) => ZonesMove(pZones, nMoveType, 2);
     internal static void cbi(CZones* pZones, int nMoveType) => ZonesMove(pZones, nMoveType, 10);
@@ -259,8 +259,8 @@ internal unsafe partial class Module1
         {
             return;
         }
-        int nDX = nMoveType == 2 ? -nStep : nMoveType == 3 ? nStep : 0;
-        int nDY = nMoveType == 0 ? -nStep : nMoveType == 1 ? nStep : 0;
+        int nDX = nMoveType == 3 ? -nStep : nMoveType == 1 ? nStep : 0;
+        int nDY = nMoveType == 0 ? -nStep : nMoveType == 2 ? nStep : 0;
         CZonesState.Zone oZone = oState.oZones[oState.nSelected];
         for (int i = 0; i < oZone.oX.Count; i++)
         {

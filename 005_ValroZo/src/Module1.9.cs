@@ -1,13 +1,16 @@
+extern alias BradeLia;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
+[assembly: InternalsVisibleTo("ElsaLix")]
 
 /// <summary>
 /// The video SDK functions this part calls (configuration store VCSS, system connection VSC, live
 /// viewer VLV, video display VVDS, joystick VJS, watchdog client VWCS) and the Windows and C
-/// runtime calls of its native helpers. Handles are small integers kept in ints.
+/// runtime calls of its native helpers. Handles are small integers kept in ints. Those BradeLia's
+/// Module1 declares alike are its, through the base class (friend assembly, extern alias BradeLia).
 /// </summary>
-internal partial class Module1
+internal partial class Module1 : BradeLia::Module1
 {
     [DllImport("kernel32.dll", EntryPoint = "WaitForSingleObject", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -18,11 +21,6 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int ReleaseSemaphore(nint p0, int p1, nint p2);
-
-    [DllImport("kernel32.dll", EntryPoint = "WaitForSingleObject", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe uint WaitForSingleObject(void* p0, uint p1);
 
     [DllImport("kernel32.dll", EntryPoint = "ReleaseSemaphore", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -44,11 +42,6 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern int ReleaseMutex(nint p0);
 
-    [DllImport("kernel32.dll", EntryPoint = "GetTickCount", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern uint GetTickCount();
-
     [DllImport("kernel32.dll", EntryPoint = "DeleteFileA", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -59,30 +52,10 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe uint GetTimeZoneInformation(_TIME_ZONE_INFORMATION* p0);
 
-    [DllImport("msvcr80.dll", EntryPoint = "??2@YAPAXI@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void* @new(uint p0);
-
-    [DllImport("msvcr80.dll", EntryPoint = "??3@YAXPAX@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void delete(void* p0);
-
     [DllImport("msvcr80.dll", EntryPoint = "memmove", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* memmove(void* p0, void* p1, nuint p2);
-
-    [DllImport("msvcr80.dll", EntryPoint = "strcpy_s", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int strcpy_s(sbyte* p0, uint p1, sbyte* p2);
-
-    [DllImport("msvcr80.dll", EntryPoint = "wcscpy_s", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int wcscpy_s(char* p0, uint p1, char* p2);
 
     [DllImport("msvcr80.dll", EntryPoint = "rand", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -847,29 +820,6 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int VVDSCreateWindow(int p0, HWND__* p1, int p2, int p3, int p4, int p5);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSEnableHardwareAcceleration@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VVDSEnableHardwareAcceleration(int p0, [MarshalAs(UnmanagedType.U1)]bool p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSIsDirectDrawAvailable@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VVDSIsDirectDrawAvailable(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSSetDrawMode@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VVDSSetDrawMode(int p0, [MarshalAs(UnmanagedType.U1)]bool p1, [MarshalAs(UnmanagedType.U1)]bool p2);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSEnableTextOverlay@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VVDSEnableTextOverlay(int p0, [MarshalAs(UnmanagedType.U1)]bool p1);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSSetTextOverlay@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -900,11 +850,6 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int VVDSDrawRGB16(int p0, byte* p1, int p2, int p3, int p4, int p5, int p6, int p7, uint p8, uint p9, uint p10);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSFillWithBlack@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VVDSFillWithBlack(int p0);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VJSStart@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -921,53 +866,11 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void VLVSetConnectionInfo(int p0, int p1, sbyte* p2, int p3, int p4, sbyte* p5, sbyte* p6);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVSelectPreferedResolution@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVSelectPreferedResolution(int p0, int p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVSetGeneralWizardMode@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVSetGeneralWizardMode(int p0, [MarshalAs(UnmanagedType.U1)]bool p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVOpen@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VLVOpen(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVPrepareClose@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVPrepareClose(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVClose@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVClose(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetCameraType@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VLVGetCameraType(int p0);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetCameraName@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VLVGetCameraName(int p0, sbyte* p1, int p2);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetCameraUnidirectional@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VLVGetCameraUnidirectional(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVbUseCameraPresets@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VLVbUseCameraPresets(int p0);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetPtzPosition@20", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -987,107 +890,16 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VLVGetPtzInfo(int p0, int* p1, sbyte* p2, int p3, int* p4, sbyte* p5, int p6, int* p7, short* p8);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVJoystickPtzMove@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVJoystickPtzMove(int p0, int p1, int p2, int p3);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVJoystickPtzStop@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVJoystickPtzStop(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVManualPtzStart@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVManualPtzStart(int p0, byte p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVManualPtzStop@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVManualPtzStop(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVCallPreset@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVCallPreset(int p0, int p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVPtzAbsoluteMove@24", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVPtzAbsoluteMove(int p0, float p1, float p2, float p3, [MarshalAs(UnmanagedType.U1)]bool p4, [MarshalAs(UnmanagedType.U1)]bool p5, [MarshalAs(UnmanagedType.U1)]bool p6);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVPtzWindowMove@32", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVPtzWindowMove(int p0, int p1, int p2, int p3, int p4, int p5, int p6, int p7);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVPtzFixedWindowMove@72", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVPtzFixedWindowMove(int p0, int p1, int p2, int p3, float p4, float p5, float p6, float p7, float p8, float p9, float p10, float p11, float p12, float p13, float p14, float p15, float p16, float p17, float p18, int p19, int p20);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVOsdMenu@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVOsdMenu(int p0, int p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVCameraLens@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVCameraLens(int p0, int p1);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCSetConnectionInfo@28", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void VSCSetConnectionInfo(int p0, int p1, sbyte* p2, int p3, sbyte* p4, sbyte* p5, [MarshalAs(UnmanagedType.U1)]bool p6, [MarshalAs(UnmanagedType.U1)]bool p7);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCOpen@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCOpen(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCClose@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VSCClose(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCbIsConnected@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VSCbIsConnected(int p0);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCamera@32", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VSCGetCamera(int p0, int p1, sbyte* p2, int p3, bool* p4, bool* p5, int* p6, bool* p7);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCameraType@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCGetCameraType(int p0, int p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetGlobalPermissions@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern uint VSCGetGlobalPermissions(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCameraPermissions@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern uint VSCGetCameraPermissions(int p0, int p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetAlarmInputCount@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCGetAlarmInputCount(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetAlarmOutputCount@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCGetAlarmOutputCount(int p0);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetStreamProfiles@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1246,36 +1058,11 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void VCSSAddOemString(int p0, sbyte* p1, sbyte* p2);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestCfgAccess@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCRequestCfgAccess(int p0, [MarshalAs(UnmanagedType.U1)]bool p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestCfgAccessForce@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCRequestCfgAccessForce(int p0, [MarshalAs(UnmanagedType.U1)]bool p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCReleaseCfgAccess@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCReleaseCfgAccess(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestCfgFull@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCRequestCfgFull(int p0);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCfgFile@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VSCGetCfgFile(int p0, sbyte* p1, int p2);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCfgBrandCount@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCGetCfgBrandCount(int p0);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCfgBrand@32", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1289,11 +1076,6 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VSCGetCfgBrandById(int p0, int p1, sbyte* p2, int p3, bool* p4, bool* p5, bool* p6);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCfgCalibrationCount@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCGetCfgCalibrationCount(int p0);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCfgCalibration@48", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -1305,11 +1087,6 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VSCGetCfgProtocolById(int p0, int p1, sbyte* p2, int p3, bool* p4, bool* p5, bool* p6);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCfgVideoSourceCount@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCGetCfgVideoSourceCount(int p0);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCfgVideoSource@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1345,11 +1122,6 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int VSCChangeVideoSource(int p0, [MarshalAs(UnmanagedType.U1)]bool p1, int p2, int p3, int p4, sbyte* p5, ushort p6, sbyte* p7, sbyte* p8, sbyte* p9, [MarshalAs(UnmanagedType.U1)]bool p10, sbyte* p11, int p12, int p13, int p14, [MarshalAs(UnmanagedType.U1)]bool p15, int p16, [MarshalAs(UnmanagedType.U1)]bool p17, int p18, int p19, int p20, int p21);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCVideoAdjust@32", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCVideoAdjust(int p0, int p1, [MarshalAs(UnmanagedType.U1)]bool p2, int p3, [MarshalAs(UnmanagedType.U1)]bool p4, int p5, [MarshalAs(UnmanagedType.U1)]bool p6, int p7);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCChangePtzSettings@52", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -1360,30 +1132,10 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int VSCTestMotionDetector(int p0, int p1, [MarshalAs(UnmanagedType.U1)]bool p2, byte* p3, byte* p4);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCTestWatchdog@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCTestWatchdog(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCPtzPresetStore@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCPtzPresetStore(int p0, int p1, int p2);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCPtzPresetTest@24", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCPtzPresetTest(int p0, int p1, int p2, float p3, float p4, float p5);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCPtzTourTestStart@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int VSCPtzTourTestStart(int p0, int p1, [MarshalAs(UnmanagedType.U1)]bool p2, int p3, int* p4);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCPtzTourTestStop@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCPtzTourTestStop(int p0, int p1);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VWCSRegister@20", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]

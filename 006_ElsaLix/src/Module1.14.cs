@@ -1,3 +1,4 @@
+extern alias ValroZo;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -7,16 +8,13 @@ using System.Security;
 /// The video SDK functions the live client calls (system connection VSC, live viewer VLV, playback
 /// viewer VPV, video display VVDS, client configuration VCLS, screenshot manager VSM, joystick VJS)
 /// and the Windows and C runtime calls of its native helpers. Handles are small integers kept in ints.
+/// Those ValroZo's or BradeLia's Module1 declares alike are theirs, through the base class.
 /// </summary>
-internal partial class Module1
+internal partial class Module1 : ValroZo::Module1
 {
     [DllImport("msvcr80.dll", EntryPoint = "??2@YAPAXI@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* @new(uint p0);
-
-    [DllImport("msvcrt.dll", EntryPoint = "strcat_s", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int strcat_s(sbyte* p0, uint p1, sbyte* p2);
 
     [DllImport("msvcrt.dll", EntryPoint = "memmove", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
@@ -37,14 +35,6 @@ internal partial class Module1
     [DllImport("msvcrt.dll", EntryPoint = "ungetc", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ungetc(int p0, _iobuf* p1);
-
-    [DllImport("msvcrt.dll", EntryPoint = "_hypot", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern double _hypot(double p0, double p1);
-
-    [DllImport("msvcrt.dll", EntryPoint = "__ExceptionPtrCopy", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void __ExceptionPtrCopy(void* p0, void* p1);
 
     internal static void _com_issue_error(int hr)
     {
@@ -74,10 +64,6 @@ internal partial class Module1
     [DllImport("kernel32.dll", EntryPoint = "SetEvent", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int SetEvent(uint p0);
-
-    [DllImport("kernel32.dll", EntryPoint = "Sleep", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void Sleep(uint p0);
 
     [DllImport("kernel32.dll", EntryPoint = "EnterCriticalSection", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity]
@@ -119,10 +105,6 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int CreateDirectoryW(char* p0, _SECURITY_ATTRIBUTES* p1);
 
-    [DllImport("kernel32.dll", EntryPoint = "DeleteFileA", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int DeleteFileA(sbyte* p0);
-
     [DllImport("kernel32.dll", EntryPoint = "FreeLibrary", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int FreeLibrary(HINSTANCE__* p0);
@@ -135,10 +117,6 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern int DeregisterEventSource(uint p0);
 
-    [DllImport("ole32.dll", EntryPoint = "CoUninitialize", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void CoUninitialize();
-
     [DllImport("oleaut32.dll", EntryPoint = "VariantInit", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void VariantInit(tagVARIANT* p0);
@@ -146,10 +124,6 @@ internal partial class Module1
     [DllImport("oleaut32.dll", EntryPoint = "VariantCopy", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int VariantCopy(tagVARIANT* p0, tagVARIANT* p1);
-
-    [DllImport("user32.dll", EntryPoint = "GetSystemMetrics", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int GetSystemMetrics(int p0);
 
     [DllImport("user32.dll", EntryPoint = "SetWindowPos", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity]
@@ -163,65 +137,11 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int PostMessageW(HWND__* p0, uint p1, uint p2, int p3);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVAbortOpen@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVAbortOpen(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVCallPreset@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVCallPreset(int p0, int p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVCameraLens@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVCameraLens(int p0, int p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVClose@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVClose(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetCameraAbsoluteMode@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VLVGetCameraAbsoluteMode(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetCameraName@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VLVGetCameraName(int p0, sbyte* p1, int p2);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetCameraStatus@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VLVGetCameraStatus(int p0, stCameraStatus* p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetCameraType@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VLVGetCameraType(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetCameraUnidirectional@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VLVGetCameraUnidirectional(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetManualMode@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VLVGetManualMode(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetPresetCount@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VLVGetPresetCount(int p0);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetPresetName@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -229,135 +149,15 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VLVGetPresetName(int p0, int p1, sbyte* p2, int p3);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetPtzInfo@32", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VLVGetPtzInfo(int p0, int* p1, sbyte* p2, int p3, int* p4, sbyte* p5, int p6, int* p7, short* p8);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetPtzPosition@20", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VLVGetPtzPosition(int p0, float* p1, float* p2, float* p3, [MarshalAs(UnmanagedType.U1)]bool p4);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVGetPtzPositionEx@24", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VLVGetPtzPositionEx(int p0, float* p1, float* p2, float* p3, float* p4, float* p5, [MarshalAs(UnmanagedType.U1)]bool p6);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVJoystickPtzMove@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVJoystickPtzMove(int p0, int p1, int p2, int p3);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVJoystickPtzStop@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVJoystickPtzStop(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVManualPtzStart@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVManualPtzStart(int p0, byte p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVManualPtzStop@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVManualPtzStop(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVOpen@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VLVOpen(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVOsdMenu@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVOsdMenu(int p0, int p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVPrepareClose@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVPrepareClose(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVPtzAbsoluteMove@24", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVPtzAbsoluteMove(int p0, float p1, float p2, float p3, [MarshalAs(UnmanagedType.U1)]bool p4, [MarshalAs(UnmanagedType.U1)]bool p5, [MarshalAs(UnmanagedType.U1)]bool p6);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVPtzAbsoluteMoveWorldCoord@24", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVPtzAbsoluteMoveWorldCoord(int p0, int p1, float p2, float p3, float p4, [MarshalAs(UnmanagedType.U1)]bool p5, [MarshalAs(UnmanagedType.U1)]bool p6, [MarshalAs(UnmanagedType.U1)]bool p7);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVPtzFixedWindowMove@72", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVPtzFixedWindowMove(int p0, int p1, int p2, int p3, float p4, float p5, float p6, float p7, float p8, float p9, float p10, float p11, float p12, float p13, float p14, float p15, float p16, float p17, float p18, int p19, int p20);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVPtzWindowMove@32", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVPtzWindowMove(int p0, int p1, int p2, int p3, int p4, int p5, int p6, int p7);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVSelectPreferedResolution@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVSelectPreferedResolution(int p0, int p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVSetConnectionInfo@28", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void VLVSetConnectionInfo(int p0, int p1, sbyte* p2, int p3, int p4, sbyte* p5, sbyte* p6);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVSetGeneralWizardMode@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVSetGeneralWizardMode(int p0, [MarshalAs(UnmanagedType.U1)]bool p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVSetManualMode@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VLVSetManualMode(int p0, [MarshalAs(UnmanagedType.U1)]bool p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVbIsConnected@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VLVbIsConnected(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VLVbUseCameraPresets@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VLVbUseCameraPresets(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VPVClose@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VPVClose(int p0);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVExportStart@36", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void VPVExportStart(int p0, long p1, long p2, sbyte* p3, [MarshalAs(UnmanagedType.U1)]bool p4, [MarshalAs(UnmanagedType.U1)]bool p5, int p6, int p7, int p8);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VPVExportStop@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VPVExportStop(int p0);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVGetCameraName@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void VPVGetCameraName(int p0, sbyte* p1, int p2);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VPVGetCameraType@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VPVGetCameraType(int p0);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVGetNextFrame@40", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -371,26 +171,11 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VPVGetServerInfo(int p0, stServerInfo* p1);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VPVOpen@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VPVOpen(int p0);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVPeekNextFrameTime@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VPVPeekNextFrameTime(int p0, long* p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VPVPlaybackAbsolute@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VPVPlaybackAbsolute(int p0, long p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VPVPlaybackNavigate@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VPVPlaybackNavigate(int p0, int p1, int p2);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVReleaseFrame@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -417,42 +202,10 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int VPVRequestLogFileDone(int p0, sbyte* p1, int p2);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VPVSetCallbackMode@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VPVSetCallbackMode(int p0, [MarshalAs(UnmanagedType.U1)]bool p1);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VPVSetConnectionInfo@28", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void VPVSetConnectionInfo(int p0, int p1, sbyte* p2, int p3, int p4, sbyte* p5, sbyte* p6);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VPVSyncToTime@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VPVSyncToTime(int p0, long p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VPVbIsConnected@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VPVbIsConnected(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCClose@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VSCClose(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCEnableBandwidthTransmission@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VSCEnableBandwidthTransmission(int p0, [MarshalAs(UnmanagedType.U1)]bool p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetAlarmInputCount@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCGetAlarmInputCount(int p0);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetAlarmInputName@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -460,21 +213,11 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VSCGetAlarmInputName(int p0, int p1, sbyte* p2, int p3);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetAlarmOutputCount@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCGetAlarmOutputCount(int p0);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetAlarmOutputName@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VSCGetAlarmOutputName(int p0, int p1, sbyte* p2, int p3);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetAlarmOutputType@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCGetAlarmOutputType(int p0, int p1);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetAlarmPinStates@20", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -482,47 +225,16 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VSCGetAlarmPinStates(int p0, uint* p1, uint* p2, uint* p3, uint* p4);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCamera@32", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetCamera(int p0, int p1, sbyte* p2, int p3, bool* p4, bool* p5, int* p6, bool* p7);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCameraBandwidth@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VSCGetCameraBandwidth(int p0, int p1, stBandwidthInfo* p2);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCameraCount@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCGetCameraCount(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCameraPermissions@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern uint VSCGetCameraPermissions(int p0, int p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetCameraType@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCGetCameraType(int p0, int p1);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetConnectionInfo@32", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void VSCGetConnectionInfo(int p0, int* p1, sbyte* p2, int p3, int* p4, sbyte* p5, int p6, sbyte* p7, int p8);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetGlobalPermissions@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern uint VSCGetGlobalPermissions(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetLastEnabledCamera@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCGetLastEnabledCamera(int p0);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetLastNotification@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -542,37 +254,6 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VSCGetPreset(int p0, int p1, int p2, sbyte* p3, int p4);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetPresetCount@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCGetPresetCount(int p0, int p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetServerBandwidth@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern uint VSCGetServerBandwidth(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCGetStreamProfiles@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool VSCGetStreamProfiles(int p0, stStreamProfilesDesc* p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCOpen@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCOpen(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestActivateByPhone@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestActivateByPhone(int p0, sbyte* p1, sbyte* p2, sbyte* p3);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestActivateOnline@56", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestActivateOnline(int p0, sbyte* p1, [MarshalAs(UnmanagedType.U1)]bool p2, sbyte* p3, sbyte* p4, sbyte* p5, sbyte* p6, sbyte* p7, sbyte* p8, sbyte* p9, sbyte* p10, sbyte* p11, sbyte* p12, sbyte* p13);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestLicenseInfo@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -582,52 +263,6 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int VSCRequestLicenseUpdate(int p0, int p1, sbyte* p2, sbyte* p3, int p4);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestRemoveByPhone@20", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestRemoveByPhone(int p0, sbyte* p1, sbyte* p2, sbyte* p3, sbyte* p4, int p5);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestRemoveOnline@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestRemoveOnline(int p0, sbyte* p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestServerDetails@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestServerDetails(int p0, sbyte* p1, int p2);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestServerInfo@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestServerInfo(int p0, stServerInfo* p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestTestEmail@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestTestEmail(int p0, stSmtpSettings* p1, sbyte* p2, sbyte* p3, short* p4);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCRequestValidateOnline@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VSCRequestValidateOnline(int p0, sbyte* p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCSetAlarmPinState@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VSCSetAlarmPinState(int p0, int p1, int p2, [MarshalAs(UnmanagedType.U1)]bool p3);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCSetConnectionInfo@28", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void VSCSetConnectionInfo(int p0, int p1, sbyte* p2, int p3, sbyte* p4, sbyte* p5, [MarshalAs(UnmanagedType.U1)]bool p6, [MarshalAs(UnmanagedType.U1)]bool p7);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VSCbIsConnected@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VSCbIsConnected(int p0);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSAdd@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -650,70 +285,6 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int VVDSCreateWindow(int p0, HWND__* p1, int p2, int p3, int p4, int p5);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSDrawRGB16@40", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VVDSDrawRGB16(int p0, byte* p1, int p2, int p3, int p4, int p5, int p6, int p7, uint p8, uint p9, uint p10);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSDrawRGB24@40", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VVDSDrawRGB24(int p0, byte* p1, int p2, int p3, int p4, int p5, int p6, int p7, uint p8, uint p9, uint p10);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSDrawRGB32@40", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VVDSDrawRGB32(int p0, byte* p1, int p2, int p3, int p4, int p5, int p6, int p7, uint p8, uint p9, uint p10);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSDrawYV12@40", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VVDSDrawYV12(int p0, byte* p1, int p2, int p3, int p4, int p5, int p6, int p7, uint p8, uint p9, uint p10);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSDrawYV12B@40", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int VVDSDrawYV12B(int p0, byte* p1, int p2, int p3, int p4, int p5, int p6, int p7, uint p8, uint p9, uint p10);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSEnableHardwareAcceleration2@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VVDSEnableHardwareAcceleration2(int p0, int p1, [MarshalAs(UnmanagedType.U1)]bool p2);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSEnableHardwareAcceleration@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VVDSEnableHardwareAcceleration(int p0, [MarshalAs(UnmanagedType.U1)]bool p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSEnableSkipFrameWhenClipping2@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VVDSEnableSkipFrameWhenClipping2(int p0, int p1, [MarshalAs(UnmanagedType.U1)]bool p2);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSEnableSkipFrameWhenClipping@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VVDSEnableSkipFrameWhenClipping(int p0, [MarshalAs(UnmanagedType.U1)]bool p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSEnableTextOverlay2@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VVDSEnableTextOverlay2(int p0, int p1, [MarshalAs(UnmanagedType.U1)]bool p2);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSEnableTextOverlay@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VVDSEnableTextOverlay(int p0, [MarshalAs(UnmanagedType.U1)]bool p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSFillWithBlack@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VVDSFillWithBlack(int p0);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSGetClientRect2@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -744,90 +315,16 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VVDSGetWindowRect(int p0, tagRECT* p1);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSGetWndCount@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int VVDSGetWndCount(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSIsDirectDrawAvailable2@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VVDSIsDirectDrawAvailable2(int p0, int p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSIsDirectDrawAvailable@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VVDSIsDirectDrawAvailable(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSPrepareRemoveAll@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VVDSPrepareRemoveAll(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSRemove@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VVDSRemove(int p0, int p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSRemoveAll@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VVDSRemoveAll(int p0);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSRemoveByHandle@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VVDSRemoveByHandle(int p0, HWND__* p1);
 
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSResize2@24", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VVDSResize2(int p0, int p1, int p2, int p3, int p4, int p5);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSResize@20", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VVDSResize(int p0, int p1, int p2, int p3, int p4);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSResizeAll@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VVDSResizeAll(int p0);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSSetDrawMode2@16", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VVDSSetDrawMode2(int p0, int p1, [MarshalAs(UnmanagedType.U1)]bool p2, [MarshalAs(UnmanagedType.U1)]bool p3);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSSetDrawMode@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool VVDSSetDrawMode(int p0, [MarshalAs(UnmanagedType.U1)]bool p1, [MarshalAs(UnmanagedType.U1)]bool p2);
-
     [DllImport("ClientInterface.dll", EntryPoint = "_VVDSSetTextOverlay2@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void VVDSSetTextOverlay2(int p0, int p1, char* p2);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSSetTextOverlay@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void VVDSSetTextOverlay(int p0, char* p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VVDSSetVisible2@12", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VVDSSetVisible(int p0, int p1, [MarshalAs(UnmanagedType.U1)]bool p2);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VCLSSetFilenameFromInstalledPath@8", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1236,11 +733,6 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VJSStart(int p0, HWND__* p1);
-
-    [DllImport("ClientInterface.dll", EntryPoint = "_VJSStop@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void VJSStop(int p0);
 
     [DllImport("ClientInterface.dll", EntryPoint = "_VCLSClear@4", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]

@@ -10,6 +10,11 @@ using System.Windows.Forms;
 
 namespace Tests.Common
 {
+    static class UiError
+    {
+        public static Exception Last;
+    }
+
     public static class Ui
     {
         static Form s_oPump;
@@ -25,12 +30,19 @@ namespace Tests.Common
                 Application.EnableVisualStyles();
                 oPump = new Form { ShowInTaskbar = false, Opacity = 0, Size = new Size(1, 1) };
                 oPump.Load += (s, e) => oReady.Set();
+                // An exception left by a handler would end this loop (Mono then exits the thread's
+                // message loop) and hang every later call: it goes to the next Run instead.
+                Application.ThreadException += (s, e) => UiError.Last = e.Exception;
                 Application.Run(oPump);
             });
             t.IsBackground = true;
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
             s_oReady.WaitOne();
+            // Mono raises Load while it still creates the window, before the form knows its thread;
+            // until then Invoke would run the call on the caller's thread (and a form made there
+            // would never get its timers or posted calls). Once known, the thread stays.
+            SpinWait.SpinUntil(() => oPump.InvokeRequired, 60000);
             s_oPump = oPump;
         }
 
@@ -39,6 +51,7 @@ namespace Tests.Common
         {
             Exception oErr = null;
             s_oPump.Invoke((MethodInvoker)(() => { try { a(); } catch (Exception e) { oErr = e; } }));
+            oErr = oErr ?? Interlocked.Exchange(ref UiError.Last, null);
             if (oErr != null) throw new TargetInvocationException(oErr.Message, oErr);
         }
 

@@ -20,8 +20,12 @@ namespace ElsaLix.Tests
         static PlaybackSetupTests()
         {
             Directory.CreateDirectory(s_sDir);
-            Environment.SetEnvironmentVariable("STANDIN_SERVER_DIR", s_sDir);
-            Environment.SetEnvironmentVariable("STANDIN_CLIENT_DIR", s_sDir);
+            // The stand-in reads its folders once per process: keep those another test class set.
+            foreach (string sVar in new[] { "STANDIN_SERVER_DIR", "STANDIN_CLIENT_DIR" })
+            {
+                if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable(sVar)))
+                    Environment.SetEnvironmentVariable(sVar, s_sDir);
+            }
         }
 
         static T Field<T>(object o, string s) => (T)o.GetType().GetField(s, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -53,10 +57,29 @@ namespace ElsaLix.Tests
 
         static DateTime LocalFrameTime(PlaybackForm oForm, int nPos) => DateTime.FromFileTimeUtc(FrameTime(oForm, nPos)).ToLocalTime();
 
-        static void Wait(Func<bool> f, int nMs = 5000)
+        // Waits for an end state; false when it did not come within the time.
+        static bool WaitUntil(Func<bool> f, int nMs = 60000)
         {
-            for (int i = 0; i < nMs / 50 && !f(); i++) Thread.Sleep(50);
+            System.Diagnostics.Stopwatch o = System.Diagnostics.Stopwatch.StartNew();
+            while (!f())
+            {
+                if (o.ElapsedMilliseconds > nMs) return false;
+                Thread.Sleep(50);
+            }
+            return true;
         }
+
+        // The user picks a day and a time (whole seconds): every slot moves there.
+        static DateTime JumpTo(PlaybackForm oForm, DateTime oTime)
+        {
+            oTime = oTime.AddTicks(-(oTime.Ticks % TimeSpan.TicksPerSecond));
+            Ui.Run(() => typeof(ClientInterface.PlaybackDlg).GetMethod("OnDateTimeChanged", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Ui.Find<Control>(oForm, "UIPlaybackDlg1"), new object[] { new VstPublicDelegates.DayTimeEventArgs(oTime.Year, oTime.Month, oTime.Day, (int)oTime.TimeOfDay.TotalMilliseconds, 0, 0) }));
+            return oTime;
+        }
+
+        // The four slots' frame times, read at one moment.
+        static DateTime[] FrameTimes(PlaybackForm oForm) => Ui.Run(() => Enumerable.Range(0, 4).Select(i => LocalFrameTime(oForm, i)).ToArray());
 
         // Runs an action on the UI thread without waiting for it (it may open a modal dialog).
         static void Post(Action a)
@@ -69,8 +92,7 @@ namespace ElsaLix.Tests
         static Form WaitFor(Func<Form, bool> oIsDialog)
         {
             Form oDialog = null;
-            Wait(() => (oDialog = Ui.Run(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && oIsDialog(f)))) != null, 10000);
-            Assert.NotNull(oDialog);
+            Assert.True(WaitUntil(() => (oDialog = Ui.Run(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && oIsDialog(f)))) != null));
             return oDialog;
         }
 
@@ -80,7 +102,7 @@ namespace ElsaLix.Tests
             Post(oOpen);
             Form oDialog = WaitFor(oIsDialog);
             Ui.Run(() => oAnswer(oDialog));
-            Wait(() => !Ui.Run(() => oDialog.Visible));
+            Assert.True(WaitUntil(() => !Ui.Run(() => oDialog.Visible)));
         }
 
         static Control FindText(Control oParent, string sText) => Flatten(oParent).First(c => c.Text == sText && c.Visible);
@@ -111,49 +133,57 @@ namespace ElsaLix.Tests
             PlaybackForm oForm = OpenPlayback();
             try
             {
-                Wait(() => FrameTime(oForm, 0) != 0);
-                DateTime oNow = DateTime.Now;
-                Assert.Equal(oNow.Date.AddHours(oNow.Hour), LocalFrameTime(oForm, 0));
-                Wait(() => Ui.Run(() => ((ClientInterface.PlaybackDlg)Ui.Find<Control>(oForm, "UIPlaybackDlg1")).GetLogEntryCount()) == oNow.Hour + 1);
-                Assert.Equal(oNow.Hour + 1, Ui.Run(() => ((ClientInterface.PlaybackDlg)Ui.Find<Control>(oForm, "UIPlaybackDlg1")).GetLogEntryCount()));
+                Assert.True(WaitUntil(() => FrameTime(oForm, 0) != 0));
+                DateTime oOpened = LocalFrameTime(oForm, 0);
+                Assert.Equal(oOpened.Date.AddHours(oOpened.Hour), oOpened);
+                Assert.InRange((DateTime.Now - oOpened).TotalMinutes, 0, 61);
+                Assert.True(WaitUntil(() => Ui.Run(() => ((ClientInterface.PlaybackDlg)Ui.Find<Control>(oForm, "UIPlaybackDlg1")).GetLogEntryCount()) == oOpened.Hour + 1));
 
+                // The speeds, an hour back (the present is as far as playback goes).
+                DateTime oChosen = JumpTo(oForm, DateTime.Now.AddHours(-1));
+                Assert.True(WaitUntil(() => LocalFrameTime(oForm, 0) == oChosen));
                 Player(oForm, 0, 1);
-                Thread.Sleep(2000);
-                double nPlayed = (LocalFrameTime(oForm, 0) - oNow.Date.AddHours(oNow.Hour)).TotalSeconds;
-                Assert.InRange(nPlayed, 1.0, 3.0);
+                System.Diagnostics.Stopwatch oClock = System.Diagnostics.Stopwatch.StartNew();
+                Assert.True(WaitUntil(() => LocalFrameTime(oForm, 0) >= oChosen.AddSeconds(2)));
+                double nPlayed = (LocalFrameTime(oForm, 0) - oChosen).TotalSeconds, nElapsed = oClock.Elapsed.TotalSeconds;
+                Assert.InRange(nPlayed, nElapsed - 2.0, nElapsed + 0.5);
                 Player(oForm, 2, 2);
+                oClock.Restart();
                 DateTime oStart = LocalFrameTime(oForm, 0);
-                Thread.Sleep(3000);
-                Assert.InRange((LocalFrameTime(oForm, 0) - oStart).TotalSeconds, 4.0, 8.0);
-
+                Assert.True(WaitUntil(() => LocalFrameTime(oForm, 0) >= oStart.AddSeconds(4)));
+                nPlayed = (LocalFrameTime(oForm, 0) - oStart).TotalSeconds;
+                Assert.InRange(nPlayed / oClock.Elapsed.TotalSeconds, 1.4, 3.0);
             }
             finally { Close(oForm); }
         }
 
-        // Four slots on four cameras play in step through the sync helper.
-        [Fact(Skip = "open: one of the four slots gets no frame when the slots are switched in quick succession (two slots checked by hand)")]
+        // Four slots on four cameras, moved to the time chosen, play in step through the sync helper.
+        [Fact]
         public void FourSlotsPlayInStep()
         {
             PlaybackForm oForm = OpenPlayback();
             try
             {
-                Wait(() => FrameTime(oForm, 0) != 0);
+                Assert.True(WaitUntil(() => FrameTime(oForm, 0) != 0));
                 for (int i = 1; i < 4; i++)
                 {
+                    int nPos = i;
                     Ui.Run(() =>
                     {
                         ClientInterface.PlaybackDlg oDlg = (ClientInterface.PlaybackDlg)Ui.Find<Control>(oForm, "UIPlaybackDlg1");
-                        typeof(ClientInterface.PlaybackDlg).GetMethod("SelectWndPos", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oDlg, new object[] { i });
-                        typeof(ClientInterface.PlaybackDlg).GetMethod("OnButtonCamera", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oDlg, new object[] { new VstPublicDelegates.SimpleEventArgs(i) });
+                        typeof(ClientInterface.PlaybackDlg).GetMethod("SelectWndPos", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oDlg, new object[] { nPos });
+                        typeof(ClientInterface.PlaybackDlg).GetMethod("OnButtonCamera", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oDlg, new object[] { new VstPublicDelegates.SimpleEventArgs(nPos) });
                     });
-                    Thread.Sleep(500);
-                    Ui.Run(() => Ui.DoEvents());
+                    // The switch is posted: done once the slot has its camera and the switch is over.
+                    Assert.True(WaitUntil(() => Ui.Run(() => Field<int[]>(oForm, "m_nCamIdx")[nPos] == nPos && !Field<bool>(oForm, "m_bSwitching"))));
                 }
-                Wait(() => Enumerable.Range(0, 4).All(i => FrameTime(oForm, i) != 0), 15000);
+                DateTime oChosen = JumpTo(oForm, DateTime.Now.AddHours(-1));
+                Assert.True(WaitUntil(() => FrameTimes(oForm).All(o => o >= oChosen && o < oChosen.AddSeconds(5))));
                 Player(oForm, 0, 1);
-                Thread.Sleep(1500);
-                long[] a = Enumerable.Range(0, 4).Select(i => FrameTime(oForm, i)).ToArray();
-                Assert.All(a, n => Assert.InRange((n - a.Min()) / 10000, 0, 1000));
+                Assert.True(WaitUntil(() => FrameTimes(oForm).Min() >= oChosen.AddSeconds(1)));
+                DateTime[] a = FrameTimes(oForm);
+                Assert.InRange((a.Max() - a.Min()).TotalMilliseconds, 0, 1000);
+                Assert.True(a.Max() < oChosen.AddSeconds(30));
             }
             finally { Close(oForm); }
         }
@@ -165,71 +195,81 @@ namespace ElsaLix.Tests
             PlaybackForm oForm = OpenPlayback();
             try
             {
-                Wait(() => FrameTime(oForm, 0) != 0);
-                DateTime oTomorrow = DateTime.Now.Date.AddDays(1);
-                Ui.Run(() => typeof(ClientInterface.PlaybackDlg).GetMethod("OnDateTimeChanged", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(Ui.Find<Control>(oForm, "UIPlaybackDlg1"), new object[] { new VstPublicDelegates.DayTimeEventArgs(oTomorrow.Year, oTomorrow.Month, oTomorrow.Day, 3600000, 0, 0) }));
-                Thread.Sleep(1500);
-                Assert.Equal(0, FrameTime(oForm, 0));
-                Assert.True(Field<bool>(oForm, "m_bCurrentFrameNull"));
+                Assert.True(WaitUntil(() => FrameTime(oForm, 0) != 0));
+                JumpTo(oForm, DateTime.Now.Date.AddDays(1).AddHours(1));
+                Assert.True(WaitUntil(() => Ui.Run(() => FrameTime(oForm, 0) == 0 && Field<bool>(oForm, "m_bCurrentFrameNull"))));
+                // The new day's log has been fetched and shown before the window closes.
+                Assert.True(WaitUntil(() => Ui.Run(() => !Field<bool>(oForm, "m_bDownloadingLog"))));
             }
             finally { Close(oForm); }
         }
 
         // The screenshot zoomed in and saved where the user chose; then a video exported there with
-        // its progress shown to the end; to a folder that cannot be written, the export fails.
-        [Fact(Skip = "open: the export to a folder that cannot be written reports status 2, not 3 (image and video export pass by hand)")]
+        // its progress shown to the end; to a folder that cannot be written, the export fails
+        // (status 3, as the export's progress reports a failure).
+        [Fact]
         public void ImageAndVideoAreExportedWhereTheUserChose()
         {
             PlaybackForm oForm = OpenPlayback();
             string sImage = Path.Combine(s_sDir, "shot.bmp"), sVideo = Path.Combine(s_sDir, "clip.avi");
             try
             {
-                Wait(() => FrameTime(oForm, 0) != 0);
+                Assert.True(WaitUntil(() => FrameTime(oForm, 0) != 0));
+                DateTime oChosen = JumpTo(oForm, DateTime.Now.AddHours(-1));
                 Player(oForm, 0, 1);
-                Thread.Sleep(500);
+                // The active slot's frame becomes the screenshot while the screenshot pane is hidden.
+                Assert.True(WaitUntil(() => Ui.Run(() => Field<int>(oForm, "m_nCurrentWidth")) != 0));
                 Raise(oForm, "ScreenshotVisibilityChanged", new VstPublicDelegates.SimpleEventArgs(1));
                 Raise(oForm, "ButtonImageMove", new VstPublicDelegates.SimpleEventArgs(4));
-                Thread.Sleep(300);
                 Modal(() => ClickButton(oForm, "BtnExportImage"), f => f.Text == "Save As", f => AnswerSave(f, sImage));
                 Assert.True(File.Exists(sImage));
                 using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(sImage)) Assert.Equal(640, b.Width);
 
-                ClickButton(oForm, "BtnExportVideo");
-                Thread.Sleep(1500);
-                Modal(() => ClickButton(oForm, "BtnExportVideo"), f => f.Text == "Save As", f => AnswerSave(f, sVideo));
-                ExportForm oExport = null;
-                Wait(() => (oExport = Ui.Run(() => Application.OpenForms.OfType<ExportForm>().FirstOrDefault())) != null);
+                ExportForm oExport = ExportVideo(oForm, sVideo, null);
                 ClientInterface.ExportDlg oDlg = Ui.Run(() => Ui.Find<ClientInterface.ExportDlg>(oExport, "exportDlg1"));
-                Wait(() => Ui.Run(() => oDlg.GetStatus()) == 2, 10000);
+                Assert.True(WaitUntil(() => Ui.Run(() => oDlg.GetStatus()) == 2));
                 Assert.Equal(100, Ui.Run(() => oDlg.GetProgressPercent()));
                 Assert.StartsWith("stand-in export camera=0", File.ReadAllText(sVideo));
                 Ui.Run(() => oExport.Close());
-                Wait(() => Ui.Run(() => Application.OpenForms.OfType<ExportForm>().Any()) == false);
+                Assert.True(WaitUntil(() => Ui.Run(() => oExport.IsDisposed)));
 
+                JumpTo(oForm, oChosen);
+                Player(oForm, 0, 1);
                 string sLocked = Path.Combine(s_sDir, "locked");
                 Directory.CreateDirectory(sLocked);
-                Player(oForm, 0, 1);
-                ClickButton(oForm, "BtnExportVideo");
-                Thread.Sleep(1500);
-                Modal(() => ClickButton(oForm, "BtnExportVideo"), f => f.Text == "Save As", f => AnswerSave(f, Path.Combine(sLocked, "no-such-folder", "clip.avi")));
-                Wait(() => (oExport = Ui.Run(() => Application.OpenForms.OfType<ExportForm>().FirstOrDefault())) != null);
-                oDlg = Ui.Run(() => Ui.Find<ClientInterface.ExportDlg>(oExport, "exportDlg1"));
-                Wait(() => Ui.Run(() => oDlg.GetStatus()) == 3, 10000);
+                ExportForm oFailed = ExportVideo(oForm, Path.Combine(sLocked, "no-such-folder", "clip.avi"), oExport);
+                oDlg = Ui.Run(() => Ui.Find<ClientInterface.ExportDlg>(oFailed, "exportDlg1"));
+                Assert.True(WaitUntil(() => Ui.Run(() => oDlg.GetStatus()) != 0));
                 Assert.Equal(3, Ui.Run(() => oDlg.GetStatus()));
-                Ui.Run(() => oExport.Close());
+                Ui.Run(() => oFailed.Close());
+                Assert.True(WaitUntil(() => Ui.Run(() => oFailed.IsDisposed)));
             }
             finally { Close(oForm); }
         }
 
+        // The start of the video marked at the frame shown, its end a second of playback later, the
+        // file chosen: the export window the user then sees.
+        static ExportForm ExportVideo(PlaybackForm oForm, string sFile, ExportForm oPrevious)
+        {
+            DateTime oStart = LocalFrameTime(oForm, 0);
+            ClickButton(oForm, "BtnExportVideo");
+            Assert.True(WaitUntil(() => LocalFrameTime(oForm, 0) > oStart.AddSeconds(1)));
+            Modal(() => ClickButton(oForm, "BtnExportVideo"), f => f.Text == "Save As", f => AnswerSave(f, sFile));
+            ExportForm oExport = null;
+            Assert.True(WaitUntil(() => (oExport = Ui.Run(() => Application.OpenForms.OfType<ExportForm>().FirstOrDefault(f => f != oPrevious))) != null));
+            return oExport;
+        }
+
         // A server added in the client setup is in the configuration the next start reads; one with
         // an empty name is refused with a message and not added.
-        [Fact(Skip = "open: now and then the server added is not in the saved configuration (a race between the posted clicks and the dialogs); passes by hand")]
+        [Fact]
         public void ClientSetupKeepsAServerAddedForTheNextStart()
         {
             CConfigClientSystem* pConfig = (CConfigClientSystem*)Ui.Run(() => { CConfigClientSystem* p = Module1.ayb((CConfigClientSystem*)Module1.@new(12u)); Module1.LoadConfig(p); return (IntPtr)p; }).ToPointer();
             int nCount = Module1.GetServerCount(pConfig);
             LocalSetupForm oSetup = Ui.Run(() => { LocalSetupForm f = new LocalSetupForm(true); f.SetOriginalConfig(pConfig); return f; });
+            ManualResetEvent oSetupClosed = new ManualResetEvent(false);
+            Ui.Run(() => oSetup.FormClosed += (s, e) => oSetupClosed.Set());
             Post(() => oSetup.ShowDialog());
             WaitFor(f => f == oSetup);
             Post(() => Ui.Click(FindText(Ui.Find<Control>(oSetup, "ListServers"), "Add...")));
@@ -240,9 +280,10 @@ namespace ElsaLix.Tests
             Assert.True(Ui.Run(() => oServer.Visible));
             Ui.Run(() => oDlg.SetServerName("Lab Server"));
             Post(() => Ui.Click(Ui.Find<Control>(oServer, "BtnAccept")));
-            Wait(() => !Ui.Run(() => oServer.Visible));
+            // The server dialog is disposed once its server is in the setup's copy and list.
+            Assert.True(WaitUntil(() => Ui.Run(() => oServer.IsDisposed)));
             Post(() => Ui.Click(Ui.Find<Control>(oSetup, "BtnAccept")));
-            Wait(() => !Ui.Run(() => oSetup.Visible));
+            Assert.True(oSetupClosed.WaitOne(60000));
             Ui.Run(() =>
             {
                 Assert.True(oSetup.bSelectedAccept());

@@ -65,7 +65,9 @@ namespace ValroZo.Tests
                         oForm?.Close();
                         return;
                     }
-                    if (bDriven || oForm == null || !oForm.Visible || oForm.Controls.Count == 0 || !oForm.Controls[0].Visible)
+                    // the page shows once the dialog is connected (a form just made visible may not
+                    // have loaded nor connected yet)
+                    if (bDriven || oForm == null || !oForm.Visible || !Ui.Field<bool>(oForm, "m_bConnectionOpened") || oForm.Controls.Count == 0 || !oForm.Controls[0].Visible)
                     {
                         return;
                     }
@@ -339,6 +341,405 @@ namespace ValroZo.Tests
                 oPage.GetZoneName(0, ref sAfter);
             });
             Assert.NotNull(sAfter);
+        }
+
+        /// <summary>
+        /// The Presets dialog lists the presets the server holds (the ones the live clients call);
+        /// one deleted and accepted is gone from the server, the next one keeps its position.
+        /// </summary>
+        [Fact]
+        public void Presets_ServerPresetsAreListedAndADeletedOneLeavesTheServer()
+        {
+            string sFile = Path.Combine(s_sServerDir, "server.txt");
+            string sSaved = null, sSecond = null, sPan = null;
+            int nServer = -1;
+            try
+            {
+                List<string> oNames = new List<string>();
+                Assert.Equal(10102, Show(3, 0, f =>
+                {
+                    // the server's state as the dialog opened on it
+                    sSaved = File.ReadAllText(sFile);
+                    nServer = int.Parse(ServerValue("camera.0.presets"));
+                    sSecond = ServerValue("camera.0.preset.1");
+                    sPan = ServerValue("camera.0.preset.1.pan");
+                    DialogInterface.PresetDlg oPage = Page<DialogInterface.PresetDlg>(f);
+                    for (int i = 0; i < oPage.GetPresetCount(); i++)
+                    {
+                        string sName = null;
+                        oPage.GetPresetName(i, ref sName);
+                        oNames.Add(sName);
+                    }
+                    ConfigurableList oList = Ui.Find<ConfigurableList>(oPage, "List1");
+                    Ui.Click(All<VstLabelV01>(oList).First(l => l.Visible && l.Text == oNames[0]), 5, 5);
+                    Press(oList, "BtnDelete");
+                    Press(oPage, "BtnAccept");
+                }));
+                Assert.Equal(nServer, oNames.Count);
+                Assert.Equal(sSecond, oNames[1]);
+                Assert.Equal(nServer - 1, int.Parse(ServerValue("camera.0.presets")));
+                Assert.Equal(sSecond, ServerValue("camera.0.preset.0"));
+                Assert.Equal(sPan, ServerValue("camera.0.preset.0.pan"));
+            }
+            finally
+            {
+                if (sSaved != null) File.WriteAllText(sFile, sSaved);
+            }
+        }
+
+        static void DrawZone(Control oVideo, int nX, int nY)
+        {
+            foreach (int[] p in new[] { new[] { nX, nY }, new[] { nX + 100, nY }, new[] { nX + 100, nY + 80 }, new[] { nX, nY + 80 }, new[] { nX, nY } })
+            {
+                Ui.Click(oVideo, p[0], p[1]);
+            }
+        }
+
+        static int ZoneCount(Control oPanel) => Ui.Find<ConfigurableList>(oPanel, "List1").GetLineCount();
+
+        /// <summary>
+        /// A detection zone added from the list, drawn and given another zone priority keeps that
+        /// priority across a reopen.
+        /// </summary>
+        [Fact]
+        public void Zones_DetectionZonePriorityIsSaved()
+        {
+            int nBefore = 0;
+            Assert.Equal(10102, Show(2, 2, f =>
+            {
+                DialogInterface.ZoneDlg oPage = Page<DialogInterface.ZoneDlg>(f);
+                Press(oPage, "BtnDetection");
+                Control oPanel = Ui.Find<Control>(oPage, "panelDetection1");
+                nBefore = ZoneCount(oPanel);
+                Press(Ui.Find<ConfigurableList>(oPanel, "List1"), "BtnAdd");
+                DrawZone(Ui.Find<Control>(oPage, "videoWnd1"), 60, 60);
+                Press(oPanel, "BtnCloseZone");
+                Ui.Key(Ui.Find<DorrezoComboBoxV03>(oPanel, "comboPriorityZone"), Keys.Down);
+                Press(oPage, "BtnAccept");
+            }));
+            int nAfter = -1, nPriority = -1;
+            Show(2, 2, f =>
+            {
+                DialogInterface.ZoneDlg oPage = Page<DialogInterface.ZoneDlg>(f);
+                Press(oPage, "BtnDetection");
+                nAfter = ZoneCount(Ui.Find<Control>(oPage, "panelDetection1"));
+                nPriority = oPage.GetPriorityZone(nAfter - 2);
+            });
+            Assert.Equal(nBefore + 1, nAfter);
+            Assert.Equal(3, nPriority);
+        }
+
+        /// <summary>
+        /// Of two zones saved, the first one deleted and accepted is gone on reopening.
+        /// </summary>
+        [Fact]
+        public void Zones_DeletedZoneIsGoneOnReopening()
+        {
+            Show(2, 3, f =>
+            {
+                DialogInterface.ZoneDlg oPage = Page<DialogInterface.ZoneDlg>(f);
+                Press(oPage, "BtnDetection");
+                Control oPanel = Ui.Find<Control>(oPage, "panelDetection1");
+                Press(oPanel, "BtnClear");
+                foreach (int nX in new[] { 40, 300 })
+                {
+                    Press(Ui.Find<ConfigurableList>(oPanel, "List1"), "BtnAdd");
+                    DrawZone(Ui.Find<Control>(oPage, "videoWnd1"), nX, 100);
+                    Press(oPanel, "BtnCloseZone");
+                }
+                Press(oPage, "BtnAccept");
+            });
+            Assert.Equal(10102, Show(2, 3, f =>
+            {
+                DialogInterface.ZoneDlg oPage = Page<DialogInterface.ZoneDlg>(f);
+                Press(oPage, "BtnDetection");
+                ConfigurableList oList = Ui.Find<ConfigurableList>(Ui.Find<Control>(oPage, "panelDetection1"), "List1");
+                Assert.Equal(3, oList.GetLineCount());
+                Ui.Click(All<VstLabelV01>(oList).First(l => l.Visible && l.Text == "Zone 1"), 5, 5);
+                Press(oList, "BtnDelete");
+                Press(oPage, "BtnAccept");
+            }));
+            string sName = null;
+            int nCount = -1;
+            Show(2, 3, f =>
+            {
+                DialogInterface.ZoneDlg oPage = Page<DialogInterface.ZoneDlg>(f);
+                Press(oPage, "BtnDetection");
+                nCount = ZoneCount(Ui.Find<Control>(oPage, "panelDetection1"));
+                oPage.GetZoneName(0, ref sName);
+            });
+            Assert.Equal(2, nCount);
+            Assert.Equal("Zone 2", sName);
+        }
+
+        /// <summary>
+        /// The motion sensibility raised with the mouse wheel is kept across a reopen.
+        /// </summary>
+        [Fact]
+        public void Zones_MotionLevelsAreSaved()
+        {
+            int nBefore = -1, nLevel = -1;
+            Assert.Equal(10102, Show(2, 2, f =>
+            {
+                DialogInterface.ZoneDlg oPage = Page<DialogInterface.ZoneDlg>(f);
+                Press(oPage, "BtnMotion");
+                oPage.GetMotionDetectionLevels(ref nBefore, ref nLevel);
+                Ui.Wheel(Ui.Find<VstSliderV01>(oPage, "sliderSensibility"), -120);
+                Press(oPage, "BtnAccept");
+            }));
+            int nAfter = -1;
+            Show(2, 2, f =>
+            {
+                DialogInterface.ZoneDlg oPage = Page<DialogInterface.ZoneDlg>(f);
+                Press(oPage, "BtnMotion");
+                oPage.GetMotionDetectionLevels(ref nAfter, ref nLevel);
+            });
+            Assert.Equal(nBefore - 5, nAfter);
+        }
+
+        /// <summary>
+        /// Dimension zones: manual mode, obstruction detection and a zone drawn in that mode are
+        /// kept across a reopen.
+        /// </summary>
+        [Fact]
+        public void Zones_ManualDimensionZoneIsSaved()
+        {
+            Assert.Equal(10102, Show(2, 2, f =>
+            {
+                DialogInterface.ZoneDlg oPage = Page<DialogInterface.ZoneDlg>(f);
+                Press(oPage, "BtnDimension");
+                Control oPanel = Ui.Find<Control>(oPage, "panelDimension1");
+                Ui.Click(All<CheckBox>(Ui.Find<VstCheckBoxV01>(oPanel, "checkManualZones")).First(), 5, 5);
+                Ui.Click(All<CheckBox>(Ui.Find<VstCheckBoxV01>(oPanel, "checkDetectObstructions")).First(), 5, 5);
+                Press(Ui.Find<ConfigurableList>(oPanel, "List1"), "BtnAdd");
+                DrawZone(Ui.Find<Control>(oPage, "videoWnd1"), 200, 200);
+                Press(oPage, "BtnAccept");
+            }));
+            bool bManual = false, bObstructions = false;
+            int nCount = -1;
+            Show(2, 2, f =>
+            {
+                DialogInterface.ZoneDlg oPage = Page<DialogInterface.ZoneDlg>(f);
+                Press(oPage, "BtnDimension");
+                bManual = oPage.GetDimensionZonesMode();
+                bObstructions = oPage.GetCheckDetectObstructions();
+                nCount = ZoneCount(Ui.Find<Control>(oPage, "panelDimension1"));
+            });
+            Assert.True(bManual);
+            Assert.True(bObstructions);
+            Assert.Equal(1, nCount);
+        }
+
+        /// <summary>
+        /// The control of cell nCell on line nLine of the grid inside oParent.
+        /// </summary>
+        static Control Cell(Control oParent, int nLine, int nCell)
+        {
+            VstGridV01 oGrid = All<VstGridV01>(oParent).First();
+            Control oLine = (Control)Ui.Field<System.Collections.IList>(oGrid, "m_oList")[nLine];
+            return (Control)Ui.Field<System.Collections.IList>(oLine, "m_oList")[nCell];
+        }
+
+        /// <summary>
+        /// Recording on alarm input 1, ticked in the inputs grid, is kept across a reopen.
+        /// </summary>
+        [Fact]
+        public void Alarms_InputRecordIsSaved()
+        {
+            bool bBefore = false, bEmail = false;
+            int nAction = 0, nParameter = 0;
+            Assert.Equal(10102, Show(5, 2, f =>
+            {
+                DialogInterface.AlarmDlg oPage = Page<DialogInterface.AlarmDlg>(f);
+                Press(oPage, "BtnInput");
+                oPage.GetAlarmInput(0, ref bBefore, ref bEmail, ref nAction, ref nParameter);
+                Ui.Click(All<CheckBox>(Cell(Ui.Find<Control>(oPage, "gridIn"), 0, 1)).First(), 5, 5);
+                Press(oPage, "BtnAccept");
+            }));
+            bool bAfter = bBefore;
+            Show(5, 2, f => Page<DialogInterface.AlarmDlg>(f).GetAlarmInput(0, ref bAfter, ref bEmail, ref nAction, ref nParameter));
+            Assert.NotEqual(bBefore, bAfter);
+        }
+
+        /// <summary>
+        /// A zone rule offers the detection zones drawn in the Zones dialog; the second one chosen
+        /// is kept across a reopen.
+        /// </summary>
+        [Fact]
+        public void Alarms_ZoneRuleOnADrawnZoneIsSaved()
+        {
+            Show(2, 3, f =>
+            {
+                DialogInterface.ZoneDlg oPage = Page<DialogInterface.ZoneDlg>(f);
+                Press(oPage, "BtnDetection");
+                Control oPanel = Ui.Find<Control>(oPage, "panelDetection1");
+                Press(oPanel, "BtnClear");
+                foreach (int nX in new[] { 40, 300 })
+                {
+                    Press(Ui.Find<ConfigurableList>(oPanel, "List1"), "BtnAdd");
+                    DrawZone(Ui.Find<Control>(oPage, "videoWnd1"), nX, 100);
+                    Press(oPanel, "BtnCloseZone");
+                }
+                Press(oPage, "BtnAccept");
+            });
+            int nLine = -1;
+            Assert.Equal(10102, Show(5, 3, f =>
+            {
+                DialogInterface.AlarmDlg oPage = Page<DialogInterface.AlarmDlg>(f);
+                Press(oPage, "BtnOutput");
+                Press(oPage, "BtnAdd");
+                nLine = oPage.GetAlarmOutputVariableCount() - 1;
+                Ui.Key(All<DorrezoComboBoxV03>(Cell(Ui.Find<Control>(oPage, "gridOut2"), nLine, 2)).First(), Keys.Down);
+                Press(oPage, "BtnAccept");
+            }));
+            int nZoneType = -1, nPattern = -1, nZone = -1, nObject = 0, nCondition = 0, nMin = 0, nMax = 0;
+            ulong nRelays = 0;
+            uint nActions = 0;
+            Show(5, 3, f => Page<DialogInterface.AlarmDlg>(f).GetAlarmOutputVariable(nLine, ref nZoneType, ref nPattern, ref nZone, ref nObject, ref nCondition, ref nRelays, ref nActions, ref nMin, ref nMax));
+            Assert.Equal(0, nZoneType);
+            Assert.Equal(0, nPattern);
+            Assert.Equal(1, nZone);
+        }
+
+        /// <summary>
+        /// A later return-home delay and the other tracking mode (disabled or enabled) chosen on
+        /// camera 1 are kept across a reopen.
+        /// </summary>
+        [Fact]
+        public void Profiles_TimerAndTrackingModeAreSaved()
+        {
+            int nHome = -1, nMode = -1;
+            Assert.Equal(10102, Show(6, 0, f =>
+            {
+                DialogInterface.ProfileDlg oPage = Page<DialogInterface.ProfileDlg>(f);
+                nHome = oPage.ReturnHomeTime;
+                nMode = oPage.TrackingMode;
+                Ui.Key(Ui.Find<DorrezoComboBoxV03>(oPage, "comboReturnHome"), Keys.Down);
+                Ui.Key(Ui.Find<DorrezoComboBoxV03>(oPage, "comboTrackingMode"), nMode == 1 ? Keys.Up : Keys.Down);
+                Press(oPage, "BtnAccept");
+            }));
+            int nHomeAfter = -1, nModeAfter = -1;
+            Show(6, 0, f =>
+            {
+                DialogInterface.ProfileDlg oPage = Page<DialogInterface.ProfileDlg>(f);
+                nHomeAfter = oPage.ReturnHomeTime;
+                nModeAfter = oPage.TrackingMode;
+            });
+            Assert.Equal(nHome + 1, nHomeAfter);
+            Assert.Equal(1 - nMode, nModeAfter);
+        }
+
+        /// <summary>
+        /// The signal-loss sensitivity moved a step (0 to 8) in the sensitivity window and accepted
+        /// there is kept with the profile across a reopen.
+        /// </summary>
+        [Fact]
+        public void Profiles_SensitivityIsSaved()
+        {
+            int nBefore = -1;
+            Assert.Equal(10102, Show(6, 1, f =>
+            {
+                DialogInterface.ProfileDlg oPage = Page<DialogInterface.ProfileDlg>(f);
+                nBefore = oPage.SensitivitySignalLoss;
+                Timer oSub = new Timer { Interval = 50 };
+                oSub.Tick += (s, e) =>
+                {
+                    Form oForm = Application.OpenForms.OfType<DialogInterface.SensitivityForm>().FirstOrDefault(x => x.Visible);
+                    if (oForm == null) return;
+                    oSub.Stop();
+                    Ui.Wheel(Ui.Find<VstSliderV01>(oForm, "SliderSignalLoss"), nBefore < 8 ? 120 : -120);
+                    Press(oForm, "BtnAccept");
+                };
+                oSub.Start();
+                Press(oPage, "BtnAdvancedAnalysis");
+                oSub.Dispose();
+                Press(oPage, "BtnAccept");
+            }));
+            int nAfter = -1;
+            Show(6, 1, f => nAfter = Page<DialogInterface.ProfileDlg>(f).SensitivitySignalLoss);
+            Assert.Equal(nBefore < 8 ? nBefore + 1 : nBefore - 1, nAfter);
+        }
+
+        /// <summary>
+        /// The on-screen menu and lens buttons reach the stand-in camera: the menu shows, its
+        /// cursor moves down, the focus goes far and the iris opens.
+        /// </summary>
+        [Fact]
+        public void Camera_MenuAndLensButtonsReachTheCamera()
+        {
+            int nFocus = -1, nIris = -1;
+            Assert.Equal(0, Show(11, 1, f =>
+            {
+                DialogInterface.CameraDlg oPage = Page<DialogInterface.CameraDlg>(f);
+                nFocus = int.Parse(ServerValue("camera.1.focus") ?? "50");
+                nIris = int.Parse(ServerValue("camera.1.iris") ?? "50");
+                Press(oPage, "BtnMenu");
+                Press(oPage, "BtnShow");
+                Press(oPage, "BtnDown");
+                Press(oPage, "BtnFocusFar");
+                Press(oPage, "BtnIrisClose");
+                Press(oPage, "BtnClose");
+            }));
+            Assert.Equal("1", ServerValue("camera.1.osd"));
+            Assert.Equal("1", ServerValue("camera.1.osd_row"));
+            Assert.Equal(nFocus + 5, int.Parse(ServerValue("camera.1.focus")));
+            Assert.Equal(nIris - 5, int.Parse(ServerValue("camera.1.iris")));
+        }
+
+        /// <summary>
+        /// Once a mask zone is closed its points are edited: a corner dragged on the video is
+        /// saved where it was dropped (read from the server's store).
+        /// </summary>
+        [Fact]
+        public void Zones_DraggedZonePointIsSaved()
+        {
+            Assert.Equal(10102, Show(2, 3, f =>
+            {
+                DialogInterface.ZoneDlg oPage = Page<DialogInterface.ZoneDlg>(f);
+                Press(oPage, "BtnMask");
+                Control oPanel = Ui.Find<Control>(oPage, "panelMask1");
+                Control oVideo = Ui.Find<Control>(oPage, "videoWnd1");
+                Press(oPanel, "BtnClear");
+                Press(oPanel, "BtnDraw");
+                DrawZone(oVideo, 100, 300);
+                Press(oPanel, "BtnCloseZone");
+                Ui.MouseDown(oVideo, 200, 300);
+                Ui.MouseMove(oVideo, 230, 320, MouseButtons.Left);
+                Ui.MouseUp(oVideo, 230, 320);
+                Press(oPage, "BtnAccept");
+            }));
+            // the zone's points as the store keeps them: x and y, 4 bytes each, in hex
+            int[][] oPoints = File.ReadAllLines(Path.Combine(s_sServerDir, "config.txt"))
+                .Select(l => System.Text.RegularExpressions.Regex.Match(l, @"^MaskingPoint\.3\.0\.\d+\.0#\.(\d+)=(\w{16})"))
+                .Where(m => m.Success).OrderBy(m => int.Parse(m.Groups[1].Value))
+                .Select(m => new[] { Hex(m.Groups[2].Value, 0), Hex(m.Groups[2].Value, 8) }).ToArray();
+            Assert.Equal(4, oPoints.Length);
+            Assert.Equal(new[] { 230, 320 }, oPoints[1]);
+            Assert.Equal(new[] { 200, 380 }, oPoints[2]);
+        }
+
+        static int Hex(string s, int nOffset) => BitConverter.ToInt32(Enumerable.Range(0, 4).Select(i => Convert.ToByte(s.Substring(nOffset + 2 * i, 2), 16)).ToArray(), 0);
+
+        /// <summary>
+        /// A home preset chosen in the profile is called on the stand-in camera: the camera turns
+        /// to that preset's position (the server's presets, as the dialog lists them).
+        /// </summary>
+        [Fact]
+        public void Profiles_ChosenHomePresetTurnsTheCamera()
+        {
+            int nHome = -1;
+            double nPan = -1, nPresetPan = -2;
+            Show(6, 0, f =>
+            {
+                DialogInterface.ProfileDlg oPage = Page<DialogInterface.ProfileDlg>(f);
+                Ui.Key(Ui.Find<DorrezoComboBoxV03>(oPage, "comboHomePreset"), oPage.GetHomePreset() >= 2 ? Keys.Up : Keys.Down);
+                nHome = oPage.GetHomePreset();
+                nPan = double.Parse(ServerValue("camera.0.pan"));
+                nPresetPan = double.Parse(ServerValue("camera.0.preset." + (nHome - 1) + ".pan"));
+                Press(oPage, "BtnCancel");
+            });
+            Assert.True(nHome >= 1);
+            Assert.Equal(nPresetPan, nPan, 3);
         }
     }
 }

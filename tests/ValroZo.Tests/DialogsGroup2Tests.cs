@@ -158,11 +158,11 @@ namespace ValroZo.Tests
 
         /// <summary>
         /// Two profiles on each camera, as the profile dialog leaves them in the configuration
-        /// (a 364-byte record whose name comes first), when the configuration holds none yet.
+        /// (a 364-byte record whose name comes first), whatever other tests left there (the
+        /// profile dialog saves one): the store keeps the last line of a key.
         /// </summary>
         static void SeedProfiles()
         {
-            if (ServerValue("config.txt", "Profile.0#n") != null) return;
             StringBuilder oLines = new StringBuilder();
             for (int nCamNo = 0; nCamNo < 4; nCamNo++)
             {
@@ -178,7 +178,7 @@ namespace ValroZo.Tests
             File.AppendAllText(ServerFile("config.txt"), oLines.ToString());
         }
 
-        [Fact(Skip = "Passes alone, fails now and then in the full run (depends on the order of the tests); to be made independent")]
+        [Fact]
         public void Schedule_PaintedHourAndSpecialDayAreSavedCopiedToTheOtherCamerasAndReadBack()
         {
             Assert.Equal(0, ShowDialog(8, "ScheduleForm", oForm => Click(oForm, "BtnCancel")));
@@ -286,8 +286,26 @@ namespace ValroZo.Tests
         }
 
         /// <summary>
-        /// A new account whose confirmation differs is refused; corrected, it is saved and listed
-        /// on the reopen.
+        /// Connects to the server as the user; the connection's result (0, or 101 unknown user, 102
+        /// wrong password).
+        /// </summary>
+        static int LogOn(string sUsername, string sPassword)
+        {
+            return Ui.Run(() =>
+            {
+                using (ProbeForm oForm = new ProbeForm())
+                {
+                    oForm.Connect("localhost", sUsername, sPassword);
+                    int nResult = oForm.Open();
+                    oForm.Release();
+                    return nResult;
+                }
+            });
+        }
+
+        /// <summary>
+        /// A new account whose confirmation differs is refused; corrected, it is saved, listed on
+        /// the reopen, and logs on to the server with its password only.
         /// </summary>
         [Fact]
         public void System_AccountWithDifferentConfirmationIsRefused_ThenSavedAndReadBack()
@@ -307,11 +325,13 @@ namespace ValroZo.Tests
                     Type(oAccount, "tbConfirmPassword", "s3cret");
                     Click(oAccount, "BtnAccept");
                 });
-                Type(oForm, "tbBandwidth", "800");
                 Click(oForm, "BtnAccept");
             });
             Assert.Equal(new[] { "The 2 passwords are not the same." }, oBoxes);
             Assert.Equal(10102, nResult);
+            Assert.Equal(0, LogOn("guard", "s3cret"));
+            Assert.Equal(102, LogOn("guard", "s3creT"));
+            Assert.Equal(0, LogOn("admin", "admin"));
             ShowDialog(9, "SystemForm", oForm =>
             {
                 ListBox oList = Ui.Find<DorrezoListBoxV01>(oForm, "listUsers").Controls.OfType<ListBox>().First();
@@ -343,7 +363,6 @@ namespace ValroZo.Tests
                     oTest = Answering(() => Click(oEmail, "BtnTest"));
                     Click(oEmail, "BtnAccept");
                 });
-                Type(oForm, "tbBandwidth", "800");
                 Click(oForm, "BtnAccept");
             });
             Assert.Equal(new[] { "The SMTP server cannot be empty." }, oNoServer);
@@ -361,6 +380,34 @@ namespace ValroZo.Tests
                 });
                 Click(oForm, "BtnCancel");
             });
+        }
+
+        /// <summary>
+        /// Streaming and e-mail settings the server never had show the forms' own defaults (600
+        /// kbps, SMTP port 25) and are accepted as they stand.
+        /// </summary>
+        [Fact]
+        public void System_SettingsNeverSavedShowTheFormsDefaults()
+        {
+            if (File.Exists(ServerFile("config.txt")))
+            {
+                File.WriteAllLines(ServerFile("config.txt"), File.ReadAllLines(ServerFile("config.txt")).Where(l => !l.StartsWith("StreamingSettings@=") && !l.StartsWith("EmailSettings@=")).ToArray());
+            }
+            int nBandwidth = 0, nSmtpPort = 0;
+            int nResult = ShowDialog(9, "SystemForm", oForm =>
+            {
+                nBandwidth = ((DialogInterface.SystemDlg)oForm.Controls[0]).BandwidthValue;
+                Handling("EmailSettingsForm", () => Click(oForm, "BtnEmail"), oEmail =>
+                {
+                    nSmtpPort = ((DialogInterface.EmailSettingsDlg)oEmail.Controls[0]).SmtpPort;
+                    Click(oEmail, "BtnCancel");
+                });
+                Click(oForm, "BtnAccept");
+            });
+            Assert.Equal(600, nBandwidth);
+            Assert.Equal(25, nSmtpPort);
+            Assert.Equal(10102, nResult);
+            Assert.NotNull(ServerValue("config.txt", "StreamingSettings@"));
         }
 
         /// <summary>

@@ -13,8 +13,40 @@ using Xunit;
 
 namespace ValroZo.Tests
 {
-    public class DialogsGroup3Tests
+    public class DialogsGroup3Tests : IDisposable
     {
+        // The server's state and configuration as the test found them: the wizard replaces the
+        // whole configuration (and with it the server's presets), which the other classes' tests
+        // read, so each test here puts both files back when it ends.
+        static readonly string[] s_sStateFiles = { "server.txt", "config.txt" };
+        readonly Dictionary<string, string> m_oSavedState = new Dictionary<string, string>();
+
+        public DialogsGroup3Tests()
+        {
+            foreach (string sName in s_sStateFiles)
+            {
+                string sFile = Path.Combine(Environment.GetEnvironmentVariable("STANDIN_SERVER_DIR"), sName);
+                m_oSavedState[sFile] = File.Exists(sFile) ? File.ReadAllText(sFile) : null;
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (KeyValuePair<string, string> oFile in m_oSavedState)
+            {
+                // A file the stand-in had not written yet goes: it writes its defaults again. The
+                // others are written aside and put in place at once, a new file it reads again.
+                if (oFile.Value == null)
+                {
+                    if (File.Exists(oFile.Key)) File.Delete(oFile.Key);
+                    continue;
+                }
+                File.WriteAllText(oFile.Key + ".saved", oFile.Value);
+                if (File.Exists(oFile.Key)) File.Replace(oFile.Key + ".saved", oFile.Key, null);
+                else File.Move(oFile.Key + ".saved", oFile.Key);
+            }
+        }
+
         static DialogsGroup3Tests()
         {
             // The same folder as ConfigFormTests: the stand-in reads the variable on its first call.
@@ -39,8 +71,9 @@ namespace ValroZo.Tests
                 IntPtr pAddress = Marshal.StringToHGlobalAnsi("localhost");
                 IntPtr pUser = Marshal.StringToHGlobalAnsi("admin");
                 Exception oErr = null;
-                List<Form> oDriven = new List<Form>();
-                int nTicks = 0;
+                // Forms already open (none, unless an earlier test left one) are not this dialog's.
+                List<Form> oDriven = Application.OpenForms.OfType<CVstConfigForm>().Cast<Form>().ToList();
+                int nTicks = 0, nBefore = oDriven.Count;
                 Timer oBoxes = new Timer { Interval = 50 };
                 oBoxes.Tick += (s, e) =>
                 {
@@ -66,14 +99,16 @@ namespace ValroZo.Tests
                         Application.OpenForms.OfType<CVstConfigForm>().ToList().ForEach(f => f.Close());
                         return;
                     }
-                    if (oForm == null || !oForm.Visible || oForm.Controls.Count == 0 || !oForm.Controls[0].Visible)
+                    // A form waits while a message box is up over it (it is disabled then).
+                    if (oForm == null || !oForm.Visible || !oForm.Enabled || oForm.Controls.Count == 0 || !oForm.Controls[0].Visible
+                        || Application.OpenForms.OfType<MsgBox>().Any(b => b.Visible))
                     {
                         return;
                     }
                     oDriven.Add(oForm);
                     try
                     {
-                        if (oDriven.Count <= aDrives.Length) aDrives[oDriven.Count - 1](oForm);
+                        if (oDriven.Count - nBefore <= aDrives.Length) aDrives[oDriven.Count - nBefore - 1](oForm);
                     }
                     catch (Exception x)
                     {
@@ -157,6 +192,39 @@ namespace ValroZo.Tests
             Assert.Equal(("Lobby", "cam1.local"), (sName, sAddress));
         }
 
+        /// <summary>
+        /// The dome's protocol offers absolute and relative PTZ and a camera reset: Relative and a
+        /// reset every 48 hours are chosen, saved and shown again.
+        /// </summary>
+        [Fact]
+        public void General_PtzModeAndAutoReset_SavedAndReadBack()
+        {
+            List<string> oMessages = new List<string>();
+            string[] sModes = null;
+            Assert.Equal(10102, Show(1, oMessages, f =>
+            {
+                DialogInterface.GeneralDlg oPage = Page<DialogInterface.GeneralDlg>(f);
+                Control oPtz = Ui.Find<Control>(oPage, "camSettingsProtocolSelectorPtz");
+                DorrezoComboBoxV03 oModes = Ui.Find<DorrezoComboBoxV03>(Ui.Find<Control>(oPtz, "comboPtzMode"), "combo1");
+                sModes = Enumerable.Range(0, oModes.GetCount()).Select(i => oModes.GetString(i)).ToArray();
+                Pick(Ui.Find<Control>(oPtz, "comboPtzMode"), "combo1", 1);
+                Tick(Ui.Find<Control>(oPage, "CheckBoxAutoReset"));
+                Tick(Ui.Find<Control>(oPage, "radioAtEvery"));
+                Pick(oPage, "comboTimeAutoReset", 3);
+                Press(oPage, "BtnAccept");
+            }));
+            Assert.Equal(new[] { "Absolute - Bidirectional", "Relative - Bidirectional" }, sModes);
+            int nMode = -1, nResetMode = -1, nHours = -1;
+            bool bReset = false;
+            Show(1, oMessages, f =>
+            {
+                DialogInterface.GeneralDlg oPage = Page<DialogInterface.GeneralDlg>(f);
+                (nMode, bReset, nResetMode, nHours) = (oPage.GetPtzModeEx(), oPage.GetAutoResetCheck(), oPage.GetAutoResetMode(), oPage.GetAutoResetEveryHour());
+            });
+            Assert.Empty(oMessages);
+            Assert.Equal((0, true, 1, 48), (nMode, bReset, nResetMode, nHours));
+        }
+
         [Fact]
         public void General_AdjustButtonOpensTheVideoAdjustments()
         {
@@ -234,8 +302,9 @@ namespace ValroZo.Tests
         }
 
         /// <summary>
-        /// One PTZ camera named Gate recording on events: saved, shown again by the wizard; with no
-        /// fixed camera the Bridges dialog refuses (10104). The wizard then restores 2 + 2 cameras.
+        /// One PTZ camera named Gate with its home position, recording on events: saved, shown again
+        /// by the wizard; with no fixed camera the Bridges dialog refuses (10104). The wizard then
+        /// restores 2 + 2 cameras.
         /// </summary>
         [Fact]
         public void Wizard_AnswersSavedAndReadBack_BridgesNeedAFixedCamera()
@@ -249,6 +318,7 @@ namespace ValroZo.Tests
                 Press(f, "BtnNext");
                 Type(Ui.Find<Control>(f, "wizardPanelCamera1"), "tbCameraName", sName);
                 Press(f, "BtnNext");
+                Type(Ui.Find<Control>(f, "wizardPanelHomePos1"), "tbHomeName", sName + " home");
                 Press(f, "BtnNext");
                 Tick(Ui.Find<Control>(f, nMode == 2 ? "rbOptionOnEvent" : "rbOptionContinuous"));
                 Press(f, "BtnNext");
@@ -257,7 +327,7 @@ namespace ValroZo.Tests
             Assert.Equal(10104, Show(7, oMessages));
             Assert.Equal("Cannot Configure Bridges", oMessages.Last().Split('|')[0]);
             int nPtzRead = -1, nFixedRead = -1, nModeRead = -1;
-            string sNameRead = null;
+            string sNameRead = null, sHomeRead = null;
             Show(0, oMessages, f =>
             {
                 DialogInterface.WizardPanelCamCount oCount = Ui.Find<DialogInterface.WizardPanelCamCount>(f, "wizardPanelCamCount1");
@@ -265,12 +335,14 @@ namespace ValroZo.Tests
                 nModeRead = Ui.Find<DialogInterface.WizardPanelRecord>(f, "wizardPanelRecord1").GetEnableMode();
                 Press(f, "BtnNext");
                 sNameRead = Ui.Find<DialogInterface.WizardPanelCamera>(f, "wizardPanelCamera1").CameraName;
+                Press(f, "BtnNext");
+                sHomeRead = Ui.Find<DialogInterface.WizardPanelHomePos>(f, "wizardPanelHomePos1").HomePosition;
             });
-            Assert.Equal((1, 0, 2, "Gate"), (nPtzRead, nFixedRead, nModeRead, sNameRead));
+            Assert.Equal((1, 0, 2, "Gate", "Gate home"), (nPtzRead, nFixedRead, nModeRead, sNameRead, sHomeRead));
             Assert.Equal(10102, Show(0, oMessages, f => aRun(f, 2, 2, "Camera 1", 1)));
         }
 
-        [Fact(Skip = "Passes alone, fails now and then in the full run (depends on the order of the tests); to be made independent")]
+        [Fact]
         public void SystemWizardButton_OpensTheWizard()
         {
             List<string> oMessages = new List<string>();

@@ -71,6 +71,26 @@ namespace ValroZo
 				alarmDlg1.SetAlarmInput(nInputNo, pInput[0] != 0, pInput[1] != 0, *(int*)(pInput + 4), *(int*)(pInput + 8));
 			}
 			alarmDlg1.ClearAllAlarmOutputVariable();
+			// The zone rules choose among the camera's detection (1) and transition (2) zones,
+			// the zone types 0 and 1 of the rules' grid.
+			for (int nZoneType = 1; nZoneType <= 2; nZoneType++)
+			{
+				int nPatterns = Module1.CfgServerGetPatternCount(ref *m_pConfigTemp, nZoneType, m_nCamNo);
+				for (int nPattern = 0; nPattern < nPatterns; nPattern++)
+				{
+					Module1.RecordClear(pRecord, ALARM_SIZE);
+					Module1.CfgServerGetPattern(ref *m_pConfigTemp, nZoneType, m_nCamNo, nPattern, ref *(stCfgFileZonePattern*)pRecord, ref *(stCfgFileMotionZonePattern*)pRecord);
+					alarmDlg1.AddZonePattern(nZoneType - 1, new string((sbyte*)pRecord));
+					int nZones = Module1.CfgServerGetZoneCount(ref *m_pConfigTemp, nZoneType, m_nCamNo, 0, 0, nPattern, 0);
+					for (int nZone = 0; nZone < nZones; nZone++)
+					{
+						if (Module1.CfgServerGetZone(ref *m_pConfigTemp, nZoneType, m_nCamNo, nPattern, 0, 0, nZone, ref *(stCfgFileZone*)pRecord, 0))
+						{
+							alarmDlg1.AddZone(nZoneType - 1, nPattern, new string((sbyte*)pRecord));
+						}
+					}
+				}
+			}
 			int nOutputCount = Module1.CfgServerGetCustomAlarmOutputCount(ref *m_pConfigTemp, m_nCamNo, m_nPatternNo);
 			for (int nPos = 0; nPos < nOutputCount; nPos++)
 			{

@@ -14,12 +14,14 @@ namespace ValroZo
     /// use-sub-stream at 1044, sub-stream URL at 1048; video standard, camera and server live
     /// profiles, camera use-rec flag, camera rec profile, server use-rec flag, server rec profile,
     /// video server, camera and server stream IDs at 1304 to 1340), the order the SDK's
-    /// VSCChangePtzSettings and VSCChangeVideoSource take them in.
+    /// VSCChangePtzSettings and VSCChangeVideoSource take them in; stCfgFileMaintenance (16 bytes:
+    /// auto-reset on, its mode (0 every day, 1 at every), hour of the day, interval in hours).
     /// </summary>
     public partial class GeneralForm
     {
         internal const int COMMUNICATION_SIZE = 840;
         internal const int VIDEOSOURCE_SIZE = 1344;
+        private const int MAINTENANCE_SIZE = 16;
 
         /// <summary>
         /// Brands, models (the calibrations) and their protocols, the capture boards' inputs and
@@ -41,7 +43,6 @@ namespace ValroZo
                     this.generalDlg1.AddBrand(nId, new string(pName), bNetwork, bPtz, bFixed);
                 }
             }
-            this.generalDlg1.DoneAddBrand(true);
             List<int[]> oProtocols = new List<int[]>();
             this.generalDlg1.BeginAddModel();
             nCount = Module1.bcw(this.m_pSystemConnection);
@@ -57,6 +58,9 @@ namespace ValroZo
                 }
             }
             this.generalDlg1.DoneAddModel();
+            // The brands last: their list fills the models of the brand selected, which the
+            // models' own Done does not.
+            this.generalDlg1.DoneAddBrand(true);
             this.generalDlg1.BeginAddProtocol();
             this.generalDlg1.ClearStreamProfileList();
             // The profiles' description (80 bytes) starts with the number of live profiles.
@@ -108,20 +112,24 @@ namespace ValroZo
             this.generalDlg1.SetTrackingType(nLicense);
             byte* pComm = stackalloc byte[COMMUNICATION_SIZE];
             Module1.RecordClear(pComm, COMMUNICATION_SIZE);
-            if (Module1.CfgServerGetCommunication(ref *this.m_pConfigTemp, this.m_nCamNo, ref *(stCfgFileCommunication*) pComm))
+            bool bComm = Module1.CfgServerGetCommunication(ref *this.m_pConfigTemp, this.m_nCamNo, ref *(stCfgFileCommunication*) pComm);
+            int* c = (int*) pComm;
+            // A camera without settings yet keeps the page's choice, set again so that the PTZ
+            // modes follow its protocol.
+            int nBrand = bComm ? c[209] : this.generalDlg1.GetBrandCurrent(), nModel = bComm ? c[2] : this.generalDlg1.GetModelCurrent();
+            int nProtocol = bComm ? c[1] : this.generalDlg1.GetProtocolCurrent(), nConnection = bComm ? c[204] : this.generalDlg1.GetConnectionTypeCurrent();
+            if (nType == 1)
             {
-                int* c = (int*) pComm;
-                int nBrand = c[209], nModel = c[2], nProtocol = c[1], nConnection = c[204];
-                if (nType == 1)
-                {
-                    this.generalDlg1.SetCamera(nBrand, nModel, nProtocol, nBrand, nModel, nProtocol, -1, -1, -1, -1, -1, -1);
-                    this.generalDlg1.SetCamConnectionTypePtz(nConnection);
-                }
-                else
-                {
-                    this.generalDlg1.SetCamera(-1, -1, -1, -1, -1, -1, nBrand, nModel, nProtocol, nBrand, nModel, nProtocol);
-                    this.generalDlg1.SetCamConnectionTypeFixed(nConnection);
-                }
+                this.generalDlg1.SetCamera(nBrand, nModel, nProtocol, nBrand, nModel, nProtocol, -1, -1, -1, -1, -1, -1);
+                this.generalDlg1.SetCamConnectionTypePtz(nConnection);
+            }
+            else
+            {
+                this.generalDlg1.SetCamera(-1, -1, -1, -1, -1, -1, nBrand, nModel, nProtocol, nBrand, nModel, nProtocol);
+                this.generalDlg1.SetCamConnectionTypeFixed(nConnection);
+            }
+            if (bComm)
+            {
                 this.generalDlg1.SetPtzMode(c[3]);
                 this.generalDlg1.Port = c[4];
                 this.generalDlg1.CameraID = c[5];
@@ -153,6 +161,14 @@ namespace ValroZo
                 this.generalDlg1.SetNetServerSubStreamProfile(v[332]);
                 this.generalDlg1.SetNetCamStreamID(v[334]);
                 this.generalDlg1.SetNetServerStreamID(v[335]);
+            }
+            int* m = stackalloc int[MAINTENANCE_SIZE / 4];
+            if (Module1.ServerSystemGetMaintenance(this.m_pConfigTemp, this.m_nCamNo, (stCfgFileMaintenance*) m))
+            {
+                this.generalDlg1.SetAutoResetCheck(m[0] != 0);
+                this.generalDlg1.SetAutoResetMode(m[1]);
+                this.generalDlg1.SetAutoResetDailyHour(m[2]);
+                this.generalDlg1.SetAutoResetEveryHour(m[3]);
             }
         }
 
@@ -221,6 +237,12 @@ namespace ValroZo
             v[334] = c[206];
             v[335] = c[207];
             Module1.CfgServerSetVideoSource(ref *this.m_pConfigTemp, this.m_nCamNo, ref *(stCfgFileVideoSource*) pVideo);
+            int* m = stackalloc int[MAINTENANCE_SIZE / 4];
+            m[0] = this.generalDlg1.GetAutoResetCheck() ? 1 : 0;
+            m[1] = this.generalDlg1.GetAutoResetMode();
+            m[2] = this.generalDlg1.GetAutoResetDailyHour();
+            m[3] = this.generalDlg1.GetAutoResetEveryHour();
+            Module1.ServerSystemSetMaintenance(this.m_pConfigTemp, this.m_nCamNo, (stCfgFileMaintenance*) m);
         }
 
         /// <summary>

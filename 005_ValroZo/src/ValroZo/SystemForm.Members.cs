@@ -32,6 +32,7 @@ namespace ValroZo
 			m_pLicenseInfo = (stLicenseInfo*)AllocBlock(512);
 			m_pRegInfo = (stRegInfo*)AllocBlock(2048);
 			m_pEmailSettingsTemp = (stCfgFileEmailSettings*)AllocBlock(2316);
+			*(short*)((byte*)m_pEmailSettingsTemp + 258) = 25;	// the e-mail form's port until the server has settings
 			m_pFtpSettingsTemp = (stCfgFileFtpSettings*)AllocBlock(FTP_SETTINGS_SIZE);
 			m_pUserAccountTemp = (stCfgFileUserAccount*)AllocBlock(UserAccountForm.USER_ACCOUNT_SIZE);
 			m_pCamPackVersion = (sbyte*)AllocBlock(256);

@@ -11,11 +11,15 @@ namespace ValroZo
     /// protocol, connection type at 256 to 272, address at 276, port at 532, user name at 536,
     /// password at 792, PTZ mode, COM port, camera ID, baud rate, video input at 1048 to 1064,
     /// home position name at 1068, RTSP URL at 1324, licence type at 1580); each camera is also
-    /// written as the General dialog writes it, and its recording mode as the Recording dialog's.
+    /// written as the General dialog writes it, its recording mode as the Recording dialog's, and
+    /// a PTZ camera's home position as a preset that its first profile (stCfgFileProfile, home
+    /// preset number plus one at 256) returns to.
     /// </summary>
     public partial class WizardForm
     {
         private const int WIZARD_CAMERA_SIZE = 1584;
+        private const int PROFILE_SIZE = 364;
+        private const int PRESET_SIZE = 288;
 
         /// <summary>
         /// A camera's answers; -1 leaves the page's own default.
@@ -48,6 +52,8 @@ namespace ValroZo
             sbyte* pName = stackalloc sbyte[256];
             byte* pComm = stackalloc byte[GeneralForm.COMMUNICATION_SIZE];
             byte* pVideo = stackalloc byte[GeneralForm.VIDEOSOURCE_SIZE];
+            byte* pProfile = stackalloc byte[PROFILE_SIZE];
+            byte* pPreset = stackalloc byte[PRESET_SIZE];
             int nPtz = 0;
             for (int i = 0; i < nCount; i++)
             {
@@ -83,6 +89,12 @@ namespace ValroZo
                 {
                     oCamera.nLocalSource = ((int*) pVideo)[2];
                     oCamera.sRtspUrl = new string((sbyte*) (pVideo + 788));
+                }
+                // The home position is the preset the camera's first profile returns to.
+                int nHome = Module1.CfgServerGetProfile(ref *this.m_pConfigTemp, i, 0, ref *(stCfgFileProfile*) pProfile) ? *(int*) (pProfile + 256) : 0;
+                if (oCamera.nType == 1 && nHome > 0 && Module1.ServerSystemGetPreset(this.m_pConfigTemp, i, nHome - 1, (stCfgFilePreset*) pPreset))
+                {
+                    oCamera.sHome = new string((sbyte*) pPreset);
                 }
                 nPtz += oCamera.nType == 1 ? 1 : 0;
                 this.m_oCameras.Add(oCamera);
@@ -124,7 +136,6 @@ namespace ValroZo
                     this.wizardPanelCamera1.AddBrand(nId, new string(pName), bNetwork, bPtz, bFixed);
                 }
             }
-            this.wizardPanelCamera1.DoneAddBrand(true);
             List<int[]> oProtocols = new List<int[]>();
             this.wizardPanelCamera1.BeginAddModel();
             nCount = Module1.bcw(this.m_pSystemConnection);
@@ -140,6 +151,9 @@ namespace ValroZo
                 }
             }
             this.wizardPanelCamera1.DoneAddModel();
+            // The brands last: their list fills the models of the brand selected, which the
+            // models' own Done does not.
+            this.wizardPanelCamera1.DoneAddBrand(true);
             this.wizardPanelCamera1.BeginAddProtocol();
             foreach (int[] oProtocol in oProtocols)
             {
@@ -347,6 +361,8 @@ namespace ValroZo
             byte* pComm = stackalloc byte[GeneralForm.COMMUNICATION_SIZE];
             byte* pVideo = stackalloc byte[GeneralForm.VIDEOSOURCE_SIZE];
             byte* pRecord = stackalloc byte[36];
+            byte* pProfile = stackalloc byte[PROFILE_SIZE];
+            byte* pPreset = stackalloc byte[PRESET_SIZE];
             sbyte* pName = stackalloc sbyte[256];
             while (Module1.ServerSystemGetCameraCount(this.m_pConfigTemp) < nCount)
             {
@@ -387,6 +403,17 @@ namespace ValroZo
                 Module1.RecordClear(pRecord, 36);
                 *(int*) pRecord = nMode;
                 Module1.CfgServerSetRecording(ref *this.m_pConfigTemp, i, ref *(stCfgFileRecording*) pRecord);
+                if (o.nType == 1 && o.sHome.Length > 0)
+                {
+                    // The home position: the camera's first preset, home of its first profile.
+                    Module1.RecordClear(pPreset, PRESET_SIZE);
+                    Native.CopyString((sbyte*) pPreset, 256u, o.sHome);
+                    Module1.ServerSystemAddPreset(this.m_pConfigTemp, i, (stCfgFilePreset*) pPreset);
+                    Module1.RecordClear(pProfile, PROFILE_SIZE);
+                    Native.CopyString((sbyte*) pProfile, 256u, "Profile 1");
+                    *(int*) (pProfile + 256) = 1;
+                    Module1.CfgServerAddProfile(ref *this.m_pConfigTemp, i, ref *(stCfgFileProfile*) pProfile);
+                }
             }
             Module1.ServerSystemSetDvrSettings(this.m_pConfigTemp, (stCfgFileDvrSettings*) &nDrives);
             return true;

@@ -34,6 +34,20 @@ namespace ValroZo
             return nLicenseType;
         }
 
+        /// <summary>
+        /// The dialog numbers the types as BriveVan.ZoneTypes (3 dimension, 4 motion, 5 all); this
+        /// form and the configuration functions as above (3 all, 4 dimension, 5 motion).
+        /// </summary>
+        private static int FormZoneType(int nDialogType)
+        {
+            return nDialogType == 3 ? 4 : nDialogType == 4 ? 5 : nDialogType == 5 ? 3 : nDialogType;
+        }
+
+        private static int DialogZoneType(int nFormType)
+        {
+            return nFormType == 4 ? 3 : nFormType == 5 ? 4 : nFormType == 3 ? 5 : nFormType;
+        }
+
         private static string DefaultPatternName(int nPatternNo)
         {
             return "Pattern " + (nPatternNo + 1).ToString();
@@ -139,17 +153,17 @@ namespace ValroZo
             {
                 foreach (int nType in new int[] { 0, 1, 2, 5 })
                 {
-                    zoneDlg1.ClearPatternList(nType);
+                    zoneDlg1.ClearPatternList(DialogZoneType(nType));
                     string[] sNames = GetPatternNames(nType);
                     foreach (string sName in sNames)
                     {
-                        zoneDlg1.AddPattern(sName, nType);
+                        zoneDlg1.AddPattern(sName, DialogZoneType(nType));
                     }
                     if (sNames.Length == 0)
                     {
-                        zoneDlg1.AddPattern(DefaultPatternName(0), nType);
+                        zoneDlg1.AddPattern(DefaultPatternName(0), DialogZoneType(nType));
                     }
-                    zoneDlg1.SetPattern(0, nType);
+                    zoneDlg1.SetPattern(0, DialogZoneType(nType));
                 }
                 AllZonesLoadSelectedPatterns();
             }

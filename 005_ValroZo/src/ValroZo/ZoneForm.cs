@@ -841,7 +841,7 @@ namespace ValroZo
             m_nPatternNo = 0;
 
             int nType = (int)e.nParam1;
-            m_nZoneType = nType;
+            m_nZoneType = FormZoneType(nType);
 
             this.zoneDlg1.SetZoneType(nType);
 

@@ -58,6 +58,8 @@ namespace ElsaLix
         }
 
         private System.Threading.Thread m_oPlaybackThread;
+        private readonly object m_oSeekLock = new object();
+        private bool m_bSeekDone;
 
         /// <summary>
         /// Skin, the slots' video windows, the dialog and progress for the log downloader, the
@@ -91,7 +93,8 @@ namespace ElsaLix
 
         /// <summary>
         /// The slots' frames are pulled and handed on in the order and at the pace the sync helper
-        /// gives; an active slot with nothing recorded at its position reports an empty frame.
+        /// gives; an active slot with nothing recorded at its position reports an empty frame. The
+        /// frames still held when the slots are moved to another time are from before: dropped.
         /// </summary>
         private unsafe void PlaybackThread()
         {
@@ -101,59 +104,72 @@ namespace ElsaLix
             long[] nExport = new long[12];
             while (!this.m_bClosing)
             {
-                for (int i = 0; i < 4; i++)
-                {
-                    CVstPlaybackViewer* pViewer = (CVstPlaybackViewer*)*(int*)((byte*)this.m_pMultiPlaybackViewer + i * 1044 + 2076);
-                    if (pFrames[i] != null || !Module1.IsSlotActive(this.m_pMultiPlaybackViewer, i))
-                    {
-                        continue;
-                    }
-                    byte* pFrame = null;
-                    int nW = 0, nH = 0, nFlags = 0, nStatus = 0, nObjects = 0;
-                    long nSize = 0, nUtc = 0;
-                    if (Module1.PlaybackGetNextFrame(pViewer, &pFrame, &nW, &nH, &nFlags, &nStatus, &nSize, &nUtc, null, &nObjects) && nUtc == *(long*)((byte*)this.m_pCurrentFrameTime[i] + 240))
-                    {
-                        Module1.PlaybackReleaseFrame(pViewer, pFrame);
-                    }
-                    else if (pFrame != null)
-                    {
-                        pFrames[i] = pFrame;
-                        nSizes[i * 2] = nW;
-                        nSizes[i * 2 + 1] = nH;
-                        nExport[i * 2] = nStatus;
-                        nExport[i * 2 + 1] = nSize;
-                        nExport[8 + i] = nUtc;
-                        Module1.SyncHelperUpdateUTCFromCamera(pSync, i, nUtc);
-                    }
-                    else if (Module1.PlaybackIsConnected(pViewer) && *(long*)((byte*)this.m_pCurrentFrameTime[i] + 240) != 0)
-                    {
-                        this.OnVideoCallback(i, null, 0, 0, 0, 0, 0, 0, 0, null, 0);
-                    }
-                }
                 uint nSleep = 0;
-                int nIdx = -1;
-                long nResync = 0;
-                if (pSync->nEnabledCamCount > 0)
+                lock (this.m_oSeekLock)
                 {
-                    Module1.SyncHelperCalculateWaitingTime(pSync, &nSleep, &nIdx, &nResync);
-                }
-                if (nIdx >= 0 && pFrames[nIdx] != null)
-                {
-                    Module1.VideoCallbackTrampoline(this.m_pVideoCallback, nIdx, pFrames[nIdx], nSizes[nIdx * 2], nSizes[nIdx * 2 + 1], 0, (int)nExport[nIdx * 2], nExport[nIdx * 2 + 1], nExport[8 + nIdx], Module1.SyncHelperGetCurrentTime(pSync), null, 0);
-                    Module1.PlaybackReleaseFrame((CVstPlaybackViewer*)*(int*)((byte*)this.m_pMultiPlaybackViewer + nIdx * 1044 + 2076), pFrames[nIdx]);
-                    pFrames[nIdx] = null;
-                }
-                for (int i = 0; i < 4; i++)
-                {
-                    if (pFrames[i] != null && (pSync->nLastFrameTime[i] == 0 || !Module1.IsSlotActive(this.m_pMultiPlaybackViewer, i)))
+                    for (int i = 0; this.m_bSeekDone && i < 4; i++)
                     {
-                        Module1.PlaybackReleaseFrame((CVstPlaybackViewer*)*(int*)((byte*)this.m_pMultiPlaybackViewer + i * 1044 + 2076), pFrames[i]);
-                        pFrames[i] = null;
+                        if (pFrames[i] != null)
+                        {
+                            Module1.PlaybackReleaseFrame((CVstPlaybackViewer*)*(int*)((byte*)this.m_pMultiPlaybackViewer + i * 1044 + 2076), pFrames[i]);
+                            pFrames[i] = null;
+                        }
+                        pSync->nLastFrameTime[i] = 0;
                     }
-                }
-                if (nResync != 0)
-                {
-                    Module1.SeekAllSlots(this.m_pMultiPlaybackViewer, nResync);
+                    this.m_bSeekDone = false;
+                    for (int i = 0; i < 4; i++)
+                    {
+                        CVstPlaybackViewer* pViewer = (CVstPlaybackViewer*)*(int*)((byte*)this.m_pMultiPlaybackViewer + i * 1044 + 2076);
+                        if (pFrames[i] != null || !Module1.IsSlotActive(this.m_pMultiPlaybackViewer, i))
+                        {
+                            continue;
+                        }
+                        byte* pFrame = null;
+                        int nW = 0, nH = 0, nFlags = 0, nStatus = 0, nObjects = 0;
+                        long nSize = 0, nUtc = 0;
+                        if (Module1.PlaybackGetNextFrame(pViewer, &pFrame, &nW, &nH, &nFlags, &nStatus, &nSize, &nUtc, null, &nObjects) && nUtc == *(long*)((byte*)this.m_pCurrentFrameTime[i] + 240))
+                        {
+                            Module1.PlaybackReleaseFrame(pViewer, pFrame);
+                        }
+                        else if (pFrame != null)
+                        {
+                            pFrames[i] = pFrame;
+                            nSizes[i * 2] = nW;
+                            nSizes[i * 2 + 1] = nH;
+                            nExport[i * 2] = nStatus;
+                            nExport[i * 2 + 1] = nSize;
+                            nExport[8 + i] = nUtc;
+                            Module1.SyncHelperUpdateUTCFromCamera(pSync, i, nUtc);
+                        }
+                        else if (Module1.PlaybackIsConnected(pViewer) && *(long*)((byte*)this.m_pCurrentFrameTime[i] + 240) != 0)
+                        {
+                            this.OnVideoCallback(i, null, 0, 0, 0, 0, 0, 0, 0, null, 0);
+                        }
+                    }
+                    int nIdx = -1;
+                    long nResync = 0;
+                    if (pSync->nEnabledCamCount > 0)
+                    {
+                        Module1.SyncHelperCalculateWaitingTime(pSync, &nSleep, &nIdx, &nResync);
+                    }
+                    if (nIdx >= 0 && pFrames[nIdx] != null)
+                    {
+                        Module1.VideoCallbackTrampoline(this.m_pVideoCallback, nIdx, pFrames[nIdx], nSizes[nIdx * 2], nSizes[nIdx * 2 + 1], 0, (int)nExport[nIdx * 2], nExport[nIdx * 2 + 1], nExport[8 + nIdx], Module1.SyncHelperGetCurrentTime(pSync), null, 0);
+                        Module1.PlaybackReleaseFrame((CVstPlaybackViewer*)*(int*)((byte*)this.m_pMultiPlaybackViewer + nIdx * 1044 + 2076), pFrames[nIdx]);
+                        pFrames[nIdx] = null;
+                    }
+                    for (int i = 0; i < 4; i++)
+                    {
+                        if (pFrames[i] != null && (pSync->nLastFrameTime[i] == 0 || !Module1.IsSlotActive(this.m_pMultiPlaybackViewer, i)))
+                        {
+                            Module1.PlaybackReleaseFrame((CVstPlaybackViewer*)*(int*)((byte*)this.m_pMultiPlaybackViewer + i * 1044 + 2076), pFrames[i]);
+                            pFrames[i] = null;
+                        }
+                    }
+                    if (nResync != 0)
+                    {
+                        Module1.SeekAllSlots(this.m_pMultiPlaybackViewer, nResync);
+                    }
                 }
                 Module1.Sleep(nSleep < 20 ? 20 : nSleep);
             }
@@ -316,7 +332,11 @@ namespace ElsaLix
             *(long*)((byte*)this.m_pCurrentDay + 240) = nUtcTime;
             if (this.m_pMultiPlaybackViewer != null)
             {
-                Module1.SeekAllSlots(this.m_pMultiPlaybackViewer, nUtcTime);
+                lock (this.m_oSeekLock)
+                {
+                    Module1.SeekAllSlots(this.m_pMultiPlaybackViewer, nUtcTime);
+                    this.m_bSeekDone = true;
+                }
                 if ((bDayChanged || this.m_bMustReloadLog) && this.m_nCamIdx[this.m_nWndPos] >= 0)
                 {
                     this.RequestLogFile(this.m_pCurrentDay, true, false, true, true);

@@ -6,6 +6,8 @@ using ClientInterface;
 using VstDefines;
 
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("BradeLia.Tests")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("ValroZo")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("ElsaLix")]
 namespace DorrezoCentralMonitor
 {
     /// <summary>

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 /// Answers the stand-in library's user32 window calls (SetWindowPos, SetForegroundWindow, GetWindow,
 /// GetSystemMetrics, GetComboBoxInfo) with the WinForms controls whose handles they name.
 /// </summary>
-internal static class StandInWindows
+public static class StandInWindows
 {
     private delegate IntPtr WindowCall(int nOp, IntPtr hWnd, IntPtr a, IntPtr b, IntPtr c, IntPtr d, IntPtr e, IntPtr f);
 
@@ -16,7 +16,7 @@ internal static class StandInWindows
 
     private static WindowCall s_fnCall;
 
-    internal static void Register()
+    public static void Register()
     {
         s_fnCall = Call;
         standin_register_window_calls(s_fnCall);
