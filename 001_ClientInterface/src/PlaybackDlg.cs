@@ -380,13 +380,17 @@ namespace ClientInterface
         // The log is read on the downloader's worker thread; what was read is listed at once on the
         // thread that made the dialog, without waiting for it (the owner may be waiting for the worker).
         private List<stLogEntry> m_oLoadedEntries = new List<stLogEntry>();
+        private int m_nLoadCount;
         private readonly System.Threading.SynchronizationContext m_oDialogContext = System.Threading.SynchronizationContext.Current;
 
         private void ShowLoadedEntries()
         {
             List<stLogEntry> oEntries = m_oLoadedEntries;
+            int nLoad = System.Threading.Interlocked.Increment(ref m_nLoadCount);
             MethodInvoker oShow = () =>
             {
+                if (nLoad != m_nLoadCount)
+                    return; // a later load is listed (Mono may run posted calls out of order)
                 m_oLogEntries = oEntries;
                 listLog.Clear();
                 listLog.BatchModeBegin();

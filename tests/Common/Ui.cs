@@ -55,6 +55,9 @@ namespace Tests.Common
             if (oErr != null) throw new TargetInvocationException(oErr.Message, oErr);
         }
 
+        /// <summary>Queues the action on the UI thread without waiting (it may open a modal dialog).</summary>
+        public static void Post(Action a) => s_oPump.BeginInvoke((MethodInvoker)(() => a()));
+
         public static T Run<T>(Func<T> f)
         {
             T r = default(T);

@@ -82,11 +82,7 @@ namespace ElsaLix.Tests
         static DateTime[] FrameTimes(PlaybackForm oForm) => Ui.Run(() => Enumerable.Range(0, 4).Select(i => LocalFrameTime(oForm, i)).ToArray());
 
         // Runs an action on the UI thread without waiting for it (it may open a modal dialog).
-        static void Post(Action a)
-        {
-            Form oPump = Ui.Run(() => Application.OpenForms[0]);
-            oPump.BeginInvoke((MethodInvoker)(() => a()));
-        }
+        static void Post(Action a) => Ui.Post(a);
 
         // The visible form the user sees next.
         static Form WaitFor(Func<Form, bool> oIsDialog)
