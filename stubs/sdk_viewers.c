@@ -673,7 +673,7 @@ static void *pb_thread(void *arg)
     {
         vpv_t *v = vpv(hnd);
         if (!v || !v->open || v->closing) break;
-        if (v->callback_mode && v->cb && (v->playing || v->exp_status == 1))
+        if (v->callback_mode && v->cb && (v->playing || v->exp_status == 1 || v->exp_status == 3))
         {
             unsigned char *b;
             int w, hh;
@@ -833,14 +833,14 @@ void VPVExportStop(int h)
 {
     vpv_t *v = vpv(h);
     if (!v) return;
-    if (v->exp_status == 1) v->exp_status = 2;
+    v->exp_status = v->exp_status == 1 ? 2 : 0; /* stopped while going on, or an ended export left behind */
     VPVPlaybackNavigate(h, 2, 1);
 }
 
 /* The day's recording log, as the playback dialog reads it: one line per recorded hour of the
    (local) day holding utc, up to now: HH:MM:SS.mmm|<camera>|0|Recording (type 0: recording, not an
    event). 0 written, 11 not connected, 3 no room. */
-static int write_log(vpv_t *v, long long utc, char *name, int dim)
+static int write_log(vpv_t *v, int h, long long utc, char *name, int dim)
 {
     if (!v || !v->open) return 11;
     time_t secs = (time_t)(ft_to_ms(utc) / 1000);
@@ -851,7 +851,7 @@ static int write_log(vpv_t *v, long long utc, char *name, int dim)
     char dir[1024];
     sdk_path(dir, sizeof dir, "transfer");
     mkdir(dir, 0755);
-    snprintf(v->log_file, sizeof v->log_file, "%s/log-%d-%d-%lld.txt", dir, (int)getpid(), v->cam, day / 1000);
+    snprintf(v->log_file, sizeof v->log_file, "%s/log-%d-%d-%d-%lld.txt", dir, (int)getpid(), h, v->cam, day / 1000);
     FILE *f = fopen(v->log_file, "w");
     if (!f) return 3;
     for (long long t = day; t < day + 86400000LL && t < now; t += 3600000LL)
@@ -865,7 +865,7 @@ static int write_log(vpv_t *v, long long utc, char *name, int dim)
 int VPVRequestLogFile(int h, long long utc, char *name, int dim, unsigned char cancel_if_big)
 {
     (void)cancel_if_big;
-    return write_log(vpv(h), utc, name, dim);
+    return write_log(vpv(h), h, utc, name, dim);
 }
 
 int VPVRequestLogFileBegin(int h, long long utc, int32_t *progress)
@@ -892,7 +892,7 @@ int VPVRequestLogFileDone(int h, char *name, int dim)
 {
     vpv_t *v = vpv(h);
     if (!v || !v->open) return 11;
-    return write_log(v, v->log_day, name, dim);
+    return write_log(v, h, v->log_day, name, dim);
 }
 
 /* ---- VVDS: the video display system; paints nothing, records ---- */

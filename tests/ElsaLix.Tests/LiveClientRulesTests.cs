@@ -16,8 +16,10 @@ namespace ElsaLix.Tests
         {
             string sDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "elsalix-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
             System.IO.Directory.CreateDirectory(sDir);
-            Environment.SetEnvironmentVariable("STANDIN_SERVER_DIR", sDir);
-            Environment.SetEnvironmentVariable("STANDIN_CLIENT_DIR", sDir);
+            // The stand-in reads its folders once per process: keep those another test class set.
+            foreach (string sVar in new[] { "STANDIN_SERVER_DIR", "STANDIN_CLIENT_DIR" })
+                if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable(sVar)))
+                    Environment.SetEnvironmentVariable(sVar, sDir);
         }
 
         // main's options reach the main window: the prefix in any case, an unknown option ignored,
@@ -25,6 +27,9 @@ namespace ElsaLix.Tests
         [Fact]
         public void MainHandsItsOptionsToTheMainWindow()
         {
+            // Mono posts every SynchronizationContext call to the thread that made the first one:
+            // that is the tests' UI thread, which outlives this test's own.
+            global::Tests.Common.Ui.Run(() => { });
             MainForm oForm = null;
             Exception oError = null;
             Thread t = new Thread(() =>
@@ -55,8 +60,9 @@ namespace ElsaLix.Tests
             Assert.Equal(9393, *(int*)(p + 260));
             Assert.Equal("admin", new string((sbyte*)(p + 264)));
             Assert.Equal("secret", new string((sbyte*)(p + 520)));
-            oForm.Invoke((MethodInvoker)(() => Application.ExitThread()));
-            t.Join(5000);
+            // Closed as the user closes it: main's loop ends and main returns.
+            oForm.Invoke((MethodInvoker)(() => oForm.Close()));
+            Assert.True(t.Join(60000));
         }
 
         // Mono's FieldInfo.GetValue reads through a pointer field; the field itself is loaded here.

@@ -123,7 +123,7 @@ namespace ElsaLix.Tests
 
         // The camera opens at the hour of now with its day's recording log listed; play moves on at
         // the normal speed, fast forward twice as fast, and picking a log entry jumps to it.
-        [Fact(Skip = "open: in a fresh CI run the day's log now and then does not list every hour within 60 s (passes alone and in repeated runs; the four-slot test plays the same path)")]
+        [Fact]
         public void PlaybackPlaysTheChosenTimeAtTheSpeedsChosen()
         {
             PlaybackForm oForm = OpenPlayback();
@@ -203,7 +203,7 @@ namespace ElsaLix.Tests
         // The screenshot zoomed in and saved where the user chose; then a video exported there with
         // its progress shown to the end; to a folder that cannot be written, the export fails
         // (status 3, as the export's progress reports a failure).
-        [Fact(Skip = "open: now and then the export to a folder that cannot be written reports status 2, not 3 (passes in repeated runs)")]
+        [Fact]
         public void ImageAndVideoAreExportedWhereTheUserChose()
         {
             PlaybackForm oForm = OpenPlayback();
@@ -295,6 +295,63 @@ namespace ElsaLix.Tests
             Assert.True(Module1.GetServer(pNext, nCount, &oServerRecord));
             Assert.Equal("Lab Server", new string(oServerRecord.szName));
             Assert.Equal(9393, oServerRecord.nPort);
+        }
+
+        // Groups in the client setup: two added with their cameras, swapped, the first renamed, the
+        // other deleted after the question; the next start reads the one left, cameras and all.
+        [Fact]
+        public void ClientSetupAddsReordersModifiesAndDeletesGroups()
+        {
+            CConfigClientSystem* pConfig = (CConfigClientSystem*)Ui.Run(() => { CConfigClientSystem* p = Module1.ayb((CConfigClientSystem*)Module1.@new(12u)); Module1.LoadConfig(p); return (IntPtr)p; }).ToPointer();
+            stCCfgFileServer oServerRecord = new stCCfgFileServer();
+            Module1.CopyAnsiString(oServerRecord.szName, 256u, "Group Server");
+            Module1.AddServer(pConfig, &oServerRecord);
+            int nGroups = Module1.GetGroupCount(pConfig);
+            LocalSetupForm oSetup = Ui.Run(() => { LocalSetupForm f = new LocalSetupForm(true); f.SetOriginalConfig(pConfig); return f; });
+            ClientInterface.LocalSetupDlg oDlg = Ui.Run(() => Ui.Find<ClientInterface.LocalSetupDlg>(oSetup, "UILocalSetupDlg"));
+            Action<string, EventArgs> raise = (sEvent, e) => typeof(ClientInterface.LocalSetupDlg).GetMethod("On" + sEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oDlg, new object[] { e });
+            Action<Action, string, int[]> group = (oOpen, sName, aCams) =>
+            {
+                Post(oOpen);
+                Form oGroup = WaitFor(f => f is GroupSetupForm);
+                Ui.Run(() =>
+                {
+                    ClientInterface.GroupSetupDlg oGroupDlg = Ui.Find<ClientInterface.GroupSetupDlg>(oGroup, "UIGroupSetupDlg");
+                    oGroupDlg.SetGroupName(sName);
+                    foreach (int nCam in aCams) Assert.True(oGroupDlg.AddCamera(0, nCam));
+                });
+                Post(() => Ui.Click(Ui.Find<Control>(oGroup, "BtnAccept")));
+                Assert.True(WaitUntil(() => Ui.Run(() => oGroup.IsDisposed)));
+            };
+            ManualResetEvent oSetupClosed = new ManualResetEvent(false);
+            Ui.Run(() => oSetup.FormClosed += (s, e) => oSetupClosed.Set());
+            Post(() => oSetup.ShowDialog());
+            WaitFor(f => f == oSetup);
+            group(() => raise("ButtonAddGroup", EventArgs.Empty), "Entrance", new[] { 0, 2 });
+            group(() => raise("ButtonAddGroup", EventArgs.Empty), "Yard", new[] { 1 });
+            Ui.Run(() => raise("SwitchOrderGroup", new VstPublicDelegates.SimpleEventArgs(nGroups, nGroups + 1)));
+            group(() => raise("ButtonModifyGroup", new VstPublicDelegates.SimpleEventArgs(nGroups)), "Back Yard", new[] { 3 });
+            Modal(() => raise("ButtonDeleteGroup", new VstPublicDelegates.SimpleEventArgs(nGroups + 1)), f => f is GalraRo.MsgBox, f => Ui.Click(Ui.Find<GalraRo.VstButtonV03>(f, "btnYes"), 5, 5));
+            Post(() => Ui.Click(Ui.Find<Control>(oSetup, "BtnAccept")));
+            Assert.True(oSetupClosed.WaitOne(60000));
+            Ui.Run(() =>
+            {
+                CConfigClientSystem* pModified;
+                oSetup.GetModifiedConfig(&pModified);
+                Module1.CopyConfigTo(pModified, pConfig);
+                Module1.SaveConfig(pConfig);
+                oSetup.Dispose();
+            });
+            CConfigClientSystem* pNext = (CConfigClientSystem*)Ui.Run(() => { CConfigClientSystem* p = Module1.ayb((CConfigClientSystem*)Module1.@new(12u)); Module1.LoadConfig(p); return (IntPtr)p; }).ToPointer();
+            Assert.Equal(nGroups + 1, Module1.GetGroupCount(pNext));
+            stCCfgFileGroup oGroupRecord;
+            Assert.True(Module1.GetGroup(pNext, nGroups, &oGroupRecord));
+            Assert.Equal("Back Yard", new string(oGroupRecord.szName));
+            stCCfgFileGroupCamera oCamera;
+            int[] aCams = new int[Module1.GetGroupCameraCount(pNext, nGroups)];
+            for (int i = 0; i < aCams.Length; i++)
+                aCams[i] = Module1.GetGroupCameraAt(pNext, nGroups, i, &oCamera) ? oCamera.nCamNo : -1;
+            Assert.Equal(new[] { 1, 3 }, aCams);
         }
 
         // The configurator starts in its loader mode with the dialog and the connection; its result

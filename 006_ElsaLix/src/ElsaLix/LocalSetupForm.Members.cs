@@ -103,6 +103,15 @@ namespace ElsaLix
 			{
 				Module1.SetGroup( m_pConfigTemp, n1, &oGroup2 );
 				Module1.SetGroup( m_pConfigTemp, n2, &oGroup1 );
+				// The cameras are kept by group position: they change places with their groups.
+				int nCount1 = Module1.GetGroupCameraCount( m_pConfigTemp, n1 ), nCount2 = Module1.GetGroupCameraCount( m_pConfigTemp, n2 );
+				stCCfgFileGroupCamera* pCameras = stackalloc stCCfgFileGroupCamera[nCount1 + nCount2];
+				for( int i = 0; i < nCount1 + nCount2; i++ )
+					Module1.GetGroupCameraAt( m_pConfigTemp, i < nCount1 ? n1 : n2, i < nCount1 ? i : i - nCount1, pCameras + i );
+				Module1.ClearGroupCameraList( m_pConfigTemp, n1 );
+				Module1.ClearGroupCameraList( m_pConfigTemp, n2 );
+				for( int i = 0; i < nCount1 + nCount2; i++ )
+					Module1.AddGroupCamera( m_pConfigTemp, i < nCount1 ? n2 : n1, pCameras + i );
 				UILocalSetupDlg.SwapGroups( n1, n2 );
 			}
 		}

@@ -205,16 +205,18 @@ namespace ElsaLix
     public unsafe void RefreshInterface()
     {
       UIMainDlg.SetConnectionState(Module1.IsServerOnline(m_pMultiServerInstance, 0));
-      // Each camera's live window joins its renderer (once) and its viewer runs.
+      // Each camera's viewer runs and its live mode is set; then its live window joins its renderer
+      // (once), which takes windows only while the camera runs and shows live video.
       int nCount = Module1.GetCameraCount(m_pMultiServerInstance);
+      for (int i = 0; i < nCount; i++)
+        Module1.SetCameraEnable(m_pMultiServerInstance, i, true);
+      EnableLiveVideo(1);
       for (int i = 0; i < nCount; i++)
       {
         HWND__* hWnd = (HWND__*)UIMainDlg.GetSmallVideoWnd(i).ToPointer();
         Module1.DetachVideoWindow(m_pMultiServerInstance, i, hWnd);
         Module1.AttachVideoWindow(m_pMultiServerInstance, i, hWnd);
-        Module1.SetCameraEnable(m_pMultiServerInstance, i, true);
       }
-      EnableLiveVideo(1);
       FillCameraNames();
       FillPresetListBox();
       FillAlarmNames();

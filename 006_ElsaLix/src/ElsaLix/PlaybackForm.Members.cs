@@ -310,11 +310,12 @@ namespace ElsaLix
             CVstTime* pStart = this.m_pExportStartTime, pEnd = this.m_pExportEndTime;
             this.m_pExportForm.SetStartTime(Module1.GetYear(pStart), Module1.GetMonth(pStart), Module1.GetDay(pStart), Module1.GetHour(pStart), Module1.GetMinute(pStart), Module1.GetSecond(pStart), Module1.GetMillisecond(pStart));
             this.m_pExportForm.SetStopTime(Module1.GetYear(pEnd), Module1.GetMonth(pEnd), Module1.GetDay(pEnd), Module1.GetHour(pEnd), Module1.GetMinute(pEnd), Module1.GetSecond(pEnd), Module1.GetMillisecond(pEnd));
-            this.m_nExportStatus = 1;
             fixed (byte* pName = System.Text.Encoding.Default.GetBytes(sFile + "\0"))
             {
                 Module1.ExportSlotVideo(this.m_pMultiPlaybackViewer, this.m_nWndPos, *(long*)((byte*)pStart + 240), *(long*)((byte*)pEnd + 240), (sbyte*)pName, this.m_bMustShowBoxes, this.m_bMustShowTimestamp, this.m_nCurrentQuality, this.m_nCurrentResolution, 0);
             }
+            // Frames count for the export once it has started (those before carry no export).
+            this.m_nExportStatus = 1;
             this.m_pExportForm.ShowDialog(this);
             Module1.SaveSlotFrame(this.m_pMultiPlaybackViewer, this.m_nWndPos);
             this.m_pExportForm.Dispose();
@@ -419,7 +420,7 @@ namespace ElsaLix
                 }
             }
             this.m_nExportByteCount = nExportFileSize;
-            if (this.m_pExportForm != null && nPos == this.m_nWndPos && this.m_nExportStatus == 1 && pBuffer != null)
+            if (this.m_pExportForm != null && nPos == this.m_nWndPos && this.m_nExportStatus == 1 && nExportStatus != 0 && pBuffer != null)
             {
                 this.m_nExportStatus = nExportStatus;
                 CVstTime* pTime = this.m_pCurrentFrameTime[nPos];
