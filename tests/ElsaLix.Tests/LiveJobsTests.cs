@@ -311,6 +311,8 @@ namespace ElsaLix.Tests
                 return;
             Ui.Run(() => m_oForm.Close());
             Assert.True(m_oClosed.WaitOne(60000), "closed");
+            // Disposed as the end of main's loop leaves it: its cameras' viewers stop.
+            Ui.Run(() => m_oForm.Dispose());
             m_oForm = null;
         }
 

@@ -332,6 +332,7 @@ namespace ElsaLix.Tests
             Ui.Run(() => raise("SwitchOrderGroup", new VstPublicDelegates.SimpleEventArgs(nGroups, nGroups + 1)));
             group(() => raise("ButtonModifyGroup", new VstPublicDelegates.SimpleEventArgs(nGroups)), "Back Yard", new[] { 3 });
             Modal(() => raise("ButtonDeleteGroup", new VstPublicDelegates.SimpleEventArgs(nGroups + 1)), f => f is GalraRo.MsgBox, f => Ui.Click(Ui.Find<GalraRo.VstButtonV03>(f, "btnYes"), 5, 5));
+            Assert.True(WaitUntil(() => Ui.Run(() => { CConfigClientSystem* p; oSetup.GetModifiedConfig(&p); return Module1.GetGroupCount(p); }) == nGroups + 1));
             Post(() => Ui.Click(Ui.Find<Control>(oSetup, "BtnAccept")));
             Assert.True(oSetupClosed.WaitOne(60000));
             Ui.Run(() =>
