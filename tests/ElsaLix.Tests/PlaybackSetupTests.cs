@@ -256,12 +256,31 @@ namespace ElsaLix.Tests
             return oExport;
         }
 
+        // The client configuration as a start loads it.
+        static CConfigClientSystem* LoadClientConfig() => (CConfigClientSystem*)Ui.Run(() => { CConfigClientSystem* p = Module1.ayb((CConfigClientSystem*)Module1.@new(12u)); Module1.LoadConfig(p); return (IntPtr)p; }).ToPointer();
+
+        // Accept in the client setup; its copy is kept and saved, as the main window does.
+        static void AcceptAndSave(LocalSetupForm oSetup, ManualResetEvent oSetupClosed, CConfigClientSystem* pConfig)
+        {
+            Post(() => Ui.Click(Ui.Find<Control>(oSetup, "BtnAccept")));
+            Assert.True(oSetupClosed.WaitOne(60000));
+            Ui.Run(() =>
+            {
+                Assert.True(oSetup.bSelectedAccept());
+                CConfigClientSystem* pModified;
+                oSetup.GetModifiedConfig(&pModified);
+                Module1.CopyConfigTo(pModified, pConfig);
+                Module1.SaveConfig(pConfig);
+                oSetup.Dispose();
+            });
+        }
+
         // A server added in the client setup is in the configuration the next start reads; one with
         // an empty name is refused with a message and not added.
         [Fact]
         public void ClientSetupKeepsAServerAddedForTheNextStart()
         {
-            CConfigClientSystem* pConfig = (CConfigClientSystem*)Ui.Run(() => { CConfigClientSystem* p = Module1.ayb((CConfigClientSystem*)Module1.@new(12u)); Module1.LoadConfig(p); return (IntPtr)p; }).ToPointer();
+            CConfigClientSystem* pConfig = LoadClientConfig();
             int nCount = Module1.GetServerCount(pConfig);
             LocalSetupForm oSetup = Ui.Run(() => { LocalSetupForm f = new LocalSetupForm(true); f.SetOriginalConfig(pConfig); return f; });
             ManualResetEvent oSetupClosed = new ManualResetEvent(false);
@@ -278,18 +297,8 @@ namespace ElsaLix.Tests
             Post(() => Ui.Click(Ui.Find<Control>(oServer, "BtnAccept")));
             // The server dialog is disposed once its server is in the setup's copy and list.
             Assert.True(WaitUntil(() => Ui.Run(() => oServer.IsDisposed)));
-            Post(() => Ui.Click(Ui.Find<Control>(oSetup, "BtnAccept")));
-            Assert.True(oSetupClosed.WaitOne(60000));
-            Ui.Run(() =>
-            {
-                Assert.True(oSetup.bSelectedAccept());
-                CConfigClientSystem* pModified;
-                oSetup.GetModifiedConfig(&pModified);
-                Module1.CopyConfigTo(pModified, pConfig);
-                Module1.SaveConfig(pConfig);
-                oSetup.Dispose();
-            });
-            CConfigClientSystem* pNext = (CConfigClientSystem*)Ui.Run(() => { CConfigClientSystem* p = Module1.ayb((CConfigClientSystem*)Module1.@new(12u)); Module1.LoadConfig(p); return (IntPtr)p; }).ToPointer();
+            AcceptAndSave(oSetup, oSetupClosed, pConfig);
+            CConfigClientSystem* pNext = LoadClientConfig();
             Assert.Equal(nCount + 1, Module1.GetServerCount(pNext));
             stCCfgFileServer oServerRecord;
             Assert.True(Module1.GetServer(pNext, nCount, &oServerRecord));
@@ -302,7 +311,7 @@ namespace ElsaLix.Tests
         [Fact]
         public void ClientSetupAddsReordersModifiesAndDeletesGroups()
         {
-            CConfigClientSystem* pConfig = (CConfigClientSystem*)Ui.Run(() => { CConfigClientSystem* p = Module1.ayb((CConfigClientSystem*)Module1.@new(12u)); Module1.LoadConfig(p); return (IntPtr)p; }).ToPointer();
+            CConfigClientSystem* pConfig = LoadClientConfig();
             stCCfgFileServer oServerRecord = new stCCfgFileServer();
             Module1.CopyAnsiString(oServerRecord.szName, 256u, "Group Server");
             Module1.AddServer(pConfig, &oServerRecord);
@@ -333,17 +342,8 @@ namespace ElsaLix.Tests
             group(() => raise("ButtonModifyGroup", new VstPublicDelegates.SimpleEventArgs(nGroups)), "Back Yard", new[] { 3 });
             Modal(() => raise("ButtonDeleteGroup", new VstPublicDelegates.SimpleEventArgs(nGroups + 1)), f => f is GalraRo.MsgBox, f => Ui.Click(Ui.Find<GalraRo.VstButtonV03>(f, "btnYes"), 5, 5));
             Assert.True(WaitUntil(() => Ui.Run(() => { CConfigClientSystem* p; oSetup.GetModifiedConfig(&p); return Module1.GetGroupCount(p); }) == nGroups + 1));
-            Post(() => Ui.Click(Ui.Find<Control>(oSetup, "BtnAccept")));
-            Assert.True(oSetupClosed.WaitOne(60000));
-            Ui.Run(() =>
-            {
-                CConfigClientSystem* pModified;
-                oSetup.GetModifiedConfig(&pModified);
-                Module1.CopyConfigTo(pModified, pConfig);
-                Module1.SaveConfig(pConfig);
-                oSetup.Dispose();
-            });
-            CConfigClientSystem* pNext = (CConfigClientSystem*)Ui.Run(() => { CConfigClientSystem* p = Module1.ayb((CConfigClientSystem*)Module1.@new(12u)); Module1.LoadConfig(p); return (IntPtr)p; }).ToPointer();
+            AcceptAndSave(oSetup, oSetupClosed, pConfig);
+            CConfigClientSystem* pNext = LoadClientConfig();
             Assert.Equal(nGroups + 1, Module1.GetGroupCount(pNext));
             stCCfgFileGroup oGroupRecord;
             Assert.True(Module1.GetGroup(pNext, nGroups, &oGroupRecord));
