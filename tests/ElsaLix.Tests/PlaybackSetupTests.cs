@@ -259,6 +259,18 @@ namespace ElsaLix.Tests
         // The client configuration as a start loads it.
         static CConfigClientSystem* LoadClientConfig() => (CConfigClientSystem*)Ui.Run(() => { CConfigClientSystem* p = Module1.ayb((CConfigClientSystem*)Module1.@new(12u)); Module1.LoadConfig(p); return (IntPtr)p; }).ToPointer();
 
+        // The client setup on the configuration, opened as the main window opens it (modal).
+        static LocalSetupForm OpenSetup(CConfigClientSystem* pConfig, out ManualResetEvent oSetupClosed)
+        {
+            LocalSetupForm oSetup = Ui.Run(() => { LocalSetupForm f = new LocalSetupForm(true); f.SetOriginalConfig(pConfig); return f; });
+            ManualResetEvent oClosed = new ManualResetEvent(false);
+            Ui.Run(() => oSetup.FormClosed += (s, e) => oClosed.Set());
+            Post(() => oSetup.ShowDialog());
+            WaitFor(f => f == oSetup);
+            oSetupClosed = oClosed;
+            return oSetup;
+        }
+
         // Accept in the client setup; its copy is kept and saved, as the main window does.
         static void AcceptAndSave(LocalSetupForm oSetup, ManualResetEvent oSetupClosed, CConfigClientSystem* pConfig)
         {
@@ -282,11 +294,8 @@ namespace ElsaLix.Tests
         {
             CConfigClientSystem* pConfig = LoadClientConfig();
             int nCount = Module1.GetServerCount(pConfig);
-            LocalSetupForm oSetup = Ui.Run(() => { LocalSetupForm f = new LocalSetupForm(true); f.SetOriginalConfig(pConfig); return f; });
-            ManualResetEvent oSetupClosed = new ManualResetEvent(false);
-            Ui.Run(() => oSetup.FormClosed += (s, e) => oSetupClosed.Set());
-            Post(() => oSetup.ShowDialog());
-            WaitFor(f => f == oSetup);
+            ManualResetEvent oSetupClosed;
+            LocalSetupForm oSetup = OpenSetup(pConfig, out oSetupClosed);
             Post(() => Ui.Click(FindText(Ui.Find<Control>(oSetup, "ListServers"), "Add...")));
             Form oServer = WaitFor(f => f is ServerSetupForm);
             ClientInterface.ServerSetupDlg oDlg = Ui.Run(() => Ui.Find<ClientInterface.ServerSetupDlg>(oServer, "UIServerSetupDlg"));
@@ -316,7 +325,8 @@ namespace ElsaLix.Tests
             Module1.CopyAnsiString(oServerRecord.szName, 256u, "Group Server");
             Module1.AddServer(pConfig, &oServerRecord);
             int nGroups = Module1.GetGroupCount(pConfig);
-            LocalSetupForm oSetup = Ui.Run(() => { LocalSetupForm f = new LocalSetupForm(true); f.SetOriginalConfig(pConfig); return f; });
+            ManualResetEvent oSetupClosed;
+            LocalSetupForm oSetup = OpenSetup(pConfig, out oSetupClosed);
             ClientInterface.LocalSetupDlg oDlg = Ui.Run(() => Ui.Find<ClientInterface.LocalSetupDlg>(oSetup, "UILocalSetupDlg"));
             Action<string, EventArgs> raise = (sEvent, e) => typeof(ClientInterface.LocalSetupDlg).GetMethod("On" + sEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oDlg, new object[] { e });
             Action<Action, string, int[]> group = (oOpen, sName, aCams) =>
@@ -332,10 +342,6 @@ namespace ElsaLix.Tests
                 Post(() => Ui.Click(Ui.Find<Control>(oGroup, "BtnAccept")));
                 Assert.True(WaitUntil(() => Ui.Run(() => oGroup.IsDisposed)));
             };
-            ManualResetEvent oSetupClosed = new ManualResetEvent(false);
-            Ui.Run(() => oSetup.FormClosed += (s, e) => oSetupClosed.Set());
-            Post(() => oSetup.ShowDialog());
-            WaitFor(f => f == oSetup);
             group(() => raise("ButtonAddGroup", EventArgs.Empty), "Entrance", new[] { 0, 2 });
             group(() => raise("ButtonAddGroup", EventArgs.Empty), "Yard", new[] { 1 });
             Ui.Run(() => raise("SwitchOrderGroup", new VstPublicDelegates.SimpleEventArgs(nGroups, nGroups + 1)));

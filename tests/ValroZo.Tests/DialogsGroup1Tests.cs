@@ -429,11 +429,8 @@ namespace ValroZo.Tests
             Assert.Equal(3, nPriority);
         }
 
-        /// <summary>
-        /// Of two zones saved, the first one deleted and accepted is gone on reopening.
-        /// </summary>
-        [Fact]
-        public void Zones_DeletedZoneIsGoneOnReopening()
+        /// <summary>The Zones dialog with its detection zones cleared, two drawn and accepted.</summary>
+        static void SaveTwoDetectionZones()
         {
             Show(2, 3, f =>
             {
@@ -449,6 +446,15 @@ namespace ValroZo.Tests
                 }
                 Press(oPage, "BtnAccept");
             });
+        }
+
+        /// <summary>
+        /// Of two zones saved, the first one deleted and accepted is gone on reopening.
+        /// </summary>
+        [Fact]
+        public void Zones_DeletedZoneIsGoneOnReopening()
+        {
+            SaveTwoDetectionZones();
             Assert.Equal(10102, Show(2, 3, f =>
             {
                 DialogInterface.ZoneDlg oPage = Page<DialogInterface.ZoneDlg>(f);
@@ -568,20 +574,7 @@ namespace ValroZo.Tests
         [Fact]
         public void Alarms_ZoneRuleOnADrawnZoneIsSaved()
         {
-            Show(2, 3, f =>
-            {
-                DialogInterface.ZoneDlg oPage = Page<DialogInterface.ZoneDlg>(f);
-                Press(oPage, "BtnDetection");
-                Control oPanel = Ui.Find<Control>(oPage, "panelDetection1");
-                Press(oPanel, "BtnClear");
-                foreach (int nX in new[] { 40, 300 })
-                {
-                    Press(Ui.Find<ConfigurableList>(oPanel, "List1"), "BtnAdd");
-                    DrawZone(Ui.Find<Control>(oPage, "videoWnd1"), nX, 100);
-                    Press(oPanel, "BtnCloseZone");
-                }
-                Press(oPage, "BtnAccept");
-            });
+            SaveTwoDetectionZones();
             int nLine = -1;
             Assert.Equal(10102, Show(5, 3, f =>
             {
