@@ -252,6 +252,17 @@ namespace GalraRo
     }   
 
     /// <summary>
+    /// Every way the list ends is a Hide. Under Mono, hiding a modal form ends ShowDialog without
+    /// the closed events that enable the forms ShowDialog disabled; a dialog result ends it with them.
+    /// </summary>
+    protected override void OnVisibleChanged(EventArgs e)
+    {
+        base.OnVisibleChanged(e);
+        if (!this.Visible && this.Modal)
+            this.DialogResult = DialogResult.Cancel;
+    }
+
+    /// <summary>
     /// Under capture, a click outside arrives with coordinates beyond the client rectangle.
     /// </summary>
     private void VstComboBoxDropV03_MouseDown(object sender, MouseEventArgs e)

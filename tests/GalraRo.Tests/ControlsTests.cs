@@ -181,6 +181,50 @@ namespace GalraRo.Tests
         }
 
         [Fact]
+        public void ComboBox_AnItemClickedInTheListIsTakenAndTheHostIsUsableAgain()
+        {
+            Ui.Run(() =>
+            {
+                DorrezoComboBoxV03 oCombo = new DorrezoComboBoxV03();
+                oCombo.Size = new Size(200, 22);
+                Form oForm = Ui.Show(oCombo, 300, 200);
+                oCombo.AddString("5 s");
+                oCombo.AddString("10 s");
+                oCombo.AddString("30 s");
+
+                // The list opens modal; the user moves onto the third item and clicks it.
+                bool bClosedByClick = false;
+                System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer { Interval = 1 };
+                oTimer.Tick += (s, e) =>
+                {
+                    Form oDrop = Ui.Field<Form>(oCombo, "m_oDropForm");
+                    if (oDrop == null || !oDrop.Visible) return;
+                    oTimer.Stop();
+                    try
+                    {
+                        int nItemHeight = Ui.Field<int>(oDrop, "m_nItemHeight");
+                        Point oPt = new Point(20, 2 * nItemHeight + nItemHeight / 2);
+                        Cursor.Position = oDrop.PointToScreen(oPt);
+                        Ui.MouseEnter(oDrop);
+                        Ui.MouseMove(oDrop, oPt.X, oPt.Y);
+                        Ui.Click(oDrop, oPt.X, oPt.Y);
+                        bClosedByClick = !oDrop.Visible;
+                    }
+                    finally { if (oDrop.Visible) oDrop.Hide(); }
+                };
+                oTimer.Start();
+                Cursor.Position = oCombo.PointToScreen(new Point(190, 10));
+                Ui.Click(oCombo, 190, 10);
+                oTimer.Dispose();
+
+                Assert.True(bClosedByClick);
+                Assert.Equal(2, oCombo.SelectedIndex);
+                Assert.True(oForm.Enabled);
+                oForm.Close();
+            });
+        }
+
+        [Fact]
         public void Grid_DoubleClickEditsATextCellAndACheckCellReportsItsChange()
         {
             Ui.Run(() =>
