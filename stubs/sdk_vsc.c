@@ -873,10 +873,14 @@ static int owner_alive(const char *owner)
     return kill(pid, 0) == 0;
 }
 
+/* a user whose global rights lack bit 0 ("Configure the server", the System page's first) is no
+   user for configuring: 101, as an unknown one (CVstConfigForm: invalid username; 106 would offer
+   to take the configuration over) */
 static int cfg_access(int h, int force)
 {
     vsc_t *v = vsc(h);
     if (!VSCbIsConnected(h)) return 11;
+    if (!(VSCGetGlobalPermissions(h) & 1)) return 101;
     v->cfg_session = 1;
     char me[64];
     snprintf(me, sizeof me, "%d:%d", (int)getpid(), h);

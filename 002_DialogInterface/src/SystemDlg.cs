@@ -86,7 +86,6 @@ namespace DialogInterface
 
         private int m_nControlPort = 9393;
         private int m_nStreamPort = 9394;
-        // Shown and checked by the network form against the two server ports; not kept by the host.
         private int m_nRtspPort = 9395;
         private int m_nHttpPort = 80;
         private int m_nFirstOnvifUdpPort = 9400;
@@ -198,6 +197,18 @@ namespace DialogInterface
         {
             get { return m_nStreamPort; }
             set { m_nStreamPort = value; UpdateInterface(); }
+        }
+
+        public int RtspPort
+        {
+            get { return m_nRtspPort; }
+            set { m_nRtspPort = value; }
+        }
+
+        public int HttpPort
+        {
+            get { return m_nHttpPort; }
+            set { m_nHttpPort = value; }
         }
 
         public bool BandwidthUnlimited

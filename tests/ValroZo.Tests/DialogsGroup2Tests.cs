@@ -236,7 +236,7 @@ namespace ValroZo.Tests
         /// typed location are saved, the address applied to the server.
         /// </summary>
         [Fact]
-        public void System_InvalidAddressIsRefused_NetworkAlarmDeviceAndLocationAreSavedAndReadBack()
+        public void System_InvalidAddressIsRefused_NetworkPortsAlarmDeviceAndLocationAreSavedAndReadBack()
         {
             List<string> oBoxes = new List<string>();
             int nResult = ShowDialog(9, "SystemForm", oForm =>
@@ -250,6 +250,8 @@ namespace ValroZo.Tests
                         Click(oNet, "BtnAccept");
                     });
                     Type(oNet, "tbIpAddress", "127.0.0.2");
+                    Type(oNet, "tbRtspPort", "8554");
+                    Type(oNet, "tbHttpPort", "8080");
                     Click(oNet, "BtnAccept");
                 });
                 Handling("AlarmSettingsForm", () => Click(oForm, "BtnAlarmDevices"), oAlarm =>
@@ -270,10 +272,12 @@ namespace ValroZo.Tests
             Assert.Equal(new[] { "Your entered an invalid IP address." }, oBoxes);
             Assert.Equal(10102, nResult);
             Assert.Equal("127.0.0.2", ServerValue("server.txt", "net.ip"));
+            Assert.Equal(new[] { "8554", "8080" }, new[] { ServerValue("server.txt", "rtsp_port"), ServerValue("server.txt", "http_port") });
             ShowDialog(9, "SystemForm", oForm =>
             {
                 DialogInterface.SystemDlg oDlg = (DialogInterface.SystemDlg)oForm.Controls[0];
                 Assert.StartsWith("127.0.0.2", Ui.Find<VstLabelV02>(oForm, "lbNetworkValue").Text);
+                Assert.Equal(new[] { 8554, 8080 }, new[] { oDlg.RtspPort, oDlg.HttpPort });
                 Assert.Equal(2, oDlg.AlarmDevice1);
                 Assert.Equal(800, oDlg.BandwidthValue);
                 string sLatitude = "", sLongitude = "";
@@ -286,8 +290,8 @@ namespace ValroZo.Tests
         }
 
         /// <summary>
-        /// Connects to the server as the user; the connection's result (0, or 101 unknown user, 102
-        /// wrong password).
+        /// Connects to the server as the user for configuring; the result (0, or 101 unknown user or
+        /// no configure right, 102 wrong password).
         /// </summary>
         static int LogOn(string sUsername, string sPassword)
         {
@@ -304,11 +308,12 @@ namespace ValroZo.Tests
         }
 
         /// <summary>
-        /// A new account whose confirmation differs is refused; corrected, it is saved, listed on
-        /// the reopen, and logs on to the server with its password only.
+        /// A new account whose confirmation differs is refused; corrected, it is saved with no right:
+        /// its password is known (a wrong one gives 102) but configuring is refused (101) until,
+        /// picked in the list on the reopen, it is given "Configure the server".
         /// </summary>
         [Fact]
-        public void System_AccountWithDifferentConfirmationIsRefused_ThenSavedAndReadBack()
+        public void System_AccountWithDifferentConfirmationIsRefused_ThenSaved_ConfiguresWithTheConfigureRightOnly()
         {
             List<string> oBoxes = null;
             int nResult = ShowDialog(9, "SystemForm", oForm =>
@@ -329,15 +334,21 @@ namespace ValroZo.Tests
             });
             Assert.Equal(new[] { "The 2 passwords are not the same." }, oBoxes);
             Assert.Equal(10102, nResult);
-            Assert.Equal(0, LogOn("guard", "s3cret"));
+            Assert.Equal(101, LogOn("guard", "s3cret"));
             Assert.Equal(102, LogOn("guard", "s3creT"));
             Assert.Equal(0, LogOn("admin", "admin"));
             ShowDialog(9, "SystemForm", oForm =>
             {
                 ListBox oList = Ui.Find<DorrezoListBoxV01>(oForm, "listUsers").Controls.OfType<ListBox>().First();
-                Assert.Contains("guard", oList.Items.Cast<object>().Select(o => o.ToString()));
-                Click(oForm, "BtnCancel");
+                oList.SelectedIndex = oList.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf("guard");
+                Handling("UserAccountForm", () => Click(oForm, "BtnModifyUser"), oAccount =>
+                {
+                    Ui.Find<DorrezoListBoxV01>(oAccount, "listGlobalRights").SetCheck(0, true);
+                    Click(oAccount, "BtnAccept");
+                });
+                Click(oForm, "BtnAccept");
             });
+            Assert.Equal(0, LogOn("guard", "s3cret"));
         }
 
         /// <summary>

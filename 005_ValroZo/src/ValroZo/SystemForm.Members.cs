@@ -69,6 +69,8 @@ namespace ValroZo
 			systemDlg1.CamPackVersion = new string(m_pCamPackVersion);
 			systemDlg1.ControlPort = m_nControlPort;
 			systemDlg1.StreamPort = m_nStreamPort;
+			systemDlg1.RtspPort = m_nRtspPort;
+			systemDlg1.HttpPort = m_nHttpPort;
 			int* pValues = stackalloc int[8];
 			Module1.RecordClear(pValues, 32);
 			if (Module1.ServerSystemGetAlarmSettings(m_pConfigTemp, (stCfgFileAlarmSettings*)pValues))
@@ -130,6 +132,8 @@ namespace ValroZo
 		{
 			m_nControlPort = systemDlg1.ControlPort;
 			m_nStreamPort = systemDlg1.StreamPort;
+			m_nRtspPort = systemDlg1.RtspPort;
+			m_nHttpPort = systemDlg1.HttpPort;
 			int* pValues = stackalloc int[8];
 			pValues[0] = systemDlg1.AlarmDevice1;
 			pValues[1] = systemDlg1.AlarmDeviceModel1;
