@@ -16,7 +16,8 @@
       (ElsaLix MainForm)
    14 a server event is queued (VSCGetLastNotification)
    15 the bandwidth changed, while bandwidth transmission is enabled (ElsaLix MainForm)
-   18 the meters changed, to a connection that reads them (VSCGetMetersInfo) (ElsaLix MainForm)
+   18 the meters changed (each second: they are this machine's live figures; and with the pins),
+      to a connection that reads them (VSCGetMetersInfo) (ElsaLix MainForm)
    27 the stream profiles are there (VSCGetStreamProfiles), once after VSCOpen (ValroZo)
    The watcher thread runs with no signal blocked (the runtime stops threads that run managed
    code with signals for its collections) and makes the calls from a short-lived thread. */
@@ -32,6 +33,7 @@
 #include <pthread.h>
 #include <signal.h>
 #include <sys/stat.h>
+#include <sys/statvfs.h>
 
 /* notify types (OnNotifyCallback): the stand-in sends these */
 enum { NT_CONFIG = 10, NT_CONNECTION = 11, NT_ALARM_PINS = 13, NT_CFG_ACCESS_LOST = 13, NT_EVENT = 14, NT_BANDWIDTH = 15,
@@ -215,19 +217,18 @@ static void *watcher(void *arg)
         static call_t calls[MAX_CALLS];
         int ncalls = 0;
         int down = sdk_srv_down();
-        /* what the meters and the bandwidth show: the streams served (and the pins) */
-        uint64_t streams = 0;
+        /* what the bandwidth shows: the streams served; the meters: a new reading each second */
         uint32_t bw = 0;
         for (int c = 0; c < 64; c++)
         {
-            int b = 0, n = sdk_viewers_streaming(c, &b);
-            streams = streams * 31 + (uint64_t)n;
+            int b = 0;
+            sdk_viewers_streaming(c, &b);
             bw += (uint32_t)b;
         }
         /* the state is read under g_mx: an access granted meanwhile has its owner written */
         pthread_mutex_lock(&g_mx);
         sdk_kvs *s = sdk_srv_lock();
-        uint64_t pins = pin_states(s), meters = streams ^ pins;
+        uint64_t pins = pin_states(s), meters = pins * 31 + (uint64_t)time(NULL);
         long port = sdk_kvs_geti(s, "port", 9393);
         char owner[64];
         snprintf(owner, sizeof owner, "%s", sdk_kvs_get(s, "cfg.owner") ? sdk_kvs_get(s, "cfg.owner") : "");
@@ -658,24 +659,74 @@ int VSCGetCameraBandwidth(int h, int cam, unsigned char *info)
     return 1;
 }
 
+/* This machine's figures, computed when asked: the level (0 to 1) of memory in use
+   (/proc/meminfo), of the CPU's busy time and of the network's throughput against its links'
+   speed (/proc/stat, /proc/net/dev, /sys/class/net/NAME/speed; a link that reports no speed
+   counts for nothing), both since the previous reading (since boot for the first), and of the
+   space used on the disk of the server's folder (statvfs). */
+static void machine_meters(float lv[4])
+{
+    static pthread_mutex_t mx = PTHREAD_MUTEX_INITIALIZER;
+    static unsigned long long busy0, all0, bytes0;
+    static double t0;
+    static float cpu;
+    char line[512];
+    unsigned long long total = 0, avail = 0, v, c[8] = {0}, bytes = 0, rx, tx;
+    double cap = 0;
+    FILE *f = fopen("/proc/meminfo", "r");
+    while (f && fgets(line, sizeof line, f))
+        if (sscanf(line, "MemTotal: %llu", &v) == 1) total = v;
+        else if (sscanf(line, "MemAvailable: %llu", &v) == 1) avail = v;
+    if (f) fclose(f);
+    lv[0] = total ? (float)(total - avail) / (float)total : 0;
+    f = fopen("/proc/stat", "r");
+    if (f && fscanf(f, "cpu %llu %llu %llu %llu %llu %llu %llu %llu", c, c + 1, c + 2, c + 3, c + 4, c + 5, c + 6, c + 7) < 4)
+        memset(c, 0, sizeof c);
+    if (f) fclose(f);
+    unsigned long long all = c[0] + c[1] + c[2] + c[3] + c[4] + c[5] + c[6] + c[7], busy = all - c[3] - c[4];
+    f = fopen("/proc/net/dev", "r");
+    while (f && fgets(line, sizeof line, f))
+    {
+        char name[64], path[128], *colon = strchr(line, ':');
+        long mbit = 0;
+        if (!colon || sscanf(colon + 1, "%llu %*u %*u %*u %*u %*u %*u %*u %llu", &rx, &tx) != 2) continue;
+        *colon = 0;
+        if (sscanf(line, " %63s", name) != 1) continue;
+        snprintf(path, sizeof path, "/sys/class/net/%s/speed", name);
+        FILE *g = fopen(path, "r");
+        if (g && fscanf(g, "%ld", &mbit) != 1) mbit = 0;
+        if (g) fclose(g);
+        if (mbit > 0) { bytes += rx + tx; cap += mbit * 1e6; }
+    }
+    if (f) fclose(f);
+    struct timespec ts;
+    clock_gettime(CLOCK_BOOTTIME, &ts);
+    double t = ts.tv_sec + ts.tv_nsec / 1e9;
+    pthread_mutex_lock(&mx);
+    if (all > all0) cpu = (float)(busy - busy0) / (float)(all - all0);
+    lv[1] = cpu;
+    lv[2] = cap > 0 && t > t0 && bytes >= bytes0 ? (float)((bytes - bytes0) * 8 / (cap * (t - t0))) : 0;
+    busy0 = busy; all0 = all; bytes0 = bytes; t0 = t;
+    pthread_mutex_unlock(&mx);
+    struct statvfs sv;
+    lv[3] = statvfs(sdk_dir(), &sv) == 0 && sv.f_blocks > sv.f_bfree
+        ? (float)(sv.f_blocks - sv.f_bfree) / (float)(sv.f_blocks - sv.f_bfree + sv.f_bavail) : 0;
+    for (int k = 0; k < 4; k++) lv[k] = lv[k] < 0 ? 0 : lv[k] > 1 ? 1 : lv[k];
+}
+
+/* stMetersInfo: the sources (memory, CPU, network, disk) and their levels, then the pins */
 int VSCGetMetersInfo(int h, unsigned char *info)
 {
     if (!VSCbIsConnected(h) || !info) return 0;
     vsc(h)->reads_meters = 1;
     sdk_kvs *s = sdk_srv_lock();
-    int n = (int)cam_count(s);
     uint64_t o = strtoull(sdk_kvs_get(s, "alarm.output.state") ? sdk_kvs_get(s, "alarm.output.state") : "0", NULL, 0);
     uint64_t i = strtoull(sdk_kvs_get(s, "alarm.input.state") ? sdk_kvs_get(s, "alarm.input.state") : "0", NULL, 0);
     sdk_srv_unlock(0);
     memset(info, 0, 804);
-    *(int32_t *)info = n > 32 ? 32 : n;
-    float *vol = (float *)(info + 4);
+    *(int32_t *)info = 4;
+    machine_meters((float *)(info + 4));
     int32_t *ins = (int32_t *)(info + 132), *outs = (int32_t *)(info + 156), *outs32 = (int32_t *)(info + 676);
-    for (int c = 0; c < n && c < 32; c++)
-    {
-        int b = 0;
-        vol[c] = sdk_viewers_streaming(c, &b) ? 1.0f : 0.0f;
-    }
     for (int k = 0; k < 6; k++) ins[k] = (i >> k) & 1;
     for (int k = 0; k < 2; k++) outs[k] = (o >> k) & 1;
     for (int k = 0; k < 32; k++) outs32[k] = (o >> k) & 1;

@@ -777,6 +777,7 @@ namespace ClientInterface
 			// 
 			// lbCmdLineServerName
 			// 
+			this.lbCmdLineServerName.AutoSize = true;
 			this.lbCmdLineServerName.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lbCmdLineServerName.ForeColor = System.Drawing.Color.White;
 			this.lbCmdLineServerName.Location = new System.Drawing.Point(80, 6);

@@ -505,6 +505,19 @@ internal partial class Module1
         return false;
     }
 
+    /// <summary>Camera nCamIdx's bandwidth, from its server (by the camera's number there).</summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool GetCameraBandwidthInfo(CMultiServerInstance* b, int nCamIdx, stBandwidthInfo* pBandwidthInfo)
+    {
+        if (Module1.WaitForSingleObject(Module1.MultiServerMutex(b), uint.MaxValue) != 0u)
+        {
+            return false;
+        }
+        bool result = Module1.IsMultiServerCameraValid(b, nCamIdx) && Module1.GetBandwidthInfo(Module1.MultiServerForCamera(b, nCamIdx), Module1.MultiServerCameraNo(b, nCamIdx), pBandwidthInfo);
+        Module1.ReleaseSemaphore(Module1.MultiServerMutex(b), 1, null);
+        return result;
+    }
+
     internal unsafe static void AttachVideoWindow(CMultiServerInstance* b, int nCamIdx, HWND__* hWnd)
     {
         if (Module1.WaitForSingleObject(Module1.MultiServerMutex(b), uint.MaxValue) != 0u)

@@ -94,9 +94,12 @@ namespace ElsaLix.Tests
                 Raise("ButtonConnectServer", new SimpleEventArgs(0L, 0L));
             });
             Assert.True(WaitFor(() => Run(() => Module1.IsServerOnline(Instance, 0))));
-            // Remember me kept the user in the client's configuration on disk.
+            // Remember me kept the user in the client's configuration on disk, and the next start shows it.
             string sConfig = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("STANDIN_CLIENT_DIR"), "ClientSetup.cfg"));
             Assert.Contains("admin", sConfig);
+            Close();
+            Start();
+            Assert.Equal(new object[] { "admin", "admin", true }, Run(() => new object[] { m_oDlg.Username, m_oDlg.Password, m_oDlg.GetCheckRemember() }));
         }
 
         [Fact]
@@ -176,14 +179,47 @@ namespace ElsaLix.Tests
         }
 
         [Fact]
-        public void ManualModeIsSetOnTheCamera()
+        public void ManualModeTogglesAndShowsTheCameraState()
         {
             LogOnFromOptions("admin", "admin");
             Assert.True(Run(() => MainPanelProperty<bool>("ManualButtonEnabled")));
-            Run(() => Raise("ButtonManual", new SimpleEventArgs(1L, 0L)));
+            Control oManual = Ui.Find<Control>(m_oDlg, "BtnManual");
+            Func<bool, bool> shown = b => Ui.Field<bool>(m_oForm, "m_bManualMode") == b && Run(() => MainPanelProperty<bool>("ManualButtonPushed")) == b;
+            Run(() => Ui.Click(oManual, 5, 5));
             Assert.True(WaitFor(() => ServerText("camera.0.manual") == "1"));
-            Run(() => Raise("ButtonManual", new SimpleEventArgs(0L, 0L)));
+            // The interface thread reads the camera's state back: the button stays pushed, and the next click releases it.
+            Assert.True(WaitFor(() => shown(true)));
+            Run(() => Ui.Click(oManual, 5, 5));
             Assert.True(WaitFor(() => ServerText("camera.0.manual") == "0"));
+            Assert.True(WaitFor(() => shown(false)));
+        }
+
+        [Fact]
+        public void TheMetersShowTheServersFigures()
+        {
+            LogOnFromOptions("admin", "admin");
+            ClientInterface.MeterWnd oMeters = Ui.Find<ClientInterface.MeterWnd>(m_oDlg, "meterWnd1");
+            Assert.True(WaitFor(() => Run(() => Ui.Field<System.Collections.Generic.List<ClientInterface.MeterWnd.stMeter>>(oMeters, "m_oList").Any(o => o.nPercentage > 0))));
+        }
+
+        [Fact]
+        public void TheSecretWordShowsAndHidesTheSecretSection()
+        {
+            Start();
+            Control oSection = Ui.Find<Control>(m_oDlg, "panel3");
+            Run(() => Ui.Click(Ui.Find<Control>(m_oDlg, "BtnSectionSettings"), 5, 5));
+            Func<bool> typed = () => Run(() =>
+            {
+                foreach (char ch in CAppMessageFilter.SecretWord)
+                {
+                    Message m = Message.Create(m_oForm.Handle, 0x100, (IntPtr)ch, IntPtr.Zero);
+                    Ui.Field<CAppMessageFilter>(m_oForm, "m_pAppMessageFilter").PreFilterMessage(ref m);
+                }
+                return oSection.Visible;
+            });
+            Assert.False(Run(() => oSection.Visible));
+            Assert.True(typed());
+            Assert.False(typed());
         }
 
         [Fact]

@@ -75,9 +75,13 @@ namespace ElsaLix
       LoadOemSkin();
       FillServerList();
       FillConfigButtons();
+      UIMainDlg.ShowSecretSection(m_bSecretStuffVisible);
       UIMainDlg.SetCmdLineMode(m_bCmdLineServer);
       if (m_bCmdLineServer)
+      {
         UIMainDlg.SetCmdLineServerName(new string(m_pCmdLineServerName));
+        UIMainDlg.Username = new string(m_pCmdLineConnectionInfo->szUsername);
+      }
 
       int nSplitMode = 0, nSelectedCam = m_nCurrentCamIdx;
       m_oFormPositionManager.RestoreWindowPositionning(this, null, (CConfigSystemBase*)m_pConfigClientSystem, ref nSplitMode, ref nSelectedCam, false);
@@ -117,6 +121,7 @@ namespace ElsaLix
         if (Module1.GetGroup(m_pConfigClientSystem, i, &oGroup))
           UIMainDlg.AddGroup(new string(oGroup.szName));
       }
+      FillRememberMe(UIMainDlg.GetSelectedServer());
     }
 
     /// <summary>
@@ -132,6 +137,12 @@ namespace ElsaLix
         System.Threading.Thread.Sleep(200);
         if (m_bThreadStop || !IsHandleCreated)
           continue;
+        // The servers' bandwidth transmission follows the secret section again (server event 10).
+        if (m_bMustRefreshBandwidthTransmission)
+        {
+          m_bMustRefreshBandwidthTransmission = false;
+          Module1.SetAllServersEnabled(m_pMultiServerInstance, m_bSecretStuffVisible);
+        }
         int nEvent;
         if (m_bMustRefreshInterface) { m_bMustRefreshInterface = false; nEvent = 115; }
         else if (m_bMustRefreshAlarmPins) { m_bMustRefreshAlarmPins = false; nEvent = 116; }
@@ -148,6 +159,7 @@ namespace ElsaLix
             m_nPanPosRound = (int)Math.Round(nPan);
             m_nTiltPosRound = (int)Math.Round(nTilt);
             m_nZoomPosRound = (int)Math.Round(nZoom);
+            m_bManualMode = Module1.CheckCameraState(m_pMultiServerInstance, m_nCurrentCamIdx);
           }
         }
         m_nInterfaceThreadEventNo = nEvent;
@@ -223,6 +235,7 @@ namespace ElsaLix
       FillPermissions();
       FillPermissionsSelectedCamera(m_nCurrentCamIdx);
       RefreshAlarmPins();
+      RefreshMetersInfo();
       RefreshDisplayWindowVisibility();
       HideHourglass();
     }
@@ -239,11 +252,24 @@ namespace ElsaLix
       byte* pMeters = stackalloc byte[1024]; // the SDK's stMetersInfo is 804 bytes
       bool bConnected;
       if (Module1.GetCameraMeters(m_pMultiServerInstance, m_nCurrentCamIdx, (stMetersInfo*)pMeters, &bConnected))
-        UIMainDlg.SetMeters(bConnected, 0, 0, 0, 0);
+      {
+        // Its sources (nSourcesCount at 0) and their levels from 0 to 1 (nSourcesVolumes at 4),
+        // in the meters' order: memory, CPU, network, disk.
+        int[] aPercent = new int[4];
+        for (int i = 0; i < 4 && i < *(int*)pMeters; i++)
+          aPercent[i] = (int)Math.Round(((float*)(pMeters + 4))[i] * 100f);
+        UIMainDlg.SetMeters(bConnected, aPercent[0], aPercent[1], aPercent[2], aPercent[3]);
+      }
     }
 
-    public void RefreshBandwidthInfo()
+    /// <summary>
+    /// The current camera's bandwidth, read from its server (server event 15, while the secret
+    /// section is visible); the main dialog has no place that shows it.
+    /// </summary>
+    public unsafe void RefreshBandwidthInfo()
     {
+      byte* pInfo = stackalloc byte[1168]; // the SDK's stBandwidthInfo
+      Module1.GetCameraBandwidthInfo(m_pMultiServerInstance, m_nCurrentCamIdx, (stBandwidthInfo*)pInfo);
     }
 
     public unsafe void FillCameraNames()
@@ -323,14 +349,16 @@ namespace ElsaLix
     }
 
     /// <summary>
-    /// Server nServerNo chosen in the list: its remembered user name and password are shown, or
-    /// the auto-logon ones when it is the auto-logon server.
+    /// Server nServerNo chosen in the list: its remembered user name and password are shown with
+    /// Remember me ticked, or the auto-logon ones when it is the auto-logon server.
     /// </summary>
     public unsafe void FillRememberMe(int nServerNo)
     {
       m_nRememberMeServer = nServerNo;
       stCCfgFileServer oServer;
-      if (Module1.GetServer(m_pConfigClientSystem, nServerNo, &oServer) && oServer.bRememberMe != 0)
+      bool bRemembered = Module1.GetServer(m_pConfigClientSystem, nServerNo, &oServer) && oServer.bRememberMe != 0;
+      UIMainDlg.SetCheckRemember(bRemembered);
+      if (bRemembered)
       {
         UIMainDlg.Username = new string(oServer.szUsername);
         UIMainDlg.Password = new string(oServer.szPassword);
