@@ -596,12 +596,14 @@ namespace ValroZo.Tests
 
         /// <summary>
         /// A later return-home delay and the other tracking mode (disabled or enabled) chosen on
-        /// camera 1 are kept across a reopen.
+        /// camera 1 are kept across a reopen; camera 2, without profiles, then shows and keeps its
+        /// own values, not camera 1's.
         /// </summary>
         [Fact]
         public void Profiles_TimerAndTrackingModeAreSaved()
         {
-            int nHome = -1, nMode = -1;
+            File.AppendAllText(Path.Combine(s_sServerDir, "config.txt"), "Profile.1#n=0\n");
+            int nHome = -1, nMode = -1, nHome2 = -1, nMode2 = -1;
             Assert.Equal(10102, Show(6, 0, f =>
             {
                 DialogInterface.ProfileDlg oPage = Page<DialogInterface.ProfileDlg>(f);
@@ -609,17 +611,30 @@ namespace ValroZo.Tests
                 nMode = oPage.TrackingMode;
                 Ui.Key(Ui.Find<DorrezoComboBoxV03>(oPage, "comboReturnHome"), Keys.Down);
                 Ui.Key(Ui.Find<DorrezoComboBoxV03>(oPage, "comboTrackingMode"), nMode == 1 ? Keys.Up : Keys.Down);
+                Control oTab = (Control)((System.Collections.IList)Ui.Field<object>(Ui.Find<CameraSelector>(oPage, "cameraSelector1"), "MyControlArray"))[1];
+                Cursor.Position = oTab.PointToScreen(new System.Drawing.Point(5, 5));
+                Ui.Click(oTab, 5, 5);
+                nHome2 = oPage.ReturnHomeTime;
+                nMode2 = oPage.TrackingMode;
                 Press(oPage, "BtnAccept");
             }));
-            int nHomeAfter = -1, nModeAfter = -1;
+            int nHomeAfter = -1, nModeAfter = -1, nHome2After = -1, nMode2After = -1;
             Show(6, 0, f =>
             {
                 DialogInterface.ProfileDlg oPage = Page<DialogInterface.ProfileDlg>(f);
                 nHomeAfter = oPage.ReturnHomeTime;
                 nModeAfter = oPage.TrackingMode;
             });
+            Show(6, 1, f =>
+            {
+                DialogInterface.ProfileDlg oPage = Page<DialogInterface.ProfileDlg>(f);
+                nHome2After = oPage.ReturnHomeTime;
+                nMode2After = oPage.TrackingMode;
+            });
             Assert.Equal(nHome + 1, nHomeAfter);
             Assert.Equal(1 - nMode, nModeAfter);
+            Assert.NotEqual(new[] { nHomeAfter, nModeAfter }, new[] { nHome2, nMode2 });
+            Assert.Equal(new[] { nHome2, nMode2 }, new[] { nHome2After, nMode2After });
         }
 
         /// <summary>

@@ -21,6 +21,7 @@ namespace ValroZo
     public partial class ProfileForm
     {
         private const int PROFILE_SIZE = 364;
+        private byte[] m_oDefaultProfile;
 
         private unsafe void LoadOemSkin()
         {
@@ -42,6 +43,10 @@ namespace ValroZo
             Native.ReadCaption(ref this.m_sMsgResetProfiles1, "MESSAGES", "MSG_RESET_PROFILES_1", "Reset Profiles", sDir, "Profile.ini");
             Native.ReadCaption(ref this.m_sMsgResetProfiles2, "MESSAGES", "MSG_RESET_PROFILES_2", "All the profiles of this camera will be replaced by the default ones. Do you want to continue?", sDir, "Profile.ini");
             this.profileDlg1.LoadOemSkin(new string(this.m_pInstalledPath));
+            // The page's values as it starts are those of a profile not stored yet.
+            byte* pRecord = stackalloc byte[PROFILE_SIZE];
+            this.GUIToRecord(pRecord);
+            this.m_oDefaultProfile = Module1.RecordToArray(pRecord, PROFILE_SIZE);
         }
 
         private static string DefaultProfileName(int nProfileNo)
@@ -127,10 +132,10 @@ namespace ValroZo
                 this.profileDlg1.AddPattern(DefaultProfileName(0));
             }
             this.profileDlg1.SetPattern(this.m_nPatternNo);
-            // A profile not stored yet keeps the dialog's values; RefreshFromGUI stores them.
+            // A profile not stored yet shows the page's starting values; RefreshFromGUI stores them.
             if (!Module1.CfgServerGetProfile(ref *this.m_pConfigTemp, this.m_nCamNo, this.m_nPatternNo, ref *(stCfgFileProfile*)pRecord))
             {
-                return;
+                Module1.RecordFromArray(this.m_oDefaultProfile, pRecord);
             }
             int* pValues = (int*)(pRecord + 256);
             this.profileDlg1.SetHomePreset(pValues[0]);
@@ -175,6 +180,12 @@ namespace ValroZo
             {
                 return;
             }
+            this.GUIToRecord(pRecord);
+            Module1.CfgServerReplaceProfile(ref *this.m_pConfigTemp, this.m_nCamNo, this.m_nPatternNo, ref *(stCfgFileProfile*)pRecord);
+        }
+
+        private unsafe void GUIToRecord(byte* pRecord)
+        {
             int* pValues = (int*)(pRecord + 256);
             pValues[0] = this.profileDlg1.GetHomePreset();
             pValues[1] = this.profileDlg1.GetTour();
@@ -203,7 +214,6 @@ namespace ValroZo
             pValues[24] = this.profileDlg1.AutoContrastLevel;
             pValues[25] = this.profileDlg1.UseNewVideoAnalysis ? 1 : 0;
             pValues[26] = this.profileDlg1.NewAnalysisResolution;
-            Module1.CfgServerReplaceProfile(ref *this.m_pConfigTemp, this.m_nCamNo, this.m_nPatternNo, ref *(stCfgFileProfile*)pRecord);
         }
 
         /// <summary>
