@@ -431,6 +431,7 @@ namespace ElsaLix
     /// <summary>
     /// One settings button per configuration dialog, its index the dialog's number (the wizard
     /// 0 .. the camera 11), named as the configuration library names them; then the client setup.
+    /// Schedule, System, Recording and Camera go to the secret section (3); section 2's panel never shows.
     /// </summary>
     private unsafe void FillConfigButtons()
     {
@@ -440,7 +441,7 @@ namespace ElsaLix
       {
         *pName = 0;
         ValroZo.VDLG.VDLGGetDialogInfo(i, pName, 256);
-        UIMainDlg.AddCfgButton("BTN_DIALOG" + i.ToString(), new string(pName), 1 + i / 4);
+        UIMainDlg.AddCfgButton("BTN_DIALOG" + i.ToString(), new string(pName), i < 8 ? 1 : 3);
       }
       UIMainDlg.AddCfgButtonClientSetup();
     }
