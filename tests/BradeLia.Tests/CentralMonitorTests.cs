@@ -16,7 +16,7 @@ namespace BradeLia.Tests
     /// <summary>
     /// The Central Monitor's jobs through NotificationForm as main starts it, against the stand-in
     /// server (a state folder of this run's own, port 9393, admin/admin). The config file and the
-    /// alarm sound (Alarm.wav) sit in the same folder, the program's "installed path".
+    /// alarm sound the build ships (Alarm.wav) sit in the same folder, the program's "installed path".
     /// </summary>
     public unsafe class CentralMonitorTests : IDisposable
     {
@@ -27,13 +27,7 @@ namespace BradeLia.Tests
         {
             Directory.CreateDirectory(s_sDir);
             Environment.SetEnvironmentVariable("STANDIN_SERVER_DIR", s_sDir);
-            // One second of 8 kHz 8-bit mono.
-            using (BinaryWriter w = new BinaryWriter(File.Create(Path.Combine(s_sDir, "Alarm.wav"))))
-            {
-                w.Write("RIFF".ToCharArray()); w.Write(36 + 8000); w.Write("WAVEfmt ".ToCharArray());
-                w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
-                w.Write("data".ToCharArray()); w.Write(8000); w.Write(new byte[8000]);
-            }
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(NotificationForm).Assembly.Location), "Alarm.wav"), Path.Combine(s_sDir, "Alarm.wav"), true);
         }
 
         public CentralMonitorTests()
@@ -103,9 +97,9 @@ namespace BradeLia.Tests
             });
         }
 
-        void AddEvent(int nSource, int nCamNo)
+        void AddEvent(int nSource, int nCamNo, int nCamNo2 = -1)
         {
-            File.AppendAllText(Path.Combine(s_sDir, "events.txt"), nSource + "|0|0||" + nCamNo + "|0\n");
+            File.AppendAllText(Path.Combine(s_sDir, "events.txt"), nSource + "|0|0||" + nCamNo + (nCamNo2 >= 0 ? "," + nCamNo2 : "") + "|0\n");
         }
 
         // The first server's state as its worker keeps it (1: connected).
@@ -115,6 +109,12 @@ namespace BradeLia.Tests
 
         void Click(string sButton) => Ui.Run(() => Ui.Click(Ui.Find<Control>(Panel, sButton)));
 
+        void ShowSetup()
+        {
+            Ui.Run(() => m_oForm.BeginInvoke((MethodInvoker)(() => m_oForm.ShowSetup())));
+            Assert.True(WaitFor(() => m_oForm.m_oSetupDlg != null && m_oForm.m_oSetupDlg.Visible, 5));
+        }
+
         long Selected()
         {
             return Ui.Run(() => { long n; int s, c1, c2; return m_oForm.m_oNotificationDlg.ListGetSelected(out n, out s, out c1, out c2) ? n : 0; });
@@ -123,8 +123,7 @@ namespace BradeLia.Tests
         [Fact]
         public void ServerAddedInSetupIsSavedAndReadBack()
         {
-            Ui.Run(() => m_oForm.BeginInvoke((MethodInvoker)(() => m_oForm.ShowSetup())));
-            Assert.True(WaitFor(() => m_oForm.m_oSetupDlg != null && m_oForm.m_oSetupDlg.Visible, 5));
+            ShowSetup();
             Ui.Run(() =>
             {
                 NotificationSetupDlg oSetup = m_oForm.m_oSetupDlg;
@@ -207,12 +206,30 @@ namespace BradeLia.Tests
             Assert.True(Ui.Run(() => m_oForm.IsLiveOpen(0)));
             Assert.True(Ui.Run(() => m_oForm.IsPlaybackOpen(0)));
             Assert.False(Ui.Run(() => m_oForm.IsLiveOpen(1)));
-            // Frames drawn by the renderer: live in video window 0, played back in window 2.
-            Assert.True(WaitFor(() => VVDSGetDrawCount(m_oForm.m_pVideoDisplay[0]->hObj) > 0 && VVDSGetDrawCount(m_oForm.m_pVideoDisplay[2]->hObj) > 0, 5));
+            // Frames drawn by the renderer: live in video window 0, played back in the playback pane
+            // the console shows, 1 for a one-camera event and 2 for a two-camera one.
+            Assert.True(WaitFor(() => VVDSGetDrawCount(m_oForm.m_pVideoDisplay[0]->hObj) > 0, 5));
+            PlayedBackIn(1, "Site A - 2");
+            Click("BtnAck");
+            AddEvent(6, 2, 3);
+            Assert.True(WaitFor(() => m_oForm.IsLiveOpen(1), 10));
+            PlayedBackIn(2, "Site A - 3");
+            Assert.Equal("", Ui.Run(() => Pane(1).LabelTime));
+        }
+
+        VideoTitleBorderWnd Pane(int nWnd) => Ui.Field<VideoTitleBorderWnd[]>(Ui.Field<VideoSplitWnd>(m_oForm.m_oNotificationDlg, "videoSplitWnd1"), "m_oWnds")[nWnd];
+
+        void PlayedBackIn(int nWnd, string sName)
+        {
+            VideoTitleBorderWnd oPane = Ui.Run(() => Pane(nWnd));
+            long nDrawn = VVDSGetDrawCount(m_oForm.m_pVideoDisplay[nWnd]->hObj);
+            Assert.True(WaitFor(() => VVDSGetDrawCount(m_oForm.m_pVideoDisplay[nWnd]->hObj) > nDrawn && oPane.LabelTime != "", 5));
+            Assert.True(Ui.Run(() => oPane.Visible));
+            Assert.Equal(sName, Ui.Run(() => oPane.CameraName));
         }
 
         [Fact]
-        public void AlarmSoundStartedByAnEventAndStoppedWhenAllAcknowledged()
+        public void AlarmSoundStartedByAnEventStoppedWhenAllAcknowledgedAndTestedInSetup()
         {
             Assert.True(Connected());
             Assert.False(Ui.Run(() => m_oForm.IsAlarmSoundPlaying()));
@@ -220,6 +237,14 @@ namespace BradeLia.Tests
             Assert.True(WaitFor(() => m_oForm.IsAlarmSoundPlaying(), 10));
             Click("BtnAck");
             Assert.True(WaitFor(() => !m_oForm.IsAlarmSoundPlaying(), 2));
+            // The setup's Test, all acknowledged: the one-second sound outlasts the next ticks, then ends.
+            ShowSetup();
+            Assert.Equal("Alarm", Ui.Run(() => m_oForm.m_oSetupDlg.GetAudio()));
+            Ui.Run(() => { Ui.Click(Ui.Find<Control>(m_oForm.m_oSetupDlg, "BtnAlerts"), 5, 5); Ui.Click(Ui.Find<Control>(m_oForm.m_oSetupDlg, "BtnTestAudio"), 5, 5); });
+            for (int i = 0; i < 3; ++i) Ui.Run(() => m_oForm.Poll());
+            Assert.True(Ui.Run(() => m_oForm.m_oNotificationDlg.ListIsAllAcked() && Module1.pf(m_oForm.m_pTestPlayer->m_hWrapAudioFilePlayer)));
+            Assert.True(WaitFor(() => !Module1.pf(m_oForm.m_pTestPlayer->m_hWrapAudioFilePlayer), 3));
+            Ui.Run(() => Ui.Click(Ui.Find<Control>(m_oForm.m_oSetupDlg, "BtnCancel2")));
         }
 
         [Fact]
@@ -258,8 +283,7 @@ namespace BradeLia.Tests
             Ui.Run(() => m_oForm.ShowSetup());
             Assert.Null(m_oForm.m_oSetupDlg);
             m_oForm.AskPassword = () => "secret";
-            Ui.Run(() => m_oForm.BeginInvoke((MethodInvoker)(() => m_oForm.ShowSetup())));
-            Assert.True(WaitFor(() => m_oForm.m_oSetupDlg != null && m_oForm.m_oSetupDlg.Visible, 5));
+            ShowSetup();
             Ui.Run(() => Ui.Click(Ui.Find<Control>(m_oForm.m_oSetupDlg, "BtnCancel2")));
             Assert.True(WaitFor(() => !m_oForm.m_oSetupDlg.Visible, 5));
         }

@@ -13,8 +13,9 @@ namespace DorrezoCentralMonitor
     /// <summary>
     /// The Central Monitor window: hosts the notification console (NotificationDlg), watches the
     /// servers of the config file through the notification server pool, lists their events, rings
-    /// the alarm sound, shows the selected event's camera live (windows 0 and 1) and played back
-    /// from the event's time (windows 2 and 3), and keeps its setup in the config file.
+    /// the alarm sound, shows the selected event's cameras live (windows 0 and 1) and the first
+    /// played back from the event's time (window 1 for a one-camera event, else 2, as the console
+    /// lays its panes out), and keeps its setup in the config file.
     /// A server event (stNotificationEvent) reads: nAlarmSource the event number (bit of the
     /// list's event mask), szCmd the UTC time id (FILETIME ticks; the time of arrival when not a
     /// number), szParam1 the camera numbers "cam1[,cam2]", szParam2 "subevent[,duration[,prebuffer]]".
@@ -29,10 +30,12 @@ namespace DorrezoCentralMonitor
         internal CNotifMultiServerInstance* m_pServers;
         internal CMultiLiveViewer* m_pLiveViewer;
         internal CMultiPlaybackViewer* m_pPlaybackViewer;
-        internal CAudioPlayerInstance* m_pAudioPlayer;
+        internal CAudioPlayerInstance* m_pAudioPlayer, m_pTestPlayer;
         internal CVideoCallback* m_pVideoCallback;
         internal CVideoDisplaySystem*[] m_pVideoDisplay = new CVideoDisplaySystem*[4];
         internal List<stNotifServerElement> m_oServers = new List<stNotifServerElement>();
+        // The video window of playback slot 0: the console's first playback pane for the event's cameras.
+        private int m_nPlaybackWnd = 2;
         internal string m_sInstalledPath = AppDomain.CurrentDomain.BaseDirectory;
         // The setup's communication-lost delays, by combo index (NotificationSetupDlg.CommLostDelay).
         private static readonly int[] m_nCommLostDelays = { 5, 10, 15, 20, 25, 30, 45, 60, 90, 120 };
@@ -78,6 +81,7 @@ namespace DorrezoCentralMonitor
             for (int i = 0; i < sizeof(CMultiLiveViewer); ++i) ((byte*)m_pLiveViewer)[i] = 0;
             for (int i = 0; i < sizeof(CMultiPlaybackViewer); ++i) ((byte*)m_pPlaybackViewer)[i] = 0;
             m_pAudioPlayer = Module1.pn((CAudioPlayerInstance*)Module1.@new((uint)sizeof(CAudioPlayerInstance)));
+            m_pTestPlayer = Module1.pn((CAudioPlayerInstance*)Module1.@new((uint)sizeof(CAudioPlayerInstance)));
             m_pVideoCallback = Module1.th((CVideoCallback*)Module1.@new((uint)sizeof(CVideoCallback)));
             Module1.tq(m_pVideoCallback->m_pHandle, this);
             for (int i = 0; i < 4; ++i)
@@ -201,20 +205,22 @@ namespace DorrezoCentralMonitor
 
         /// <summary>
         /// Plays the chosen sound (a .wav of the program's folder, named without its extension;
-        /// none when empty), looped as set up, until StopAlarmSound.
+        /// none when empty), looped as set up, until StopAlarmSound; the setup's Test (sAudio given)
+        /// plays it once on a player of its own, which the acknowledgements leave alone.
         /// </summary>
         internal void StartAlarmSound(string sAudio = null)
         {
+            CAudioPlayerInstance* pPlayer = sAudio == null ? m_pAudioPlayer : m_pTestPlayer;
             sAudio = sAudio ?? new string(&m_pGlobal->szAudioFile[0]);
             if (sAudio == "") return;
             sbyte[] sFile = new sbyte[260];
             fixed (sbyte* pFile = sFile)
             {
                 Module1.qd(pFile, 260u, System.IO.Path.Combine(m_sInstalledPath, sAudio + ".wav"));
-                Module1.pp(m_pAudioPlayer, pFile, m_pGlobal->bAudioLoop != 0);
+                Module1.pp(pPlayer, pFile, m_pGlobal->bAudioLoop != 0);
             }
-            Module1.pq(m_pAudioPlayer);
-            Module1.pu(m_pAudioPlayer);
+            Module1.pq(pPlayer);
+            Module1.pu(pPlayer);
         }
 
         internal void StopAlarmSound()
@@ -230,12 +236,14 @@ namespace DorrezoCentralMonitor
 
         /// <summary>
         /// The event's cameras live in the two live slots, and the first camera played back from
-        /// the event's time less its prebuffer in playback slot 0.
+        /// the event's time less its prebuffer in playback slot 0, shown in the console's playback
+        /// pane (window 1 with one camera, 2 with two); the panes' times wait for the new frames.
         /// </summary>
         internal void OpenEventCameras(int nServerNo, long nUtcTimeID, int nCamNo1, int nCamNo2, int nPrebufferInSeconds)
         {
             if (nServerNo < 0 || nServerNo >= m_oServers.Count) return;
             stNotifServerElement oServer = m_oServers[nServerNo];
+            m_nPlaybackWnd = nCamNo2 >= 0 ? 2 : 1;
             Module1.qq(m_pLiveViewer);
             Module1.rg(m_pPlaybackViewer);
             fixed (sbyte* pName = ToAnsi(oServer.sName), pAddress = ToAnsi(oServer.sAddress), pUser = ToAnsi(oServer.sUsername), pPassword = ToAnsi(oServer.sPassword))
@@ -260,6 +268,8 @@ namespace DorrezoCentralMonitor
             }
             for (int nPos = 0; nPos < 2; ++nPos)
                 m_oNotificationDlg.SetCameraName(nPos, Module1.qn(m_pLiveViewer, nPos) ? oServer.sName + " - " + (nCams(nPos, nCamNo1, nCamNo2) + 1) : "");
+            m_oNotificationDlg.SetCameraName(m_nPlaybackWnd, IsPlaybackOpen(0) ? oServer.sName + " - " + (nCamNo1 + 1) : "");
+            for (int nWnd = 0; nWnd < 4; ++nWnd) m_oNotificationDlg.ClearUtcCameraTime(nWnd);
         }
 
         private static int nCams(int nPos, int nCamNo1, int nCamNo2)
@@ -290,11 +300,11 @@ namespace DorrezoCentralMonitor
         }
 
         /// <summary>
-        /// A playback frame of slot nPos: drawn in video window 2 + nPos, its time shown.
+        /// A playback frame of slot nPos: drawn in video window m_nPlaybackWnd + nPos, its time shown.
         /// </summary>
         public void OnVideoCallback(int nPos, byte* pBuffer, int nWidth, int nHeight, int nFrameFlags, int nExportStatus, long nExportFileSize, long nUtcTime, long nUtcSyncTime, stObjectElement* pObjectArray, int nObjectCount)
         {
-            int nWnd = 2 + nPos;
+            int nWnd = m_nPlaybackWnd + nPos;
             if (pBuffer == null || nWnd > 3) return;
             Module1.VideoDisplayDrawYV12(ref *m_pVideoDisplay[nWnd], ref *pBuffer, nWidth, nHeight, 0, 0, nWidth, nHeight, (uint)nWidth, (uint)nHeight, 100u);
             DateTime oTime = DateTime.FromFileTimeUtc(nUtcTime);
