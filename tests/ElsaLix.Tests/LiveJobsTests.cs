@@ -219,6 +219,8 @@ namespace ElsaLix.Tests
             });
             Assert.False(Run(() => oSection.Visible));
             Assert.True(typed());
+            // The twelve configuration dialogs and the client setup each have a button in a section that shows.
+            Assert.Equal(13, Run(() => oSection.Parent.Controls["panel1"].Controls.Count + oSection.Controls.Count));
             Assert.False(typed());
         }
 
