@@ -399,23 +399,28 @@ internal unsafe partial class Module1
         return Math.Max(nLength, 0);
     }
 
+    /// <summary>
+    /// The log-on (forced autologin): the primary connection, made by the timed primary branch
+    /// (prelogon) once Connect has enabled the manager, and retried there while the server refuses
+    /// it or the link is lost.
+    /// </summary>
     internal static void SetConnectionEnabled(CConnectionManager* manager, bool bEnabled, stConnectionInfo* pConnectionInfo)
     {
         byte* p = (byte*)manager;
         if (bEnabled && pConnectionInfo != null)
         {
             *(stConnectionInfo*)(p + ManagerPrimaryConnectionInfoOffset) = *pConnectionInfo;
-            p[ManagerPendingPrimaryConnectOffset] = 1;
+            p[ManagerPrelogonOffset] = 1;
         }
-        p[ManagerReconnectEnabledOffset] = (byte)(bEnabled ? 1 : 0);
     }
 
+    /// <summary>
+    /// The server's connection, kept as the stored connection; it counts (1564) once the server
+    /// has taken a log-on (ServerThread).
+    /// </summary>
     internal static void AddConnectionInfo(CConnectionManager* manager, stConnectionInfo* pConnectionInfo)
     {
-        byte* p = (byte*)manager;
-        *(stConnectionInfo*)(p + ManagerStoredConnectionInfoOffset) = *pConnectionInfo;
-        *(stConnectionInfo*)(p + ManagerPrimaryConnectionInfoOffset) = *pConnectionInfo;
-        p[ManagerHasStoredConnectionOffset] = 1;
+        *(stConnectionInfo*)((byte*)manager + ManagerStoredConnectionInfoOffset) = *pConnectionInfo;
     }
 
     internal static void RemoveConnectionInfo(CConnectionManager* manager, stConnectionInfo* pConnectionInfo)

@@ -169,6 +169,12 @@ internal unsafe partial class Module1
         while (p[2956] != 0)
         {
             int nLink = ConnectionTick((CConnectionManager*)(p + 316));
+            // A log-on the server took makes its connection the stored one, which the idle log-off
+            // returns to (RetryIfIdle, ConnectStored): the user is logged off, the link stays.
+            if (nLink == 10 && IsConnected((CConnectionManager*)(p + 316)))
+            {
+                p[316 + ManagerHasStoredConnectionOffset] = 1;
+            }
             if (nLink != 0 && *(int*)(p + 2948) != 0)
             {
                 Action<IntPtr, int> fnStatusCallback = (Action<IntPtr, int>)GCHandle.FromIntPtr((IntPtr)(*(int*)(p + 2948))).Target;

@@ -1199,8 +1199,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Clears both autologin flags and starts monitoring on every server. It then restarts the
-    /// servers under the same conditions as ReconnectIfNeeded, all while the semaphore is held.
+    /// Clears both autologin flags, disconnects every server and starts monitoring on it. It then
+    /// restarts the servers under the same conditions as ReconnectIfNeeded, all while the semaphore
+    /// is held.
     /// </summary>
     internal static unsafe void StopAutologin(CMultiServerInstance* instance)
     {
@@ -1223,6 +1224,8 @@ internal partial class Module1
                     P32<CServerInstance>* serverSlot = (P32<CServerInstance>*)((byte*)instance + 67364);
                     do
                     {
+                        Disconnect(*serverSlot);
+
                         StartMonitoring(*serverSlot);
 
                         serverIndex = (serverIndex + 1);

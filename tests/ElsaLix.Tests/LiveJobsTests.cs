@@ -50,7 +50,7 @@ namespace ElsaLix.Tests
         public void OptionsLogOnAndShowTheCamerasWithTheirFrames()
         {
             LogOnFromOptions("admin", "admin");
-            Assert.Equal(2, ServerStatus()->m_nLLStatus == 0 ? 2 : ServerStatus()->m_nLLStatus); // connected (0: through the stored connection)
+            Assert.True(WaitFor(() => Run(() => m_oDlg.Status) == "Connected"));
             Assert.Equal(ServerInt("camera.count"), Run(() => Module1.GetCameraCount(Instance)));
             int nWidth = 0, nHeight = 0;
             Assert.True(WaitFor(() => { int w, h; Module1.GetImageSize(Instance, 0, &w, &h); nWidth = w; nHeight = h; return w > 0; }));
@@ -62,11 +62,13 @@ namespace ElsaLix.Tests
         }
 
         [Fact]
-        public void AWrongPasswordIsRefused()
+        public void AWrongPasswordIsRefusedAndSaysSo()
         {
             Start("-sn:Lab", "-ad:localhost", "-po:" + ServerInt("port"), "-un:admin", "-pa:wrong");
-            // The connection manager reports the refusal (status 5) to the server's status manager.
-            Assert.True(WaitFor(() => PlayStatus() == 5));
+            // The connection manager reports the refusal (status 5) to the server's status manager;
+            // its text stays over three of the log-on's 5 s retries.
+            Assert.True(WaitFor(() => PlayStatus() == 5 && Run(() => m_oDlg.Status) == "The specified password is invalid."));
+            Assert.True(Holds(() => Run(() => m_oDlg.Status) == "The specified password is invalid." && !LoggedOn(), 15000));
             Assert.False(Run(() => Module1.IsServerOnline(Instance, 0)));
             Assert.Equal(0, Run(() => Module1.GetCameraCount(Instance)));
         }
@@ -75,7 +77,7 @@ namespace ElsaLix.Tests
         public void AnUnknownServerIsNotReached()
         {
             Start("-sn:Far", "-ad:unknown-server.invalid", "-po:" + ServerInt("port"), "-un:admin", "-pa:admin");
-            Assert.True(WaitFor(() => PlayStatus() == 7));
+            Assert.True(WaitFor(() => PlayStatus() == 9));
             Assert.True(WaitFor(() => Run(() => m_oDlg.Status) == "Disconnected"));
             Assert.False(Run(() => Module1.IsServerOnline(Instance, 0)));
             Assert.Equal(0, Run(() => Module1.GetCameraCount(Instance)));
@@ -226,7 +228,21 @@ namespace ElsaLix.Tests
             // A minute without input, as the message filter counts it.
             CAppMessageFilter oFilter = Ui.Field<CAppMessageFilter>(m_oForm, "m_pAppMessageFilter");
             typeof(CAppMessageFilter).GetField("m_nLastUserInputTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(oFilter, Module1.GetTickCount() - 61000u);
-            Assert.True(WaitFor(() => Run(() => m_oDlg.Status) != "Connected"));
+            Assert.True(WaitFor(() => !LoggedOn() && Run(() => m_oDlg.Status) != "Connected"));
+            Assert.False(Run(() => Module1.IsAnyServerOnline(Instance)));
+        }
+
+        [Fact]
+        public void DisconnectLogsOffAndStaysOff()
+        {
+            LogOnFromOptions("admin", "admin");
+            Run(() => Raise("PtzAbsolutePositionning", new SimpleEventArgs(100L, 0L)));
+            Assert.True(WaitFor(() => Math.Abs(Ptz(0, "pan") - 100) < 0.5));
+            Run(() => Raise("ButtonDisconnectServer", EventArgs.Empty));
+            Assert.True(WaitFor(() => !LoggedOn()));
+            // The PTZ panel's commands no longer reach the server, and no retry takes the link up again.
+            Run(() => Raise("PtzAbsolutePositionning", new SimpleEventArgs(200L, 0L)));
+            Assert.True(Holds(() => !LoggedOn() && !Run(() => Module1.IsServerOnline(Instance, 0)) && Math.Abs(Ptz(0, "pan") - 100) < 0.5, 12000));
         }
 
         [Fact]
@@ -341,6 +357,9 @@ namespace ElsaLix.Tests
             typeof(ClientInterface.MainDlg2).GetMethod("On" + sEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m_oDlg, new object[] { e });
         }
 
+        /// <summary>The connect panel shows the user logged on (its Disconnect button).</summary>
+        bool LoggedOn() => Run(() => MainPanelProperty<bool>("Connected"));
+
         T MainPanelProperty<T>(string sName)
         {
             object oPanel = Ui.Field<object>(m_oDlg, "mainPanel");
@@ -357,6 +376,18 @@ namespace ElsaLix.Tests
             {
                 if (f())
                     return true;
+                Thread.Sleep(100);
+            }
+            return f();
+        }
+
+        /// <summary>f holds on every look for nTime ms.</summary>
+        static bool Holds(Func<bool> f, int nTime)
+        {
+            for (int i = 0; i < nTime / 100; i++)
+            {
+                if (!f())
+                    return false;
                 Thread.Sleep(100);
             }
             return f();

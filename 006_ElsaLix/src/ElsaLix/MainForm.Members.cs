@@ -204,12 +204,15 @@ namespace ElsaLix
 
     public unsafe void RefreshInterface()
     {
-      UIMainDlg.SetConnectionState(Module1.IsServerOnline(m_pMultiServerInstance, 0));
-      // Each camera's viewer runs and its live mode is set; then its live window joins its renderer
-      // (once), which takes windows only while the camera runs and shows live video.
+      // Logged on: the server's link is up and it took the log-on (not only the stored connection).
+      bool bLoggedOn = Module1.IsServerOnline(m_pMultiServerInstance, 0) && Module1.IsAnyServerOnline(m_pMultiServerInstance);
+      UIMainDlg.SetConnectionState(bLoggedOn);
+      // Each camera's viewer runs while the user is logged on (the others stop) and its live mode is
+      // set; then its live window joins its renderer (once), which takes windows only while the
+      // camera runs and shows live video.
       int nCount = Module1.GetCameraCount(m_pMultiServerInstance);
-      for (int i = 0; i < nCount; i++)
-        Module1.SetCameraEnable(m_pMultiServerInstance, i, true);
+      for (int i = 0; i < 32; i++)
+        Module1.SetCameraEnable(m_pMultiServerInstance, i, bLoggedOn && i < nCount);
       EnableLiveVideo(1);
       for (int i = 0; i < nCount; i++)
       {
