@@ -202,7 +202,7 @@ namespace ElsaLix.Tests
 
         // The screenshot zoomed in and saved where the user chose; then a video exported there with
         // its progress shown to the end; to a folder that cannot be written, the export fails
-        // (status 3, as the export's progress reports a failure).
+        // (status 3, as the export's progress reports a failure), also after an export closed as it ran.
         [Fact]
         public void ImageAndVideoAreExportedWhereTheUserChose()
         {
@@ -231,9 +231,14 @@ namespace ElsaLix.Tests
 
                 JumpTo(oForm, oChosen);
                 Player(oForm, 0, 1);
+                // An export closed as it runs: the viewer keeps its status after the stop.
+                ExportForm oAborted = ExportVideo(oForm, Path.Combine(s_sDir, "aborted.avi"), oExport);
+                Ui.Run(() => oAborted.Close());
+                Assert.True(WaitUntil(() => Ui.Run(() => oAborted.IsDisposed)));
+                Player(oForm, 0, 1);
                 string sLocked = Path.Combine(s_sDir, "locked");
                 Directory.CreateDirectory(sLocked);
-                ExportForm oFailed = ExportVideo(oForm, Path.Combine(sLocked, "no-such-folder", "clip.avi"), oExport);
+                ExportForm oFailed = ExportVideo(oForm, Path.Combine(sLocked, "no-such-folder", "clip.avi"), oAborted);
                 oDlg = Ui.Run(() => Ui.Find<ClientInterface.ExportDlg>(oFailed, "exportDlg1"));
                 Assert.True(WaitUntil(() => Ui.Run(() => oDlg.GetStatus()) != 0));
                 Assert.Equal(3, Ui.Run(() => oDlg.GetStatus()));

@@ -305,17 +305,24 @@ namespace ElsaLix
             {
                 return;
             }
+            // No frame counts for the export before it has started (one stopped as it ran left 1).
+            this.m_nExportStatus = 0;
             this.m_pExportForm = new ExportForm(this.m_bEmbeddedMode);
             this.m_pExportForm.SetInstalledPath(this.m_pInstalledPath);
             CVstTime* pStart = this.m_pExportStartTime, pEnd = this.m_pExportEndTime;
             this.m_pExportForm.SetStartTime(Module1.GetYear(pStart), Module1.GetMonth(pStart), Module1.GetDay(pStart), Module1.GetHour(pStart), Module1.GetMinute(pStart), Module1.GetSecond(pStart), Module1.GetMillisecond(pStart));
             this.m_pExportForm.SetStopTime(Module1.GetYear(pEnd), Module1.GetMonth(pEnd), Module1.GetDay(pEnd), Module1.GetHour(pEnd), Module1.GetMinute(pEnd), Module1.GetSecond(pEnd), Module1.GetMillisecond(pEnd));
-            fixed (byte* pName = System.Text.Encoding.Default.GetBytes(sFile + "\0"))
+            lock (this.m_oSeekLock)
             {
-                Module1.ExportSlotVideo(this.m_pMultiPlaybackViewer, this.m_nWndPos, *(long*)((byte*)pStart + 240), *(long*)((byte*)pEnd + 240), (sbyte*)pName, this.m_bMustShowBoxes, this.m_bMustShowTimestamp, this.m_nCurrentQuality, this.m_nCurrentResolution, 0);
+                fixed (byte* pName = System.Text.Encoding.Default.GetBytes(sFile + "\0"))
+                {
+                    Module1.ExportSlotVideo(this.m_pMultiPlaybackViewer, this.m_nWndPos, *(long*)((byte*)pStart + 240), *(long*)((byte*)pEnd + 240), (sbyte*)pName, this.m_bMustShowBoxes, this.m_bMustShowTimestamp, this.m_nCurrentQuality, this.m_nCurrentResolution, 0);
+                }
+                // Frames count for the export once it has started: those pulled before carry the
+                // slot's status from before (an earlier export's) and are dropped, as after a seek.
+                this.m_bSeekDone = true;
+                this.m_nExportStatus = 1;
             }
-            // Frames count for the export once it has started (those before carry no export).
-            this.m_nExportStatus = 1;
             this.m_pExportForm.ShowDialog(this);
             Module1.SaveSlotFrame(this.m_pMultiPlaybackViewer, this.m_nWndPos);
             this.m_pExportForm.Dispose();
