@@ -137,34 +137,19 @@ namespace GalraRo.Tests
                 // The list opens modal; the user clicks the second and third items, then clicks outside.
                 // A failure inside the modal loop is kept for the end, and the list is hidden anyway.
                 bool bOpenAfterChecks = false, bClosedByClick = false;
-                Exception oErr = null;
-                System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer { Interval = 1 };
-                oTimer.Tick += (s, e) =>
+                Exception oErr = InOpenList(oCombo, (oDrop, nItemHeight) =>
                 {
-                    Form oDrop = Ui.Field<Form>(oCombo, "m_oDropForm");
-                    if (oDrop == null || !oDrop.Visible) return;
-                    oTimer.Stop();
-                    try
+                    for (int n = 1; n <= 2; n++)
                     {
-                        int nItemHeight = Ui.Field<int>(oDrop, "m_nItemHeight");
-                        for (int n = 1; n <= 2; n++)
-                        {
-                            Point oPt = new Point(20, n * nItemHeight + nItemHeight / 2);
-                            Cursor.Position = oDrop.PointToScreen(oPt);
-                            Ui.Click(oDrop, oPt.X, oPt.Y);
-                        }
-                        bOpenAfterChecks = oDrop.Visible;
-                        Cursor.Position = oDrop.PointToScreen(new Point(20, oDrop.Height + 30));
-                        Ui.MouseDown(oDrop, 20, oDrop.Height + 30);
-                        bClosedByClick = !oDrop.Visible;
+                        Point oPt = new Point(20, n * nItemHeight + nItemHeight / 2);
+                        Cursor.Position = oDrop.PointToScreen(oPt);
+                        Ui.Click(oDrop, oPt.X, oPt.Y);
                     }
-                    catch (Exception x) { oErr = x; }
-                    oDrop.Hide();
-                };
-                oTimer.Start();
-                Cursor.Position = oCombo.PointToScreen(new Point(190, 10));
-                Ui.Click(oCombo, 190, 10);
-                oTimer.Dispose();
+                    bOpenAfterChecks = oDrop.Visible;
+                    Cursor.Position = oDrop.PointToScreen(new Point(20, oDrop.Height + 30));
+                    Ui.MouseDown(oDrop, 20, oDrop.Height + 30);
+                    bClosedByClick = !oDrop.Visible;
+                });
 
                 Assert.Null(oErr);
                 Assert.True(bOpenAfterChecks);
@@ -178,6 +163,28 @@ namespace GalraRo.Tests
                 Assert.Equal(2, oCombo.SelectedIndex);
                 oForm.Close();
             });
+        }
+
+        // Opens the combo's list with a click (it runs modal) and acts in it once it shows; the list
+        // is hidden after in any case, and a failure inside the modal loop is returned.
+        static Exception InOpenList(DorrezoComboBoxV03 oCombo, Action<Form, int> aInList)
+        {
+            Exception oErr = null;
+            System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer { Interval = 1 };
+            oTimer.Tick += (s, e) =>
+            {
+                Form oDrop = Ui.Field<Form>(oCombo, "m_oDropForm");
+                if (oDrop == null || !oDrop.Visible) return;
+                oTimer.Stop();
+                try { aInList(oDrop, Ui.Field<int>(oDrop, "m_nItemHeight")); }
+                catch (Exception x) { oErr = x; }
+                if (oDrop.Visible) oDrop.Hide();
+            };
+            oTimer.Start();
+            Cursor.Position = oCombo.PointToScreen(new Point(190, 10));
+            Ui.Click(oCombo, 190, 10);
+            oTimer.Dispose();
+            return oErr;
         }
 
         [Fact]
@@ -194,28 +201,15 @@ namespace GalraRo.Tests
 
                 // The list opens modal; the user moves onto the third item and clicks it.
                 bool bClosedByClick = false;
-                System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer { Interval = 1 };
-                oTimer.Tick += (s, e) =>
+                Assert.Null(InOpenList(oCombo, (oDrop, nItemHeight) =>
                 {
-                    Form oDrop = Ui.Field<Form>(oCombo, "m_oDropForm");
-                    if (oDrop == null || !oDrop.Visible) return;
-                    oTimer.Stop();
-                    try
-                    {
-                        int nItemHeight = Ui.Field<int>(oDrop, "m_nItemHeight");
-                        Point oPt = new Point(20, 2 * nItemHeight + nItemHeight / 2);
-                        Cursor.Position = oDrop.PointToScreen(oPt);
-                        Ui.MouseEnter(oDrop);
-                        Ui.MouseMove(oDrop, oPt.X, oPt.Y);
-                        Ui.Click(oDrop, oPt.X, oPt.Y);
-                        bClosedByClick = !oDrop.Visible;
-                    }
-                    finally { if (oDrop.Visible) oDrop.Hide(); }
-                };
-                oTimer.Start();
-                Cursor.Position = oCombo.PointToScreen(new Point(190, 10));
-                Ui.Click(oCombo, 190, 10);
-                oTimer.Dispose();
+                    Point oPt = new Point(20, 2 * nItemHeight + nItemHeight / 2);
+                    Cursor.Position = oDrop.PointToScreen(oPt);
+                    Ui.MouseEnter(oDrop);
+                    Ui.MouseMove(oDrop, oPt.X, oPt.Y);
+                    Ui.Click(oDrop, oPt.X, oPt.Y);
+                    bClosedByClick = !oDrop.Visible;
+                }));
 
                 Assert.True(bClosedByClick);
                 Assert.Equal(2, oCombo.SelectedIndex);
