@@ -6,8 +6,8 @@
                  (appended by hand or by a client action; every connected client receives it)
      down        when this file exists the server is down: connections fail and drop
      config.txt  the server configuration store (VCSS, VSCRequestCfgFull / VSCRequestCfgFullSave);
-                 the cameras' presets and the user accounts are server.txt's and join it on
-                 the way (sdk_vcss.c)
+                 the cameras (names, types, presets) and the user accounts are server.txt's
+                 and join it on the way (sdk_vcss.c, sdk_vsc.c)
    Shared helpers of the sdk*.c files: key=value files, the locked server state, handles,
    strings, time, the generated camera picture. */
 #define _GNU_SOURCE

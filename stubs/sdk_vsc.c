@@ -1005,6 +1005,17 @@ int VSCRequestCfgFull(int h)
     if (access(from, R_OK) == 0 && !sdk_kvs_load(&c, from)) return 202;   /* none yet: an empty store */
     sdk_cfg_presets_in(&c);   /* the presets are server.txt's */
     sdk_cfg_accounts_in(&c);  /* and so are the accounts */
+    sdk_kvs *s = sdk_srv_lock();   /* a store with no cameras yet holds the server's (type 1 PTZ, 2 fixed) */
+    for (int i = 0, n = sdk_kvs_geti(&c, "cameras", 0) ? 0 : (int)cam_count(s); i < n; i++)
+    {
+        char k[96], d[40];
+        snprintf(d, sizeof d, "%d|0|0", sdk_kvs_geti(s, keyf(k, "camera.%d.type", i, 0), 0) == 1 ? 1 : 2);
+        sdk_kvs_set(&c, keyf(k, "camera.%d.details", i, 0), d);
+        keyf(k, "camera.%d.name", i, 0);
+        sdk_kvs_set(&c, k, sdk_kvs_get(s, k));
+        sdk_kvs_seti(&c, "cameras", i + 1);
+    }
+    sdk_srv_unlock(0);
     int ok = sdk_kvs_save(&c, v->cfg_file);
     sdk_kvs_free(&c);
     return ok ? 0 : 202;
@@ -1032,10 +1043,20 @@ int VSCRequestCfgFullSave(int h, const char *file, unsigned char save_net, int c
     if (!p[0] || !sdk_kvs_load(&c, p)) return 202;
     sdk_cfg_presets_out(&c);   /* to server.txt, their one home */
     sdk_cfg_accounts_out(&c);  /* the accounts saved become the logins */
+    sdk_kvs *s = sdk_srv_lock();   /* and the cameras' names and types the server's */
+    for (int i = 0; i < sdk_kvs_geti(&c, "cameras", 0) && i < cam_count(s); i++)
+    {
+        char k[96], e[96];
+        const char *name = sdk_kvs_get(&c, keyf(k, "camera.%d.name", i, 0)), *d = sdk_kvs_get(&c, keyf(e, "camera.%d.details", i, 0));
+        if (!name || !d) continue;
+        sdk_kvs_set(s, k, name);
+        sdk_kvs_seti(s, keyf(k, "camera.%d.type", i, 0), atoi(d) == 1);
+    }
+    sdk_srv_unlock(1);
     int ok = sdk_kvs_save(&c, to);
     sdk_kvs_free(&c);
     if (!ok) return 202;
-    sdk_kvs *s = sdk_srv_lock();
+    s = sdk_srv_lock();
     sdk_kvs_seti(s, "port", ctrl);
     sdk_kvs_seti(s, "stream_port", stream);
     sdk_kvs_seti(s, "rtsp_port", rtsp);

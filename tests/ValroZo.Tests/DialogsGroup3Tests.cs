@@ -241,6 +241,37 @@ namespace ValroZo.Tests
             Assert.Equal(new[] { "VideoAdjustForm" }, oMessages);
         }
 
+        [DllImport("libstandin.so")] static extern int VSCCreate();
+        [DllImport("libstandin.so")] static extern void VSCSetConnectionInfo(int h, int nType, string sAddress, int nPort, string sUser, string sPassword, byte b1, byte b2);
+        [DllImport("libstandin.so")] static extern int VSCOpen(int h);
+        [DllImport("libstandin.so")] static extern int VSCGetCamera(int h, int nCamNo, System.Text.StringBuilder oName, int nDim, IntPtr p1, IntPtr p2, IntPtr p3, IntPtr p4);
+        [DllImport("libstandin.so")] static extern int VSCDelete(int h);
+
+        /// <summary>
+        /// On a fresh server General renames camera 1: Bridges still finds the server's 4 cameras in
+        /// the configuration, and the camera list a live client reads shows the new name.
+        /// </summary>
+        [Fact]
+        public void General_CameraRenamed_ConfigurationKeepsTheCamerasAndTheLiveListShowsIt()
+        {
+            foreach (string sName in s_sStateFiles) File.Delete(Path.Combine(Environment.GetEnvironmentVariable("STANDIN_SERVER_DIR"), sName));
+            List<string> oMessages = new List<string>();
+            Assert.Equal(10102, Show(1, oMessages, f =>
+            {
+                Type(f.Controls[0], "tbCameraName", "Gate Cam");
+                Press(f.Controls[0], "BtnAccept");
+            }));
+            int nCamCount = 0, h = VSCCreate();
+            Show(7, oMessages, f => nCamCount = Ui.Field<int>(f, "m_nCamCount"));
+            VSCSetConnectionInfo(h, 0, "localhost", ConfigFormTests.PORT, "admin", "admin", 0, 0);
+            System.Text.StringBuilder oName = new System.Text.StringBuilder(256);
+            Assert.Equal(0, VSCOpen(h));
+            VSCGetCamera(h, 0, oName, 256, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
+            VSCDelete(h);
+            Assert.Empty(oMessages);
+            Assert.Equal((4, "Gate Cam"), (nCamCount, oName.ToString()));
+        }
+
         /// <summary>
         /// Three points placed in the fixed picture: fewer keep the test off, three on one line are
         /// invalid; the points and the enabled bridge come back.
