@@ -206,14 +206,15 @@ namespace BradeLia.Tests
             Assert.True(Ui.Run(() => m_oForm.IsLiveOpen(0)));
             Assert.True(Ui.Run(() => m_oForm.IsPlaybackOpen(0)));
             Assert.False(Ui.Run(() => m_oForm.IsLiveOpen(1)));
-            // Frames drawn by the renderer: live in video window 0, played back in the playback pane
-            // the console shows, 1 for a one-camera event and 2 for a two-camera one.
+            // Frames drawn by the renderer: live in video window 0, played back in the playback panes
+            // the console shows, 1 for a one-camera event and 2 and 3 for a two-camera one.
             Assert.True(WaitFor(() => VVDSGetDrawCount(m_oForm.m_pVideoDisplay[0]->hObj) > 0, 5));
             PlayedBackIn(1, "Site A - 2");
             Click("BtnAck");
             AddEvent(6, 2, 3);
             Assert.True(WaitFor(() => m_oForm.IsLiveOpen(1), 10));
             PlayedBackIn(2, "Site A - 3");
+            PlayedBackIn(3, "Site A - 4");
             Assert.Equal("", Ui.Run(() => Pane(1).LabelTime));
         }
 

@@ -13,9 +13,9 @@ namespace DorrezoCentralMonitor
     /// <summary>
     /// The Central Monitor window: hosts the notification console (NotificationDlg), watches the
     /// servers of the config file through the notification server pool, lists their events, rings
-    /// the alarm sound, shows the selected event's cameras live (windows 0 and 1) and the first
-    /// played back from the event's time (window 1 for a one-camera event, else 2, as the console
-    /// lays its panes out), and keeps its setup in the config file.
+    /// the alarm sound, shows the selected event's cameras live (windows 0 and 1) and played back
+    /// from the event's time (from window 1 for a one-camera event, else 2, as the console lays its
+    /// panes out), and keeps its setup in the config file.
     /// A server event (stNotificationEvent) reads: nAlarmSource the event number (bit of the
     /// list's event mask), szCmd the UTC time id (FILETIME ticks; the time of arrival when not a
     /// number), szParam1 the camera numbers "cam1[,cam2]", szParam2 "subevent[,duration[,prebuffer]]".
@@ -235,9 +235,9 @@ namespace DorrezoCentralMonitor
         }
 
         /// <summary>
-        /// The event's cameras live in the two live slots, and the first camera played back from
-        /// the event's time less its prebuffer in playback slot 0, shown in the console's playback
-        /// pane (window 1 with one camera, 2 with two); the panes' times wait for the new frames.
+        /// The event's cameras live in the two live slots, and played back in step from the event's
+        /// time less its prebuffer in playback slots 0 and 1, shown in the console's playback panes
+        /// (window 1 with one camera, 2 and 3 with two); the panes' times wait for the new frames.
         /// </summary>
         internal void OpenEventCameras(int nServerNo, long nUtcTimeID, int nCamNo1, int nCamNo2, int nPrebufferInSeconds)
         {
@@ -252,12 +252,10 @@ namespace DorrezoCentralMonitor
                 for (int nPos = 0; nPos < 2; ++nPos)
                     if (nCams[nPos] >= 0 && Module1.qo(m_pLiveViewer, nPos, 0, pName, pAddress, oServer.nPort, nCams[nPos], pUser, pPassword))
                         Module1.VLVSetVideoCallback(((CDorrezoLiveViewer*)((CMultiLiveViewer*)((byte*)m_pLiveViewer + nPos * 1044))->m_hLiveViewer)->hObj, m_fnLiveFrame, m_pVideoCallback, nPos);
-                if (nCamNo1 >= 0)
-                {
-                    Module1.re(m_pPlaybackViewer, 0, 0, pName, pAddress, oServer.nPort, nCamNo1, pUser, pPassword);
-                    Module1.rl(m_pPlaybackViewer, 0);
-                    Module1.xh(&m_pPlaybackViewer->m_oPlaybackSyncHelper, 0, true);
-                }
+                for (int nPos = 0; nPos < 2; ++nPos)
+                    if (nCams[nPos] >= 0 && Module1.re(m_pPlaybackViewer, nPos, 0, pName, pAddress, oServer.nPort, nCams[nPos], pUser, pPassword))
+                        Module1.xh(&m_pPlaybackViewer->m_oPlaybackSyncHelper, nPos, true);
+                Module1.rl(m_pPlaybackViewer, 0);
             }
             Module1.qr(m_pLiveViewer);
             if (Module1.ri(m_pPlaybackViewer) == 0 && nCamNo1 >= 0)
@@ -268,7 +266,8 @@ namespace DorrezoCentralMonitor
             }
             for (int nPos = 0; nPos < 2; ++nPos)
                 m_oNotificationDlg.SetCameraName(nPos, Module1.qn(m_pLiveViewer, nPos) ? oServer.sName + " - " + (nCams(nPos, nCamNo1, nCamNo2) + 1) : "");
-            m_oNotificationDlg.SetCameraName(m_nPlaybackWnd, IsPlaybackOpen(0) ? oServer.sName + " - " + (nCamNo1 + 1) : "");
+            for (int nPos = 0; nPos < 2; ++nPos)
+                m_oNotificationDlg.SetCameraName(m_nPlaybackWnd + nPos, IsPlaybackOpen(nPos) ? oServer.sName + " - " + (nCams(nPos, nCamNo1, nCamNo2) + 1) : "");
             for (int nWnd = 0; nWnd < 4; ++nWnd) m_oNotificationDlg.ClearUtcCameraTime(nWnd);
         }
 
