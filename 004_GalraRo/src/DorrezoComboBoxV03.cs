@@ -747,11 +747,11 @@ namespace GalraRo
         protected override void WndProc(ref Message m) 
         {
             // Losing focus while the drop form is open sends it Escape. The message is then passed
-            // on to base. Focus moving into the drop form itself, as Mono does when it shows the
-            // form, is no loss.
+            // on to base. Focus moving into the drop form or a control on it (its scroll bar), as
+            // Mono does when it shows the form, is no loss.
             if(m.Msg == WM_KILLFOCUS)
             {
-                if(m_bOpened == true && m.WParam != m_oDropForm.Handle)
+                if(m_bOpened == true && m.WParam != m_oDropForm.Handle && !m_oDropForm.Contains(Control.FromHandle(m.WParam)))
                 {
                     m_oDropForm.SendKeyEsc();
                 }

@@ -195,15 +195,18 @@ namespace GalraRo.Tests
                 DorrezoComboBoxV03 oCombo = new DorrezoComboBoxV03();
                 oCombo.Size = new Size(200, 22);
                 Form oForm = Ui.Show(oCombo, 300, 200);
-                oCombo.AddString("5 s");
-                oCombo.AddString("10 s");
-                oCombo.AddString("30 s");
+                for (int n = 1; n <= 20; n++) oCombo.AddString(n + " s");
 
-                // The list opens modal; the user moves onto the third item and clicks it.
+                // The list opens modal with its scroll bar (more than 14 items); the user scrolls 3
+                // rows with the wheel and 1 with the bar's down arrow, moves onto the 13th row
+                // shown (the 17th item) and clicks it.
                 bool bClosedByClick = false;
                 Assert.Null(InOpenList(oCombo, (oDrop, nItemHeight) =>
                 {
-                    Point oPt = new Point(20, 2 * nItemHeight + nItemHeight / 2);
+                    ScrollBarEx oBar = All<ScrollBarEx>(Ui.Field<Control>(oDrop, "VScroll1")).First();
+                    Ui.Wheel(oBar, -120);
+                    Ui.Click(oBar, 9, oBar.Height - 5);
+                    Point oPt = new Point(20, 12 * nItemHeight + nItemHeight / 2);
                     Cursor.Position = oDrop.PointToScreen(oPt);
                     Ui.MouseEnter(oDrop);
                     Ui.MouseMove(oDrop, oPt.X, oPt.Y);
@@ -212,7 +215,7 @@ namespace GalraRo.Tests
                 }));
 
                 Assert.True(bClosedByClick);
-                Assert.Equal(2, oCombo.SelectedIndex);
+                Assert.Equal(16, oCombo.SelectedIndex);
                 Assert.True(oForm.Enabled);
                 oForm.Close();
             });
