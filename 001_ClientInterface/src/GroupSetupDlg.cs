@@ -235,8 +235,8 @@ namespace ClientInterface
             this.lbCamera = SkinControls.CreateLabel(this.components, "lbCamera", "LB_CAMERA", "Camera:", 310, 32, 80);
             this.cbCamera = SkinControls.CreateCombo("cbCamera", 392, 29, 150);
             this.ListCameras = new GalraRo.ConfigurableList();
-            this.BtnAccept = SkinControls.CreateButton("BtnAccept", "BTN_ACCEPT", "Accept", 386, 480, 104, 38);
-            this.BtnCancel = SkinControls.CreateButton("BtnCancel", "BTN_CANCEL", "Cancel", 498, 480, 104, 38);
+            this.BtnAccept = SkinControls.CreateButton("BtnAccept", "BTN_ACCEPT", "Accept", 347, 480, 104, 38);
+            this.BtnCancel = SkinControls.CreateButton("BtnCancel", "BTN_CANCEL", "Cancel", 459, 480, 104, 38);
             this.groupCameras.SuspendLayout();
             this.SuspendLayout();
             this.tbGroupName.TabIndex = 0;
@@ -255,7 +255,7 @@ namespace ClientInterface
             this.groupCameras.Location = new System.Drawing.Point(16, 52);
             this.groupCameras.Name = "groupCameras";
             this.groupCameras.RadioButtonMode = false;
-            this.groupCameras.Size = new System.Drawing.Size(586, 416);
+            this.groupCameras.Size = new System.Drawing.Size(547, 416);
             this.groupCameras.TabIndex = 1;
             this.groupCameras.Tag = "LB_GROUP_CAMERAS";
             this.groupCameras.Text = "Cameras";
@@ -281,7 +281,7 @@ namespace ClientInterface
             this.ListCameras.IndiceHeader = "#";
             this.ListCameras.Location = new System.Drawing.Point(14, 66);
             this.ListCameras.Name = "ListCameras";
-            this.ListCameras.Size = new System.Drawing.Size(556, 336);
+            this.ListCameras.Size = new System.Drawing.Size(517, 336);
             this.ListCameras.TagBtnAdd = "BTN_ADD";
             this.ListCameras.TagBtnDelete = "BTN_DELETE";
             this.ListCameras.TextBtnAdd = "Add";
@@ -307,7 +307,7 @@ namespace ClientInterface
             this.Controls.Add(this.BtnCancel);
             this.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Name = "GroupSetupDlg";
-            this.Size = new System.Drawing.Size(620, 536);
+            this.Size = new System.Drawing.Size(579, 522);
             this.groupCameras.ResumeLayout(false);
             this.ResumeLayout(false);
         }
