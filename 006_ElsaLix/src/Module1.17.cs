@@ -33,11 +33,12 @@ internal unsafe partial class Module1
         RaiseClientNotify((uint)nStatusNo, 0u);
     }
 
-    /// <summary>Clears the list of loaded servers and the camera map.</summary>
+    /// <summary>Clears the list of loaded servers and the camera map with its numbering flag.</summary>
     internal static void bds(CMultiServerInstance* instance)
     {
         *(int*)((byte*)instance + 784) = 0;
         *(int*)((byte*)instance + 788) = 0;
+        *((byte*)instance + 800) = 0;
     }
 
     /// <summary>

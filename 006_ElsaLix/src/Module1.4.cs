@@ -283,8 +283,9 @@ internal partial class Module1
             }
             else
             {
-                // Before loading completes, the count comes only from server 0.
-                result = Module1.GetSystemCount(Module1.MultiServerAt(b, 0));
+                // Before loading completes, the count comes only from server 0, at most the cameras
+                // mapped (a group of its first cameras).
+                result = System.Math.Min(totalCameraCount, Module1.GetSystemCount(Module1.MultiServerAt(b, 0)));
             }
         }
         Module1.ReleaseSemaphore(Module1.MultiServerMutex(b), 1, null);

@@ -17,7 +17,7 @@ namespace ElsaLix.Tests
     /// the user's actions are the main dialog's events (what its panels raise on a click); what
     /// the server did is read back from its state folder.
     /// </summary>
-    public unsafe class LiveJobsTests : IDisposable
+    public unsafe partial class LiveJobsTests : IDisposable
     {
         static readonly string s_sServerDir;
 

@@ -492,13 +492,15 @@ namespace ElsaLix
 
     /// <summary>
     /// Logs on: the command-line server, or server nParam1 of the configuration with the user name
-    /// and password typed in the dialog.
+    /// and password typed in the dialog, or, numbered after the servers, group m_nAutoLogonGroup:
+    /// the servers its cameras are on, with the same user name and password.
     /// </summary>
     private unsafe void UIMainDlg_ButtonConnectServer(object sender, VstPublicDelegates.SimpleEventArgs e)
     {
       ShowHourglass(5000U);
       Module1.ClearServerState(m_pMultiServerInstance);
       Module1.ClearServerElements(m_pMultiServerInstance);
+      m_nAutoLogonGroup = m_bCmdLineServer ? -1 : (int)e.nParam1 - Module1.GetServerCount(m_pConfigClientSystem);
       if (m_bCmdLineServer)
       {
         stConnectionInfo* p = m_pCmdLineConnectionInfo;
@@ -506,8 +508,8 @@ namespace ElsaLix
       }
       else
       {
-        stCCfgFileServer oServer;
-        if (!Module1.GetServer(m_pConfigClientSystem, (int)e.nParam1, &oServer))
+        stCCfgFileServer oServer = new stCCfgFileServer();
+        if (m_nAutoLogonGroup < 0 && !Module1.GetServer(m_pConfigClientSystem, (int)e.nParam1, &oServer))
         {
           HideHourglass();
           return;
@@ -517,19 +519,37 @@ namespace ElsaLix
         StringToCharPtr(pUsername, UIMainDlg.Username ?? "");
         StringToCharPtr(pPassword, UIMainDlg.Password ?? "");
         Module1.SetCurrentUser(m_pConfigClientSystem, pUsername);
-        if (oServer.bRememberMe != 0)
+        // The group's cameras in its order, each on the element of its server (added once).
+        System.Collections.Generic.List<int> oGroupServers = new System.Collections.Generic.List<int>();
+        stCCfgFileGroupCamera oCamera;
+        for (int i = 0; m_nAutoLogonGroup >= 0 && i < Module1.GetGroupCameraCount(m_pConfigClientSystem, m_nAutoLogonGroup); i++)
+        {
+          if (!Module1.GetGroupCameraAt(m_pConfigClientSystem, m_nAutoLogonGroup, i, &oCamera) || !Module1.GetServer(m_pConfigClientSystem, oCamera.nServerNo, &oServer))
+            continue;
+          if (!oGroupServers.Contains(oCamera.nServerNo))
+          {
+            oGroupServers.Add(oCamera.nServerNo);
+            Module1.AddServerElement(m_pMultiServerInstance, oServer.szName, oServer.nNetworkType, oServer.szAddress, oServer.nPort, pUsername, pPassword);
+          }
+          Module1.AddCameraIndex(m_pMultiServerInstance, oGroupServers.IndexOf(oCamera.nServerNo), oCamera.nCamNo);
+        }
+        if (m_nAutoLogonGroup < 0 && oServer.bRememberMe != 0)
         {
           Module1.strcpy_s(oServer.szUsername, 256u, pUsername);
           Module1.strcpy_s(oServer.szPassword, 256u, pPassword);
           Module1.SetServer(m_pConfigClientSystem, (int)e.nParam1, &oServer);
           Module1.SaveConfig(m_pConfigClientSystem);
         }
-        Module1.AddServerElement(m_pMultiServerInstance, oServer.szName, oServer.nNetworkType, oServer.szAddress, oServer.nPort, pUsername, pPassword);
+        if (m_nAutoLogonGroup < 0)
+          Module1.AddServerElement(m_pMultiServerInstance, oServer.szName, oServer.nNetworkType, oServer.szAddress, oServer.nPort, pUsername, pPassword);
       }
       // Every camera of the server, in its own order; -dc: only chooses the one shown first.
-      for (int nCamNo = 0; nCamNo < 32; nCamNo++)
+      for (int nCamNo = 0; nCamNo < 32 && m_nAutoLogonGroup < 0; nCamNo++)
         Module1.AddCameraIndex(m_pMultiServerInstance, 0, nCamNo);
       Module1.RestartServers(m_pMultiServerInstance);
+      // A group's log-on is the servers' autologin: online once it is applied (IsAnyServerOnline).
+      if (m_nAutoLogonGroup >= 0)
+        Module1.ApplyAutologinMode(m_pMultiServerInstance);
       m_bMustRefreshInterface = true;
     }
 
