@@ -61,6 +61,13 @@ namespace ElsaLix
         private readonly object m_oSeekLock = new object();
         private bool m_bSeekDone;
 
+        // Centred on a smaller owner (Mono doesn't clamp), kept on the screen as Windows does.
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            this.Location = new System.Drawing.Point(Math.Max(this.Left, 0), Math.Max(this.Top, 0));
+        }
+
         /// <summary>
         /// Skin, the slots' video windows, the dialog and progress for the log downloader, the
         /// cameras; then the initial camera is opened at the current hour, its day's log asked
