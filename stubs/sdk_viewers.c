@@ -581,6 +581,7 @@ typedef struct
     pthread_t thread;
     long long exp_start, exp_stop, exp_size;
     int exp_status;
+    int held_dir, held_speed, held_playing;   /* the player's run as an export took it, given back at its stop */
     char exp_file[1024], log_file[1300];
     int log_progress;
     long long log_day;
@@ -806,7 +807,8 @@ int VPVPeekNextFrameTime(int h, long long *utc)
     return 1;
 }
 
-/* the export writes a text index of the exported frames to the file asked for */
+/* the export runs the player fast through its range and writes a text index of the exported frames to the file
+   asked for; its stop gives the player back running as the export found it */
 void VPVExportStart(int h, long long start, long long stop, const char *file, unsigned char boxes, unsigned char stamp,
                     int quality, int res, int fmt)
 {
@@ -825,6 +827,7 @@ void VPVExportStart(int h, long long start, long long stop, const char *file, un
     v->exp_stop = ft_to_ms(stop);
     v->exp_size = 0;
     v->exp_status = 1;
+    v->held_dir = v->dir; v->held_speed = v->speed; v->held_playing = v->playing;
     VPVPlaybackAbsolute(h, start);
     VPVPlaybackNavigate(h, 3, 8);
 }
@@ -834,7 +837,12 @@ void VPVExportStop(int h)
     vpv_t *v = vpv(h);
     if (!v) return;
     v->exp_status = v->exp_status == 1 ? 2 : 0; /* stopped while going on, or an ended export left behind */
-    VPVPlaybackNavigate(h, 2, 1);
+    if (!v->held_speed) return;
+    pb_advance(v);
+    pthread_mutex_lock(&g_pb_mx);
+    v->dir = v->held_dir; v->speed = v->held_speed; v->playing = v->held_playing;
+    v->held_speed = 0;
+    pthread_mutex_unlock(&g_pb_mx);
 }
 
 /* The day's recording log, as the playback dialog reads it: one line per recorded hour of the

@@ -15,7 +15,7 @@ namespace ElsaLix.Tests
     /// </summary>
     public unsafe class PlaybackSetupTests
     {
-        static readonly string s_sDir = Path.Combine(Path.GetTempPath(), "elsalix-p14-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+        internal static readonly string s_sDir = Path.Combine(Path.GetTempPath(), "elsalix-p14-" + System.Diagnostics.Process.GetCurrentProcess().Id);
 
         static PlaybackSetupTests()
         {
@@ -31,7 +31,7 @@ namespace ElsaLix.Tests
         static T Field<T>(object o, string s) => (T)o.GetType().GetField(s, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         // The playback window on the stand-in's four cameras, camera 1 in the first slot.
-        static PlaybackForm OpenPlayback()
+        internal static PlaybackForm OpenPlayback()
         {
             return Ui.Run(() =>
             {
@@ -48,7 +48,7 @@ namespace ElsaLix.Tests
             });
         }
 
-        static void Close(Form oForm)
+        internal static void Close(Form oForm)
         {
             Ui.Run(() => { oForm.Close(); oForm.Dispose(); });
         }
@@ -58,7 +58,7 @@ namespace ElsaLix.Tests
         static DateTime LocalFrameTime(PlaybackForm oForm, int nPos) => DateTime.FromFileTimeUtc(FrameTime(oForm, nPos)).ToLocalTime();
 
         // Waits for an end state; false when it did not come within the time.
-        static bool WaitUntil(Func<bool> f, int nMs = 60000)
+        internal static bool WaitUntil(Func<bool> f, int nMs = 60000)
         {
             System.Diagnostics.Stopwatch o = System.Diagnostics.Stopwatch.StartNew();
             while (!f())
@@ -79,7 +79,7 @@ namespace ElsaLix.Tests
         }
 
         // The four slots' frame times, read at one moment.
-        static DateTime[] FrameTimes(PlaybackForm oForm) => Ui.Run(() => Enumerable.Range(0, 4).Select(i => LocalFrameTime(oForm, i)).ToArray());
+        internal static DateTime[] FrameTimes(PlaybackForm oForm) => Ui.Run(() => Enumerable.Range(0, 4).Select(i => LocalFrameTime(oForm, i)).ToArray());
 
         // Runs an action on the UI thread without waiting for it (it may open a modal dialog).
         static void Post(Action a) => Ui.Post(a);
@@ -160,28 +160,35 @@ namespace ElsaLix.Tests
             PlaybackForm oForm = OpenPlayback();
             try
             {
-                Assert.True(WaitUntil(() => FrameTime(oForm, 0) != 0));
-                for (int i = 1; i < 4; i++)
-                {
-                    int nPos = i;
-                    Ui.Run(() =>
-                    {
-                        ClientInterface.PlaybackDlg oDlg = (ClientInterface.PlaybackDlg)Ui.Find<Control>(oForm, "UIPlaybackDlg1");
-                        typeof(ClientInterface.PlaybackDlg).GetMethod("SelectWndPos", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oDlg, new object[] { nPos });
-                        typeof(ClientInterface.PlaybackDlg).GetMethod("OnButtonCamera", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oDlg, new object[] { new VstPublicDelegates.SimpleEventArgs(nPos) });
-                    });
-                    // The switch is posted: done once the slot has its camera and the switch is over.
-                    Assert.True(WaitUntil(() => Ui.Run(() => Field<int[]>(oForm, "m_nCamIdx")[nPos] == nPos && !Field<bool>(oForm, "m_bSwitching"))));
-                }
-                DateTime oChosen = JumpTo(oForm, DateTime.Now.AddHours(-1));
-                Assert.True(WaitUntil(() => FrameTimes(oForm).All(o => o >= oChosen && o < oChosen.AddSeconds(5))));
-                Player(oForm, 0, 1);
-                Assert.True(WaitUntil(() => FrameTimes(oForm).Min() >= oChosen.AddSeconds(1)));
+                DateTime oChosen = PlayFourSlots(oForm);
                 DateTime[] a = FrameTimes(oForm);
                 Assert.InRange((a.Max() - a.Min()).TotalMilliseconds, 0, 1000);
                 Assert.True(a.Max() < oChosen.AddSeconds(30));
             }
             finally { Close(oForm); }
+        }
+
+        // Cameras 2 to 4 put in slots 2 to 4, every slot moved to an hour ago and played.
+        internal static DateTime PlayFourSlots(PlaybackForm oForm)
+        {
+            Assert.True(WaitUntil(() => FrameTime(oForm, 0) != 0));
+            for (int i = 1; i < 4; i++)
+            {
+                int nPos = i;
+                Ui.Run(() =>
+                {
+                    ClientInterface.PlaybackDlg oDlg = (ClientInterface.PlaybackDlg)Ui.Find<Control>(oForm, "UIPlaybackDlg1");
+                    typeof(ClientInterface.PlaybackDlg).GetMethod("SelectWndPos", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oDlg, new object[] { nPos });
+                    typeof(ClientInterface.PlaybackDlg).GetMethod("OnButtonCamera", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oDlg, new object[] { new VstPublicDelegates.SimpleEventArgs(nPos) });
+                });
+                // The switch is posted: done once the slot has its camera and the switch is over.
+                Assert.True(WaitUntil(() => Ui.Run(() => Field<int[]>(oForm, "m_nCamIdx")[nPos] == nPos && !Field<bool>(oForm, "m_bSwitching"))));
+            }
+            DateTime oChosen = JumpTo(oForm, DateTime.Now.AddHours(-1));
+            Assert.True(WaitUntil(() => FrameTimes(oForm).All(o => o >= oChosen && o < oChosen.AddSeconds(5))));
+            Player(oForm, 0, 1);
+            Assert.True(WaitUntil(() => FrameTimes(oForm).Min() >= oChosen.AddSeconds(1)));
+            return oChosen;
         }
 
         // Nothing is recorded after now: the slot goes blank and its time is cleared.
@@ -250,7 +257,7 @@ namespace ElsaLix.Tests
 
         // The start of the video marked at the frame shown, its end a second of playback later, the
         // file chosen: the export window the user then sees.
-        static ExportForm ExportVideo(PlaybackForm oForm, string sFile, ExportForm oPrevious)
+        internal static ExportForm ExportVideo(PlaybackForm oForm, string sFile, ExportForm oPrevious)
         {
             DateTime oStart = LocalFrameTime(oForm, 0);
             ClickButton(oForm, "BtnExportVideo");
@@ -262,10 +269,10 @@ namespace ElsaLix.Tests
         }
 
         // The client configuration as a start loads it.
-        static CConfigClientSystem* LoadClientConfig() => (CConfigClientSystem*)Ui.Run(() => { CConfigClientSystem* p = Module1.ayb((CConfigClientSystem*)Module1.@new(12u)); Module1.LoadConfig(p); return (IntPtr)p; }).ToPointer();
+        internal static CConfigClientSystem* LoadClientConfig() => (CConfigClientSystem*)Ui.Run(() => { CConfigClientSystem* p = Module1.ayb((CConfigClientSystem*)Module1.@new(12u)); Module1.LoadConfig(p); return (IntPtr)p; }).ToPointer();
 
         // The client setup on the configuration, opened as the main window opens it (modal).
-        static LocalSetupForm OpenSetup(CConfigClientSystem* pConfig, out ManualResetEvent oSetupClosed)
+        internal static LocalSetupForm OpenSetup(CConfigClientSystem* pConfig, out ManualResetEvent oSetupClosed)
         {
             LocalSetupForm oSetup = Ui.Run(() => { LocalSetupForm f = new LocalSetupForm(true); f.SetOriginalConfig(pConfig); return f; });
             ManualResetEvent oClosed = new ManualResetEvent(false);
@@ -277,7 +284,7 @@ namespace ElsaLix.Tests
         }
 
         // Accept in the client setup; its copy is kept and saved, as the main window does.
-        static void AcceptAndSave(LocalSetupForm oSetup, ManualResetEvent oSetupClosed, CConfigClientSystem* pConfig)
+        internal static void AcceptAndSave(LocalSetupForm oSetup, ManualResetEvent oSetupClosed, CConfigClientSystem* pConfig)
         {
             Post(() => Ui.Click(Ui.Find<Control>(oSetup, "BtnAccept")));
             Assert.True(oSetupClosed.WaitOne(60000));

@@ -222,6 +222,9 @@ namespace ElsaLix
 			m_bSelectedAccept = false;
 			UILocalSetupDlg.EnableGroupsButton( true );
 			UILocalSetupDlg.SetLocalMode( m_bLocalMode );
+			UILocalSetupDlg.SetAlwaysOnTopCheck( Module1.GetAlwaysOnTop( m_pConfigTemp ) );
+			UILocalSetupDlg.SetShowVideoCheck( Module1.GetInterfaceMode( m_pConfigTemp ) == 0 );
+			UILocalSetupDlg.SetHideMotionBoxesCheck( Module1.GetHideMotionBoxes( m_pConfigTemp ) );
 			FillUserInterface();
 		}
 

@@ -324,7 +324,13 @@ namespace ElsaLix
                 this.m_nExportStatus = 1;
             }
             this.m_pExportForm.ShowDialog(this);
-            Module1.SaveSlotFrame(this.m_pMultiPlaybackViewer, this.m_nWndPos);
+            // The export moved the active slot: every slot goes on from the time they play at.
+            lock (this.m_oSeekLock)
+            {
+                Module1.SaveSlotFrame(this.m_pMultiPlaybackViewer, this.m_nWndPos);
+                Module1.SeekAllSlots(this.m_pMultiPlaybackViewer, Module1.SyncHelperGetCurrentTime((CPlaybackSyncHelper*)((byte*)this.m_pMultiPlaybackViewer + 6248)));
+                this.m_bSeekDone = true;
+            }
             this.m_pExportForm.Dispose();
             this.m_pExportForm = null;
         }
