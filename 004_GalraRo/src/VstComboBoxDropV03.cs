@@ -252,6 +252,12 @@ namespace GalraRo
     }   
 
     /// <summary>
+    /// Mono frames a borderless form that shows no icon (WS_EX_DLGMODALFRAME), which would take 3
+    /// pixels of each side from the rows; Windows leaves such a form unframed.
+    /// </summary>
+    protected override CreateParams CreateParams { get { CreateParams cp = base.CreateParams; cp.ExStyle &= ~0x1; return cp; } }
+
+    /// <summary>
     /// Every way the list ends is a Hide. Under Mono, hiding a modal form ends ShowDialog without
     /// the closed events that enable the forms ShowDialog disabled; a dialog result ends it with them.
     /// </summary>

@@ -136,9 +136,10 @@ namespace GalraRo.Tests
 
                 // The list opens modal; the user clicks the second and third items, then clicks outside.
                 // A failure inside the modal loop is kept for the end, and the list is hidden anyway.
-                bool bOpenAfterChecks = false, bClosedByClick = false;
+                bool bOpenAfterChecks = false, bClosedByClick = false, bRowsShown = false;
                 Exception oErr = InOpenList(oCombo, (oDrop, nItemHeight) =>
                 {
+                    bRowsShown = oDrop.ClientSize.Height >= 3 * nItemHeight + 3;   // unframed: all three rows
                     for (int n = 1; n <= 2; n++)
                     {
                         Point oPt = new Point(20, n * nItemHeight + nItemHeight / 2);
@@ -154,6 +155,7 @@ namespace GalraRo.Tests
                 Assert.Null(oErr);
                 Assert.True(bOpenAfterChecks);
                 Assert.True(bClosedByClick);
+                Assert.True(bRowsShown);
                 Assert.False(oCombo.GetCheck(0));
                 Assert.True(oCombo.GetCheck(1));
                 Assert.True(oCombo.GetCheck(2));
