@@ -133,9 +133,10 @@ namespace ClientInterface
             videoWndScreenshot.Size = new Size(panelScreenshot.Width - 8, panelScreenshot.Height - panelScreenshotTools.Height - 8);
             panelScreenshotTools.Top = panelScreenshot.Height - panelScreenshotTools.Height;
 
-            listLog.Height = panelRight.Height - listLog.Top - BtnClose.Height - 12;
+            listLog.Height = panelRight.Height - listLog.Top - BtnClose.Height - lbSecret.Height - 14;
             BtnRefresh.Top = listLog.Bottom + 6;
             BtnClose.Top = listLog.Bottom + 6;
+            lbSecret.Top = BtnClose.Bottom + 2;
         }
 
         public void ResizeBegin()
