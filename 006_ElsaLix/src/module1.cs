@@ -761,7 +761,7 @@ internal partial class Module1
 	internal static unsafe void EnableControl(CCameraInstance* camera)
 	{
 		byte* p = (byte*)camera;
-		p[213] = 1;
+		p[CameraControlOffset] = 1;
 		p[214] = 1;
 	}
 
