@@ -455,6 +455,8 @@ namespace ClientInterface
         }
         public void SetIconAndSpeed(long nIcon, long nSpeed)
         {
+            if (nIcon <= 3)
+                playerButtons1.SetState((int)nIcon, (int)Math.Max(nSpeed, 1));
             SetIconAndSpeedInternal(nIcon, nSpeed);
         }
         /// <summary>

@@ -215,6 +215,7 @@ namespace BradeLia.Tests
             Assert.True(WaitFor(() => m_oForm.IsLiveOpen(1), 10));
             PlayedBackIn(2, "Site A - 3");
             PlayedBackIn(3, "Site A - 4");
+            Assert.Equal(0, Ui.Run(() => Ui.Field<int>(Ui.Field<PlayerButtons>(m_oForm.m_oNotificationDlg, "playerButtons1"), "m_nState")));   // Play shown pushed
             Assert.Equal("", Ui.Run(() => Pane(1).LabelTime));
         }
 
