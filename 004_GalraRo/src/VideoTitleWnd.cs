@@ -810,7 +810,7 @@ namespace GalraRo
 			this.labelSpeed.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.labelSpeed.Location = new System.Drawing.Point(203, 2);
 			this.labelSpeed.Name = "labelSpeed";
-			this.labelSpeed.Size = new System.Drawing.Size(34, 13);
+			this.labelSpeed.Size = new System.Drawing.Size(34, 14);
 			this.labelSpeed.TabIndex = 3;
 			this.labelSpeed.Text = "2X";
 			this.labelSpeed.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -823,7 +823,7 @@ namespace GalraRo
 			this.labelLive.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.labelLive.Location = new System.Drawing.Point(256, 2);
 			this.labelLive.Name = "labelLive";
-			this.labelLive.Size = new System.Drawing.Size(49, 13);
+			this.labelLive.Size = new System.Drawing.Size(49, 14);
 			this.labelLive.TabIndex = 22;
 			this.labelLive.Text = "LIVE";
 			this.labelLive.TextAlign = System.Drawing.ContentAlignment.TopRight;
