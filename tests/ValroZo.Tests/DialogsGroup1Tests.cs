@@ -35,7 +35,7 @@ namespace ValroZo.Tests
         /// and returns the dialog's result. Message boxes are answered (bYes) and their texts kept
         /// in oMessages; whatever happens, the dialog is closed.
         /// </summary>
-        static unsafe int Show(int nDialog, int nCamNo, Action<Form> aDrive, List<string> oMessages = null, bool bYes = true)
+        internal static unsafe int Show(int nDialog, int nCamNo, Action<Form> aDrive, List<string> oMessages = null, bool bYes = true)
         {
             return Ui.Run(() =>
             {

@@ -17,20 +17,22 @@ namespace ValroZo
 
         /// <summary>
         /// As the other camera forms: the cameras the user may see, the live view in the header,
-        /// the first permitted camera entered, then the page shown (Load hid it).
+        /// the first permitted camera entered, then selected (EnterCamera tells the dialog the
+        /// licences, so an unlicensed camera opens under its no-licence panel), then the page shown
+        /// (Load hid it).
         /// </summary>
         protected override unsafe int OnFormOpened(int nConnectionResult)
         {
             recordingDlg1.CameraCount = m_nCamCount;
             SetCameraTypes();
             m_nCamNo = UserPermissionInterface.GetNextPermittedCameraNo(m_pUserPermissionManager, m_nCamNo);
-            recordingDlg1.SelectCamera(m_nCamNo);
             for (int i = 0; i < m_nCamCount; i++)
             {
                 recordingDlg1.LockCamera(i, !UserPermissionInterface.IsCameraPermitted(m_pUserPermissionManager, i));
             }
             DisplayWindowAdd((HWND__*)recordingDlg1.GetHeaderVideoWnd().ToPointer(), true);
             EnterCamera();
+            recordingDlg1.SelectCamera(m_nCamNo);
             StartUpdating();
             recordingDlg1.Visible = true;
             return nConnectionResult;
