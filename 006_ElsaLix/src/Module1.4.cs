@@ -259,7 +259,9 @@ internal partial class Module1
             {
                 result = 0;
             }
-            else if (Module1.MultiServerFlag(b, MultiServerLoadCompleteOffset))
+            // A group (its cameras renumbered) counts them once server 0 has taken the log-on;
+            // until then, or refused, it counts as a server does.
+            else if (Module1.MultiServerFlag(b, MultiServerLoadCompleteOffset) && Module1.IsInitialized(Module1.MultiServerAt(b, 0)))
             {
                 // After loading, the full total is reported only when all servers are online or
                 // the all-cameras flag is set. Otherwise the result is 0, never a partial count.

@@ -370,7 +370,7 @@ namespace ElsaLix
             for (int i = 0; i < 4; i++)
             {
                 CVstTime* pTime = this.m_pCurrentFrameTime[i];
-                string sTime = (*(long*)((byte*)pTime + 240) == 0) ? "" : string.Format("{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}", Module1.GetYear(pTime), Module1.GetMonth(pTime), Module1.GetDay(pTime), Module1.GetHour(pTime), Module1.GetMinute(pTime), Module1.GetSecond(pTime));
+                string sTime = (*(long*)((byte*)pTime + 240) == 0) ? "" : string.Format("{0:D2}:{1:D2}:{2:D2}.{3:D3}", Module1.GetHour(pTime), Module1.GetMinute(pTime), Module1.GetSecond(pTime), Module1.GetMillisecond(pTime));
                 this.UIPlaybackDlg1.SetFrameTime(i, sTime);
             }
         }
