@@ -339,6 +339,21 @@ internal partial class Module1
         return false;
     }
 
+    /// <summary>Camera nCamIdx's name, as its server gives it (by the camera's number there).</summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool GetCameraName(CMultiServerInstance* b, int nCamIdx, sbyte* pCameraName, int nDim)
+    {
+        if (Module1.WaitForSingleObject(Module1.MultiServerMutex(b), uint.MaxValue) != 0u)
+        {
+            return false;
+        }
+        bool bEnabled, bAbsolute, bUseCameraPresets;
+        int nType;
+        bool result = Module1.IsMultiServerCameraValid(b, nCamIdx) && Module1.GetCameraInfo(Module1.MultiServerForCamera(b, nCamIdx), Module1.MultiServerCameraNo(b, nCamIdx), pCameraName, nDim, &bEnabled, &bAbsolute, &nType, &bUseCameraPresets);
+        Module1.ReleaseSemaphore(Module1.MultiServerMutex(b), 1, null);
+        return result;
+    }
+
     internal unsafe static int GetCameraStatus(CMultiServerInstance* b, int nCamIdx)
     {
         if (Module1.WaitForSingleObject(Module1.MultiServerMutex(b), uint.MaxValue) != 0u)

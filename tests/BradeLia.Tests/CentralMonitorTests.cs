@@ -209,12 +209,13 @@ namespace BradeLia.Tests
             // Frames drawn by the renderer: live in video window 0, played back in the playback panes
             // the console shows, 1 for a one-camera event and 2 and 3 for a two-camera one.
             Assert.True(WaitFor(() => VVDSGetDrawCount(m_oForm.m_pVideoDisplay[0]->hObj) > 0, 5));
-            PlayedBackIn(1, "Site A - 2");
+            PlayedBackIn(1, "Site A - Camera 2");
             Click("BtnAck");
             AddEvent(6, 2, 3);
             Assert.True(WaitFor(() => m_oForm.IsLiveOpen(1), 10));
-            PlayedBackIn(2, "Site A - 3");
-            PlayedBackIn(3, "Site A - 4");
+            PlayedBackIn(2, "Site A - Camera 3");
+            PlayedBackIn(3, "Site A - Camera 4");
+            Assert.Equal(new[] { "Site A - Camera 3", "Site A - Camera 4" }, Ui.Run(() => new[] { Pane(0).CameraName, Pane(1).CameraName }));   // live
             Assert.Equal(0, Ui.Run(() => Ui.Field<int>(Ui.Field<PlayerButtons>(m_oForm.m_oNotificationDlg, "playerButtons1"), "m_nState")));   // Play shown pushed
             Assert.Equal("", Ui.Run(() => Pane(1).LabelTime));
         }

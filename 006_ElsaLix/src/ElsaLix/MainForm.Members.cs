@@ -281,6 +281,7 @@ namespace ElsaLix
       sbyte* pAddress = stackalloc sbyte[256];
       sbyte* pUsername = stackalloc sbyte[256];
       sbyte* pPassword = stackalloc sbyte[256];
+      sbyte* pCameraName = stackalloc sbyte[256];
       int nCount = Module1.GetCameraCount(m_pMultiServerInstance);
       UIMainDlg.SetCameraCount(nCount);
       for (int i = 0; i < nCount; i++)
@@ -288,7 +289,8 @@ namespace ElsaLix
         int nServerNo = 0, nCamNo = 0, nNetworkType = 0, nPort = 0;
         *pServerName = 0;
         Module1.GetCameraConnectionInfo(m_pMultiServerInstance, i, pServerName, 256, &nServerNo, &nCamNo, &nNetworkType, pAddress, 256, &nPort, pUsername, 256, pPassword, 256);
-        UIMainDlg.SetCameraName(i, new string(pServerName) + " - " + (nCamNo + 1));
+        // The camera's name as its server gives it; its number while the server gives none.
+        UIMainDlg.SetCameraName(i, new string(pServerName) + " - " + (Module1.GetCameraName(m_pMultiServerInstance, i, pCameraName, 256) ? new string(pCameraName) : (nCamNo + 1).ToString()));
         UIMainDlg.SetCameraType(i, Module1.GetCameraType(m_pMultiServerInstance, i));
       }
     }

@@ -210,10 +210,13 @@ namespace ElsaLix
         /// <summary>Names of the cameras shown in the four slots.</summary>
         private unsafe void FillCameraInfo()
         {
+            sbyte* pCameraName = stackalloc sbyte[256];
             for (int i = 0; i < 4; i++)
             {
                 int nCamIdx = this.m_nCamIdx[i];
-                string sName = (nCamIdx >= 0 && nCamIdx < this.m_nCameraCount) ? new string(this.m_pCameraElement[nCamIdx].szServerName) : "";
+                *pCameraName = 0;
+                Module1.SetSlotCameraName(this.m_pMultiPlaybackViewer, i, pCameraName, 256);
+                string sName = (nCamIdx >= 0 && nCamIdx < this.m_nCameraCount) ? new string(this.m_pCameraElement[nCamIdx].szServerName) + (*pCameraName != 0 ? " - " + new string(pCameraName) : "") : "";
                 this.UIPlaybackDlg1.SetCameraName(i, sName);
             }
         }

@@ -264,10 +264,16 @@ namespace DorrezoCentralMonitor
                 Module1.rs(m_pPlaybackViewer, 1, 1);
                 m_oNotificationDlg.SetIconAndSpeed(0, 1);
             }
+            // The panes are titled with the camera's name as the server gives it (a live pane whose
+            // viewer gives none, with the camera's number).
+            sbyte* pCamName = stackalloc sbyte[256];
             for (int nPos = 0; nPos < 2; ++nPos)
-                m_oNotificationDlg.SetCameraName(nPos, Module1.qn(m_pLiveViewer, nPos) ? oServer.sName + " - " + (nCams(nPos, nCamNo1, nCamNo2) + 1) : "");
+                m_oNotificationDlg.SetCameraName(nPos, Module1.qn(m_pLiveViewer, nPos) ? oServer.sName + " - " + (Module1.LiveViewerGetCameraName(ref *(CDorrezoLiveViewer*)((CMultiLiveViewer*)((byte*)m_pLiveViewer + nPos * 1044))->m_hLiveViewer, ref *pCamName, 256) ? new string(pCamName) : (nCams(nPos, nCamNo1, nCamNo2) + 1).ToString()) : "");
             for (int nPos = 0; nPos < 2; ++nPos)
-                m_oNotificationDlg.SetCameraName(m_nPlaybackWnd + nPos, IsPlaybackOpen(nPos) ? oServer.sName + " - " + (nCams(nPos, nCamNo1, nCamNo2) + 1) : "");
+            {
+                if (IsPlaybackOpen(nPos)) Module1.PlaybackViewerGetCameraName(ref *(CDorrezoPlaybackViewer*)((CMultiPlaybackViewer*)((byte*)m_pPlaybackViewer + nPos * 1044))->m_hPlaybackViewer, ref *pCamName, 256);
+                m_oNotificationDlg.SetCameraName(m_nPlaybackWnd + nPos, IsPlaybackOpen(nPos) ? oServer.sName + " - " + new string(pCamName) : "");
+            }
             for (int nWnd = 0; nWnd < 4; ++nWnd) m_oNotificationDlg.ClearUtcCameraTime(nWnd);
         }
 
