@@ -82,6 +82,11 @@ namespace ClientInterface
         {
             m_bLoaded = true;
             videoSplitWnd1.SetCameraCount(MAX_WND_COUNT);
+            for (int i = 0; i < MAX_WND_COUNT; i++)
+            {
+                videoSplitWnd1.ShowSpeed(i, false);
+                videoSplitWnd1.ShowLabelLive(i, false);
+            }
             videoSplitWnd1.SetViewMode(0);
             videoSplitWnd1.SelectCamera(0);
             splitButtons1.SetSplitMode(0);

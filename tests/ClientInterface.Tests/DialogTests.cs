@@ -34,6 +34,8 @@ namespace ClientInterface.Tests
                 Ui.Click(Ui.Find<SplitButtons>(oDlg, "splitButtons1"), 2 + 48 + 10, 20);
                 VideoTitleBorderWnd[] oTiles = Ui.Field<VideoTitleBorderWnd[]>(Ui.Find<VideoSplitWnd>(oDlg, "videoSplitWnd1"), "m_oWnds");
                 Ui.Click(oTiles[2], 1, 30);
+                // A playback slot is never live, and the dialog sets no speed: no slot shows LIVE or the default speed.
+                Assert.DoesNotContain(oTiles, w => Ui.Field<Label>(Ui.Find<VideoTitleWnd>(w, "VideoWnd1"), "labelLive").Visible || Ui.Field<Label>(Ui.Find<VideoTitleWnd>(w, "VideoWnd1"), "labelSpeed").Visible);
 
                 // The camera buttons of the active slot, then play.
                 Ui.Click(FindCameraButton(Ui.Find<CameraSelector>(oDlg, "cameraSelector1"), 3), 5, 5);
