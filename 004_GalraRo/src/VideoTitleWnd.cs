@@ -268,7 +268,8 @@ namespace GalraRo
 			// For example, a control 222 high gives a video height of 204.
 			videoWnd1.Height = this.Height - videoWnd1.Top;
 
-			// Integer centring. For example, width 316 and label width 93 give 158 - 46 = 112.
+			// Integer centring of the time, whose label fits its text. For example, width 316 and
+			// label width 80 give 158 - 40 = 118.
 			labelTime.Left = (this.Width/2) - (labelTime.Width/2);
 			playbackIcon1.Left = this.Width - playbackIcon1.Width - 5;
 			// The speed label sits directly left of the playback icon. With width 316 that is 316
@@ -382,6 +383,8 @@ namespace GalraRo
 			}
 			sName += m_sCameraName;
 			labelCameraName.Text = sName;
+			// Behind the time label, which fits its text, so a long title is cut where the time begins.
+			labelCameraName.SendToBack();
 		}
 
 		public string ServerName
@@ -412,6 +415,7 @@ namespace GalraRo
 				if (m_bLoaded)
 				{
 					labelTime.Text = value;
+					ResizeInternal();
 				}
 			}
 		}		
@@ -783,6 +787,7 @@ namespace GalraRo
 			// 
 			// labelTime
 			// 
+			this.labelTime.AutoSize = true;
 			this.labelTime.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.labelTime.Location = new System.Drawing.Point(104, 2);
 			this.labelTime.Name = "labelTime";
