@@ -117,19 +117,22 @@ namespace ClientInterface
 
 			cbServer.ImageList = imageList1;
 
-			ServerListAdd("Server 1", false, false);
-			ServerListAdd("Group 1", true, false);
+			if (DesignMode)
+			{
+				ServerListAdd("Server 1", false, false);
+				ServerListAdd("Group 1", true, false);
+			}
+
+			BtnLogoff.Visible = false;
+
+			// RemoteMode and RememberMeVisible values set before Load are applied here.
+			RemoteMode = m_bRemoteMode;
+
+			RememberMeVisible = m_bRememberMeVisible;
 
 			PositionControls();
 			ApplyConnectionState();
 			ApplyCheckRememberMe();
-
-			BtnLogoff.Visible = false;
-
-			// RemoteMode and RememberMeVisible values set before Load are replaced here.
-			RemoteMode = true;
-
-			RememberMeVisible = true;
 		}
 
 		private void BtnSetup_ButtonClick(object sender, VstPublicDelegates.ButtonEventArgs e)
