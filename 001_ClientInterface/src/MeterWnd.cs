@@ -192,8 +192,8 @@ namespace ClientInterface
             // print meter name here
             label1.Text = oMeter.sName;
 
-            // print % figure
-            label2.Text = oMeter.nPercentage.ToString() + "%";
+            // print % figure or value text
+            label2.Text = oMeter.bPrintPercentage ? oMeter.nPercentage.ToString() + "%" : oMeter.sValue;
 
             // set yellow threshold
             usageMeter1.YellowThreshold = oMeter.nYellowThreshold;

@@ -277,6 +277,7 @@ namespace ClientInterface.Tests
                 MeterWnd oMeter = new MeterWnd();
                 Form oForm = Ui.Show(oMeter, 93, 49);
                 MeterWnd.stMeter oData = new MeterWnd.stMeter();
+                oData.bPrintPercentage = true;
                 oData.sName = "Cpu";
                 oMeter.AddMeter(oData);
                 oData.sName = "Disk";
