@@ -201,7 +201,6 @@ namespace ClientInterface
             m_nWidthCol2 = (int)(sf.Width) + 20;
 
             Clear(1);
-            AddNew(2323, 0, 1, 1, 0, 1, 12, 3, "2011-12-24", "12:32:22", "Premier");
         }
 
         //=====================================================================
@@ -342,7 +341,7 @@ namespace ClientInterface
             // cameras. Any other number leaves the list empty.
             if (nMsgNo == 1)
             {
-                CListElement oElement = new CListElement(0, -1, 0, 0, -1, -1, 0, 0, false, false, m_oOemListEmpty, "", "");
+                CListElement oElement = new CListElement(0, -1, 0, 0, -1, -1, 0, 0, true, false, m_oOemListEmpty, "", "");
                 ListBox1.Add(oElement);
             }
 
@@ -522,6 +521,7 @@ namespace ClientInterface
                         }
                     }
 
+                    RefreshAllAcked();
                     return oNotifResult;
                 }
             }
@@ -566,7 +566,8 @@ namespace ClientInterface
             // The list is kept oldest first, so index 0 is the oldest entry. Once 300 real entries
             // are held, each further add drops one from the front: adding to a full list leaves it
             // at 300.
-            if (m_nListTimeCount >= MAX_LIST_COUNT)
+            if ((m_nListTimeCount >= MAX_LIST_COUNT) &&
+                !(m_bHideIgnoredEvents && MustBeIgnored(nUtcTimeID, nServerNo, nCamNo1, nCamNo2)))
             {
                 ListBox1.RemoveAt(0, false);
                 m_nListTimeCount--;
@@ -856,7 +857,7 @@ namespace ClientInterface
             int nNewIndex = ListBox1.GetCount() - 1;
             if (nNewIndex < 0)
             {
-                nNewIndex = 0;
+                return;
             }
 
             ListBoxSelectInternal(nNewIndex, bRaiseEvent);
