@@ -66,6 +66,7 @@ namespace DialogInterface
 
 		private CIniFileTools m_oIniFile = new CIniFileTools();
 		private bool m_bEmbeddedMode = true;
+		private bool m_bInputAvailable = true;
 
 		private void AlarmDlg_Load(object sender, EventArgs e)
 		{
@@ -157,7 +158,7 @@ namespace DialogInterface
 
 		/// <summary>
 		/// Pair each call with EndFillGUI. It hides all three grids and starts batch mode on gridIn
-		/// only, and EndFillGUI ends batch mode and shows all three grids.
+		/// only, and EndFillGUI ends batch mode and shows the grids, gridIn only while inputs exist.
 		/// </summary>
 		public void BeginFillGUI()
 		{
@@ -170,7 +171,7 @@ namespace DialogInterface
 		public void EndFillGUI()
 		{
 			gridIn.BatchModeEnd();
-			gridIn.Visible = true;
+			gridIn.Visible = m_bInputAvailable;
 			gridOut.Visible = true;
 			gridOut2.Visible = true;
 		}
@@ -253,6 +254,7 @@ namespace DialogInterface
 			// A count of zero or less hides the input headers and grid and shows the "no input
 			// device" message instead.
 			bool bEnabled = (nInputCount > 0);
+			m_bInputAvailable = bEnabled;
 			lbNoInputDevice.Visible = !bEnabled;
 			lbInRec.Visible = bEnabled;
 			lbInEmail.Visible = bEnabled;

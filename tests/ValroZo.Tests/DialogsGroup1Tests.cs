@@ -568,6 +568,36 @@ namespace ValroZo.Tests
         }
 
         /// <summary>
+        /// A server without alarm inputs gets the "no input device" message in place of the inputs
+        /// grid.
+        /// </summary>
+        [Fact]
+        public void Alarms_ServerWithoutInputsShowsNoInputGrid()
+        {
+            string sFile = Path.Combine(s_sServerDir, "server.txt");
+            Show(5, 0, f => { });
+            string[] oLines = File.ReadAllLines(sFile);
+            File.WriteAllLines(sFile, oLines.Select(l => l.StartsWith("alarm.inputs=") ? "alarm.inputs=0" : l));
+            bool bGrid = true, bMessage = false;
+            try
+            {
+                Show(5, 0, f =>
+                {
+                    DialogInterface.AlarmDlg oPage = Page<DialogInterface.AlarmDlg>(f);
+                    Press(oPage, "BtnInput");
+                    bGrid = Ui.Find<Control>(oPage, "gridIn").Visible;
+                    bMessage = Ui.Find<Control>(oPage, "lbNoInputDevice").Visible;
+                });
+            }
+            finally
+            {
+                File.WriteAllLines(sFile, oLines);
+            }
+            Assert.False(bGrid);
+            Assert.True(bMessage);
+        }
+
+        /// <summary>
         /// A zone rule offers the detection zones drawn in the Zones dialog; the second one chosen
         /// is kept across a reopen.
         /// </summary>
