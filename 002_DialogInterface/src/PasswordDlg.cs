@@ -189,6 +189,7 @@ namespace DialogInterface
             if (m_oIniFile.SetNewPathAndFileName(oPath, "\\Captions\\", oIniFile))
             {
                 m_oIniFile.LoadOemStringsFromTag(this.Controls);
+                m_sDescription = lbDescription.Text;
 
                 // Each fallback matches the field's initial text, so a missing key leaves the
                 // default message.
