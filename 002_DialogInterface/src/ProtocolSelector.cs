@@ -187,6 +187,7 @@ namespace DialogInterface
 
         public void DoneAddModel()
         {
+            FillSublistModel();
             FillSublistProtocol();
         }
 
