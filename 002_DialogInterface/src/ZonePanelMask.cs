@@ -280,9 +280,6 @@ namespace DialogInterface
             // one of the two is visible, so they can share the same area.
             panelEdit.Top = ptzControl1.Top;
 
-            List1.AddLine("Premier", 0, 1);
-            List1.AddLine("Deuxième", 0, 1);
-
             EnableControls();
         }
 
