@@ -82,12 +82,13 @@ int GetSystemMetrics(int nIndex)
     return v;
 }
 
-/* COMBOBOXINFO as the C# declaration lays it out on 64 bits (stateButton is an IntPtr there). */
+/* COMBOBOXINFO as the C# declaration lays it out on 64 bits. */
 typedef struct
 {
     int32_t cbSize;
     RECT rcItem, rcButton;
-    intptr_t stateButton, hwndCombo, hwndItem, hwndList;
+    int32_t stateButton;
+    intptr_t hwndCombo, hwndItem, hwndList;
 } COMBOBOXINFO;
 
 int GetComboBoxInfo(void *hwndCombo, COMBOBOXINFO *pcbi)

@@ -295,7 +295,7 @@ namespace GalraRo
                 public int cbSize;
                 public RECT rcItem;
                 public RECT rcButton;
-                public IntPtr stateButton;
+                public int stateButton;
                 public IntPtr hwndCombo;
                 public IntPtr hwndEdit;
                 public IntPtr hwndList;
