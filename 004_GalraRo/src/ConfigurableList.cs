@@ -469,12 +469,13 @@ namespace GalraRo
 
             Grid1.Size = new Size(nGridW, this.Height);
 
-            Grid1.SetHeaderWidth(1, m_nColWidth);
+            int nTextCol = m_bIndiceColVisible ? 1 : 0;
+            Grid1.SetHeaderWidth(nTextCol, m_nColWidth);
             int nLines = Grid1.GetLineCount();
 
             for (int n = 0; n < nLines; n++)
             {
-                Grid1.SetWidth(n, 1, m_nColWidth);
+                Grid1.SetWidth(n, nTextCol, m_nColWidth);
             }
         }
 
