@@ -849,7 +849,7 @@ namespace GalraRo
                 m_oControl.Visible = false;
                 m_oDisplayControl.Focus();
             }
-            else if (m_nType == DorrezoGridCellType.ComboBox)
+            else if (m_nType == DorrezoGridCellType.ComboBox || m_nType == DorrezoGridCellType.MultipleComboCheckBox)
             {
                 ((DorrezoComboBoxV03)m_oControl).SelectedIndex = m_nSelectedIndex;
                 ((DorrezoComboBoxV03)m_oControl).SetChecks(m_nChecks);
