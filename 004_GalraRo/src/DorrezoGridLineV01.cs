@@ -73,6 +73,11 @@ namespace GalraRo
             foreach (DorrezoGridCellV01 cell in m_oList)
             {
                 Controls.Remove(cell);
+                cell.CellChanged -= new DorrezoPublicDelegates.GridEventHandler(cellChanged);
+                cell.Click -= new EventHandler(cellClick);
+                cell.MouseEnter -= new EventHandler(cellMouseEnter);
+                cell.MouseLeave -= new EventHandler(cellMouseLeave);
+                cell.Dispose();
             }
             // After clearing, the next AddCell starts again at index and Tag 0.
             m_oList.Clear();
