@@ -111,14 +111,21 @@ namespace GalraRo
 
 				barRed = (int)d1;
 
-				// Red bars come out of the yellow count; if no yellow would be left, one green bar
-				// turns yellow.
-				barYellow -= barRed;
-
-				if (barYellow <= 0)
+				// When yellow is shown, red bars come out of the yellow count; if no yellow would
+				// be left, one green bar turns yellow. Otherwise they come out of the green count.
+				if (percent >= yellowThreshold)
 				{
-					barYellow = 1;
-					barActive--;
+					barYellow -= barRed;
+
+					if (barYellow <= 0)
+					{
+						barYellow = 1;
+						barActive--;
+					}
+				}
+				else
+				{
+					barActive -= barRed;
 				}
 			}
 
