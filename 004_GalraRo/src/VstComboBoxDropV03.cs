@@ -365,7 +365,7 @@ namespace GalraRo
             // bulk checking/unchecking                    
             if (!bChecked)
             {
-                SetChecks(0xFFFFFFFFFFFF);
+                SetChecks(UInt64.MaxValue);
             }
             else
             {
