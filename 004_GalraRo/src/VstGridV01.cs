@@ -216,6 +216,7 @@ namespace GalraRo {
         public void Clear() {
             foreach(VstGridLineV01 line in m_oList) {
                 panel1.Controls.Remove(line);
+                line.Dispose();
             }
             m_oList.Clear();
             m_nSelectedLine = -1;
@@ -371,6 +372,7 @@ namespace GalraRo {
 
             VstGridLineV01 lineOut = m_oList[nLine];
             panel1.Controls.Remove(lineOut);
+            lineOut.Dispose();
             m_oList.RemoveAt(nLine);
             SelectLine(nIndex);
 
