@@ -173,8 +173,8 @@ internal partial class Module1
                     boa(pDCDList, nDCD, pCurrentDCD);
                 }
                 // Frames larger than 480x360 are halved when the window is narrower than 500 or
-                // shorter than 400 pixels.
-                if (((width > 480) && (height > 360)) && (((*(int*)((int)pDisplayWindowList + 44) - *(int*)((int)pDisplayWindowList + 36)) < 500) || ((*(int*)((int)pDisplayWindowList + 48) - *(int*)((int)pDisplayWindowList + 40)) < 400))) {
+                // shorter than 400 pixels. Format 6 has no downsampler and is drawn at full size.
+                if ((nFrameFormat != 6) && ((width > 480) && (height > 360)) && (((*(int*)((int)pDisplayWindowList + 44) - *(int*)((int)pDisplayWindowList + 36)) < 500) || ((*(int*)((int)pDisplayWindowList + 48) - *(int*)((int)pDisplayWindowList + 40)) < 400))) {
                     // The downsampled frame is built at most once per call and shared by every
                     // small window.
                     if (!bDownsampled) {
