@@ -372,6 +372,7 @@ namespace ValroZo.Tests
                     Type(oEmail, "tbSmtpServer", "localhost");
                     Type(oEmail, "tbSmtpPort", "25");
                     oTest = Answering(() => Click(oEmail, "BtnTest"));
+                    Type(oEmail, "tbSmtpPort", "50000");
                     Click(oEmail, "BtnAccept");
                 });
                 Click(oForm, "BtnAccept");
@@ -387,6 +388,7 @@ namespace ValroZo.Tests
                     DialogInterface.EmailSettingsDlg oDlg = (DialogInterface.EmailSettingsDlg)oEmail.Controls[0];
                     Assert.Equal("localhost", oDlg.SmtpServer);
                     Assert.Equal("guard@site.example", oDlg.SendTo);
+                    Assert.Equal(50000, oDlg.SmtpPort);
                     Click(oEmail, "BtnCancel");
                 });
                 Click(oForm, "BtnCancel");

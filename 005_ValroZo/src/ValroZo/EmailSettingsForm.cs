@@ -132,12 +132,12 @@ namespace ValroZo
             // any nonzero byte as true.
             emailSettingsDlg1.EnableEmailNotifications = (*((sbyte*)m_pEmailSettingsOriginal) == (sbyte)(1)) ? true : false;
             emailSettingsDlg1.SmtpServer = new string((sbyte*)m_pEmailSettingsOriginal + 2);
-            emailSettingsDlg1.SmtpPort = *((short*)((sbyte*)m_pEmailSettingsOriginal + 258));
+            emailSettingsDlg1.SmtpPort = (ushort)*((short*)((sbyte*)m_pEmailSettingsOriginal + 258));
             emailSettingsDlg1.SendFrom = new string((sbyte*)m_pEmailSettingsOriginal + 516);
             emailSettingsDlg1.SendTo = new string((sbyte*)m_pEmailSettingsOriginal + 1028);
             emailSettingsDlg1.SendToCC = new string((sbyte*)m_pEmailSettingsOriginal + 1540);
-            emailSettingsDlg1.Resolution = *((short*)((sbyte*)m_pEmailSettingsOriginal + 2312));
-            emailSettingsDlg1.Compression = *((short*)((sbyte*)m_pEmailSettingsOriginal + 2314));
+            emailSettingsDlg1.Resolution = (ushort)*((short*)((sbyte*)m_pEmailSettingsOriginal + 2312));
+            emailSettingsDlg1.Compression = (ushort)*((short*)((sbyte*)m_pEmailSettingsOriginal + 2314));
             emailSettingsDlg1.IncludeScreenshot = (*((sbyte*)((sbyte*)m_pEmailSettingsOriginal + 2309)) != 0) ? true : false;
             emailSettingsDlg1.IncludeDetectionBoxes = (*((sbyte*)((sbyte*)m_pEmailSettingsOriginal + 2310)) != 0) ? true : false;
             emailSettingsDlg1.UseSSL = (*((sbyte*)((sbyte*)m_pEmailSettingsOriginal + 1796)) != 0) ? true : false;
