@@ -514,9 +514,10 @@ namespace ElsaLix
             }
 
             this.FillCameraInfo();
-            // This reads m_pCameraElement[nCamIdx] directly, so nCamIdx must be a valid index even
-            // if OpenConnection reset the slot to -1.
-            this.UIPlaybackDlg1.SetMainCameraNo(this.m_pCameraElement[nCamIdx].nCamNo);
+            // The slot index is read again because OpenConnection may have reset it to -1, in
+            // which case no camera element is read.
+            if (this.m_nCamIdx[this.m_nWndPos] != -1)
+                this.UIPlaybackDlg1.SetMainCameraNo(this.m_pCameraElement[this.m_nCamIdx[this.m_nWndPos]].nCamNo);
             this.UIPlaybackDlg1.GetDateTime(ref nYear, ref nMonth, ref nDay, ref nSeconds);
             this.FillWithBlack(true, true);
 
