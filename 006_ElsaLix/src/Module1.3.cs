@@ -852,9 +852,9 @@ internal partial class Module1
 
         if (server != null)
         {
-            // Nothing is removed when the server pointer is null, and in that case the method
+            // Nothing is set when the server pointer is null, and in that case the method
             // returns false.
-            RemoveConnectionInfo(server, pConnInfo);
+            AddConnectionInfo(server, pConnInfo);
 
             result = true;
         }
