@@ -991,8 +991,8 @@ partial class Module1
     }
 
     /// <summary>
-    /// Packs three bytes per pixel into one 16-bit word at shifts 0, 5 and 10. Components are not
-    /// reduced to five bits, so the fields stay separate only when each input is 0..31.
+    /// Packs three bytes per pixel into one 16-bit word at shifts 0, 5 and 10. Each component
+    /// keeps its top five bits, so the fields stay separate for any input 0..255.
     /// </summary>
     unsafe static internal void Rgb24toRgb16a(byte* pRGB16, byte* pRGB24, int nWidth, int nHeight)
     {
@@ -1018,7 +1018,7 @@ partial class Module1
                 tmp = pRGB24[0];
                 pRGB24 += 1;
 
-                pX[0] = (UInt16)(((Int16)tmp << 10) | ((Int16)g << 5) | ((Int16)b));
+                pX[0] = (UInt16)(((Int16)(tmp >> 3) << 10) | ((Int16)(g >> 3) << 5) | ((Int16)(b >> 3)));
                 pX += 1;
                 j = j - 1;
             }
@@ -1053,7 +1053,7 @@ partial class Module1
                 tmp = pRGB32[0];
                 pRGB32 += 2;
 
-                pX[0] = (UInt16)(((Int16)tmp << 10) | ((Int16)g << 5) | (Int16)b);
+                pX[0] = (UInt16)(((Int16)(tmp >> 3) << 10) | ((Int16)(g >> 3) << 5) | (Int16)(b >> 3));
                 pX += 1;
                 j = j - 1;
             }
