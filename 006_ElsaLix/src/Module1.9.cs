@@ -714,11 +714,11 @@ internal unsafe partial class Module1
                 cv = (sbyte)(*(v + uvIndex)) + 128;
 
                 // Red uses the table at offset 1024, with factor 1.596, indexed by cv. Blue uses
-                // the table at offset 256, with factor 2.018, indexed by cu. The division
-                // truncates toward zero before clamping.
-                r = (*(STcpBtoYcon + cv) + cy) / 32768;
-                g = (*(STcmGtoYAdd + cu) + *(STcmGtoYcon + cv) + cy) / 32768;
-                b = (*(STcpRtoYcon + cu) + cy) / 32768;
+                // the table at offset 256, with factor 2.018, indexed by cu. The sums are
+                // clamped to 0..255.
+                r = (*(STcpBtoYcon + cv) + cy);
+                g = (cy - *(STcmGtoYAdd + cu) - *(STcmGtoYcon + cv));
+                b = (*(STcpRtoYcon + cu) + cy);
                 r = r < 0 ? 0 : (r > 255 ? 255 : r);
                 g = g < 0 ? 0 : (g > 255 ? 255 : g);
                 b = b < 0 ? 0 : (b > 255 ? 255 : b);
