@@ -109,7 +109,7 @@ using System.Windows.Forms;
             {
                 pSubPath++;
             }
-            strcpy_s((pFullPathFile + nLen), 260, pSubPath);
+            strcpy_s((pFullPathFile + nLen), 260 - nLen, pSubPath);
 
         }
 
@@ -144,7 +144,7 @@ using System.Windows.Forms;
             {
                 pSubPath++;
             }
-            wcscpy_s((pFullPathFile + nLen), 260, pSubPath);
+            wcscpy_s((pFullPathFile + nLen), 260 - nLen, pSubPath);
 
         }
 
@@ -325,7 +325,7 @@ using System.Windows.Forms;
             int nLen = (int)(p - pStr);
             for (uint i = 0; i < nLen; i++)
             {
-                pStr[i] = (char)(sbyte)(char)tolower(pStr[i]);
+                pStr[i] = (char)tolower(pStr[i]);
             }
         }
 
