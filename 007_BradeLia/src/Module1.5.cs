@@ -811,10 +811,10 @@ internal partial class Module1 {
                         int u1 = (sbyte)*(u + hw) + 128;
                         int v1 = (sbyte)*(v + hw) + 128;
                         int YTMP = pTable[y1];
-                        r = (pV[v1] + YTMP) / 32768;
-                        // The green terms from both blocks are added to luma here.
-                        g = (pUG[u1] + pVG[v1] + YTMP) / 32768;
-                        b = (pU[u1] + YTMP) / 32768;
+                        r = pV[v1] + YTMP;
+                        // The green terms from both blocks are subtracted from luma here.
+                        g = YTMP - pUG[u1] - pVG[v1];
+                        b = pU[u1] + YTMP;
                         if (r < 0)
                         {
                             r = 0;
