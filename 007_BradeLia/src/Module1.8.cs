@@ -557,7 +557,9 @@ partial class Module1
     }
     static unsafe internal std.du* ListBegin(std.dv* b, std.du* d)
     {
-        d->@_Ptr = (*b).@_Myfirst;
+        // The list's first field is its head node (see the constructor above); the first element
+        // is the node after it, and the head itself is the end.
+        d->@_Ptr = (std.dy*)(*b).@_Myfirst->@_Next;
         return d;
     }
     static unsafe internal std.du* InitIterator(std.du* b)
@@ -585,7 +587,9 @@ partial class Module1
     }
     static unsafe internal std.ds* ListBegin(std.dv* b, std.ds* d)
     {
-        d->@_Ptr = (*b).@_Myfirst;
+        // The list's first field is its head node (see the constructor above); the first element
+        // is the node after it, and the head itself is the end.
+        d->@_Ptr = (std.dy*)(*b).@_Myfirst->@_Next;
         return d;
     }
     static unsafe internal std.dx* ListEnd(std.dv* b, std.dx* d)
