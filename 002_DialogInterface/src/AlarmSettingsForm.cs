@@ -434,10 +434,10 @@ namespace DialogInterface
             {
                 bool bEnableInput = nIndex < nTotalAlarmInputs;
                 bool bEnableOutput = nIndex < nTotalRelayOutputs;
-                bool bEnableLine = nIndex < 31;
+                bool bPreventRefresh = nIndex < 31;
 
-                gridInput.ShowLine(nIndex, bEnableInput, bEnableLine);
-                gridOutput.ShowLine(nIndex, bEnableOutput, bEnableLine);
+                gridInput.ShowLine(nIndex, bEnableInput, bPreventRefresh);
+                gridOutput.ShowLine(nIndex, bEnableOutput, bPreventRefresh);
             }
 
             int nCaseIndex = 0;
