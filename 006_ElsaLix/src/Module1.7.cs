@@ -304,23 +304,23 @@ partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool ShouldDrawFrame(CFpsCounter* pCounter)
+    internal unsafe static bool ShouldSkipFrame(CFpsCounter* pCounter)
     {
         UInt32 tkFrameTime;
 
         tkFrameTime = GetTickCount();
 
-        return ShouldDrawFrame(pCounter, tkFrameTime, false);
+        return ShouldSkipFrame(pCounter, tkFrameTime, false);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool ShouldDrawFrame(CFpsCounter* pCounter, UInt32 tkFrameTime)
+    internal unsafe static bool ShouldSkipFrame(CFpsCounter* pCounter, UInt32 tkFrameTime)
     {
-        return ShouldDrawFrame(pCounter, tkFrameTime, false);
+        return ShouldSkipFrame(pCounter, tkFrameTime, false);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool ShouldDrawFrame(CFpsCounter* pCounter, UInt32 tkFrameTime, [MarshalAs(UnmanagedType.U1)] bool bUsePreFrame)
+    internal unsafe static bool ShouldSkipFrame(CFpsCounter* pCounter, UInt32 tkFrameTime, [MarshalAs(UnmanagedType.U1)] bool bUsePreFrame)
     {
         bool bNormResult;
         bool bAdjustRatio;

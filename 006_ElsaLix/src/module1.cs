@@ -645,7 +645,7 @@ internal partial class Module1
 
 			if (!skipFrame)
 			{
-				skipFrame = ShouldDrawFrame((CFpsCounter*)(p + CameraFpsCounterOffset));
+				skipFrame = ShouldSkipFrame((CFpsCounter*)(p + CameraFpsCounterOffset));
 				// The active state is checked again under the lock because it may have changed
 				// while waiting.
 				if (!skipFrame && IsDisplayActive(camera))
