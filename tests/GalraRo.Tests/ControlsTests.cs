@@ -1,4 +1,4 @@
-// The GalraRo controls of issue 2, each on a shown form and driven as a user would.
+// GalraRo controls, each on a shown form and driven as a user would.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -13,7 +13,7 @@ namespace ValroZo.Tests
         [Fact]
         public void Recording_UnlicensedFirstCameraOpensUnderItsNoLicencePanel()
         {
-            DialogsGroup1Tests.Show(10, 0, oForm =>
+            CameraDialogsTests.Show(10, 0, oForm =>
             {
                 Assert.Equal(0, ((DialogInterface.RecordingDlg)oForm.Controls[0]).GetSelectedCamera());
                 Assert.True(Ui.Find<Control>(oForm, "panelNoLicense").Visible);

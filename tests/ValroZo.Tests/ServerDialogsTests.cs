@@ -1,6 +1,7 @@
-// The second group of ValroZo dialogs, each opened as the Configurator opens it (VDLGShowDialog)
-// against the stand-in server and driven as a user would: what is accepted is found in the
-// server's state and again on a reopen; what the forms refuse is refused.
+// The server-wide ValroZo dialogs (Schedule, Recording, System, e-mail, licence), each opened as
+// the Configurator opens it (VDLGShowDialog) against the stand-in server and driven as a user
+// would: what is accepted is found in the server's state and again on a reopen; what the forms
+// refuse is refused.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,9 +15,9 @@ using Xunit;
 
 namespace ValroZo.Tests
 {
-    public class DialogsGroup2Tests
+    public class ServerDialogsTests
     {
-        static DialogsGroup2Tests()
+        static ServerDialogsTests()
         {
             // The same fresh folder as ConfigFormTests: the stand-in reads it on its first call.
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ConfigFormTests).TypeHandle);

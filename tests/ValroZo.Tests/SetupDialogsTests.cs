@@ -1,4 +1,4 @@
-// Issue 11: the Wizard, General and Bridges dialogs, each opened as the Configurator opens it
+// The Wizard, General and Bridges dialogs, each opened as the Configurator opens it
 // (VDLG.VDLGShowDialog) against the stand-in server and driven through the hosted pages' controls:
 // a change accepted is there on reopening; the pages' checks refuse.
 using System;
@@ -13,7 +13,7 @@ using Xunit;
 
 namespace ValroZo.Tests
 {
-    public class DialogsGroup3Tests : IDisposable
+    public class SetupDialogsTests : IDisposable
     {
         // The server's state and configuration as the test found them: the wizard replaces the
         // whole configuration (and with it the server's presets), which the other classes' tests
@@ -21,7 +21,7 @@ namespace ValroZo.Tests
         static readonly string[] s_sStateFiles = { "server.txt", "config.txt" };
         readonly Dictionary<string, string> m_oSavedState = new Dictionary<string, string>();
 
-        public DialogsGroup3Tests()
+        public SetupDialogsTests()
         {
             foreach (string sName in s_sStateFiles)
             {
@@ -47,7 +47,7 @@ namespace ValroZo.Tests
             }
         }
 
-        static DialogsGroup3Tests()
+        static SetupDialogsTests()
         {
             // The same folder as ConfigFormTests: the stand-in reads the variable on its first call.
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("STANDIN_SERVER_DIR")))

@@ -1,4 +1,4 @@
-// Issue 9: the Camera, Zones, Presets, Tours, Alarms and Profiles dialogs, each opened as the
+// The Camera, Zones, Presets, Tours, Alarms and Profiles dialogs, each opened as the
 // Configurator opens it (VDLG.VDLGShowDialog) against the stand-in server and driven through the
 // hosted pages' controls: a change accepted is there on reopening; the forms' checks refuse.
 using System;
@@ -13,11 +13,11 @@ using Xunit;
 
 namespace ValroZo.Tests
 {
-    public class DialogsGroup1Tests
+    public class CameraDialogsTests
     {
         static readonly string s_sServerDir;
 
-        static DialogsGroup1Tests()
+        static CameraDialogsTests()
         {
             // The same folder as ConfigFormTests: the stand-in reads the variable on its first call.
             s_sServerDir = Environment.GetEnvironmentVariable("STANDIN_SERVER_DIR");

@@ -1,4 +1,4 @@
-// The GalraRo controls of issue 3, each on a shown form and driven through its mouse handlers.
+// GalraRo controls, each on a shown form and driven through its mouse handlers.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,7 +11,7 @@ using Xunit;
 
 namespace GalraRo.Tests
 {
-    public class Issue3ControlsTests
+    public class ControlsMouseTests
     {
         static VideoSplitWnd ShowSplitWnd(int nCount, int nMode, out Form oForm)
         {
