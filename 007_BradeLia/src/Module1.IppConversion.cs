@@ -1,7 +1,8 @@
 /// <summary>
-/// The image library's conversions that the wrappers in TinyScore and Module1.4/5/8 call. Planar
-/// 4:2:0 frames are Y, then the first and the second quarter-size chroma plane; YV12b holds the
-/// same samples less 128 (signed). RGB24 is three bytes per pixel, blue first, as Windows keeps it;
+/// The image library's conversions that the wrappers in Module1.ImageConversion,
+/// .UserPermissions, .ConversionWrappers and .ObjectOverlay call. Planar 4:2:0 frames are Y,
+/// then the first and the second quarter-size chroma plane; YV12b holds the same samples less
+/// 128 (signed). RGB24 is three bytes per pixel, blue first, as Windows keeps it;
 /// RGB16 is 5-6-5. The int* tables of the Ex wrappers may be null and are not needed.
 /// </summary>
 internal unsafe partial class Module1
