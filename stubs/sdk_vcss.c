@@ -14,7 +14,7 @@
 #include <stdint.h>
 #include <unistd.h>
 
-/* record sizes (bytes) of the C# stCfgFile* structs (005_ValroZo/src/GStruct.cs, Marshal.SizeOf);
+/* record sizes (bytes) of the C# stCfgFile* structs (ValroZo/src/GStruct.cs, Marshal.SizeOf);
    0 = the C# struct is empty (Schedule): refused */
 #ifndef SZ_stCfgFileAdvancedSettings
 #define SZ_stCfgFileAdvancedSettings 4

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Security;
 
-// Also defined, public, in 007_BradeLia (stCameraStatus in BradeLia.cs, CPlaybackSyncHelper.cs, CUserPermissionManager.cs),
+// Also defined, public, in BradeLia (stCameraStatus in BradeLia.cs, CPlaybackSyncHelper.cs, CUserPermissionManager.cs),
 // which this part references: that copy builds and this one stays out of the build.
 #if DUPLICATE_OF_007
 [StructLayout(LayoutKind.Sequential, Size = 4)]
