@@ -575,7 +575,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ResetDisplayLayout(CCameraInstance* camera)
+	internal static unsafe void PrepareRemoveAll(CCameraInstance* camera)
 	{
 		if (IsDisplayActive(camera) && TryLockCamera(camera))
 		{
@@ -584,7 +584,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void CloseDisplaySystem(CCameraInstance* camera)
+	internal static unsafe void RemoveAllWindows(CCameraInstance* camera)
 	{
 		if (IsDisplayActive(camera) && TryLockCamera(camera))
 		{
@@ -829,11 +829,11 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ResetPosition(CCameraInstance* camera)
+	internal static unsafe void StopMovePanTilt(CCameraInstance* camera)
 	{
 		if (HasControl(camera))
 		{
-			ViewerResetPosition(ViewerOf(camera));
+			ViewerStopMovePanTilt(ViewerOf(camera));
 		}
 	}
 

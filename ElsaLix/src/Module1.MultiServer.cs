@@ -599,7 +599,7 @@ internal partial class Module1
         Module1.ReleaseSemaphore(Module1.MultiServerMutex(b), 1, null);
     }
 
-    internal unsafe static void StartAllServers(CMultiServerInstance* b)
+    internal unsafe static void PrepareRemoveAll(CMultiServerInstance* b)
     {
         if (Module1.WaitForSingleObject(Module1.MultiServerMutex(b), uint.MaxValue) != 0u)
         {
@@ -617,7 +617,7 @@ internal partial class Module1
             {
                 // This applies the same per-server call to every server under a single hold of the
                 // lock. If a server call blocks, every other method waits too.
-                Module1.DisableAllCameras(Module1.MultiServerAt(b, serverNo));
+                Module1.PrepareRemoveAll(Module1.MultiServerAt(b, serverNo));
                 serverNo++;
             }
             while (serverNo < Module1.MultiServerInt(b, MultiServerCountOffset));
@@ -625,7 +625,7 @@ internal partial class Module1
         Module1.ReleaseSemaphore(Module1.MultiServerMutex(b), 1, null);
     }
 
-    internal unsafe static void StopAllServers(CMultiServerInstance* b)
+    internal unsafe static void RemoveAllWindows(CMultiServerInstance* b)
     {
         if (Module1.WaitForSingleObject(Module1.MultiServerMutex(b), uint.MaxValue) != 0u)
         {
@@ -642,7 +642,7 @@ internal partial class Module1
             do
             {
                 // Every server gets this call in turn, in server-number order.
-                Module1.EnableAllCameras(Module1.MultiServerAt(b, serverNo));
+                Module1.RemoveAllWindows(Module1.MultiServerAt(b, serverNo));
                 serverNo++;
             }
             while (serverNo < Module1.MultiServerInt(b, MultiServerCountOffset));
@@ -808,7 +808,7 @@ internal partial class Module1
         Module1.ReleaseSemaphore(Module1.MultiServerMutex(b), 1, null);
     }
 
-    internal unsafe static void ResetCameraPosition(CMultiServerInstance* b, int nCamIdx)
+    internal unsafe static void StopCameraDirection(CMultiServerInstance* b, int nCamIdx)
     {
         if (Module1.WaitForSingleObject(Module1.MultiServerMutex(b), uint.MaxValue) != 0u)
         {
@@ -816,7 +816,7 @@ internal partial class Module1
         }
         if (Module1.IsMultiServerCameraValid(b, nCamIdx))
         {
-            Module1.HomeCamera(Module1.MultiServerForCamera(b, nCamIdx), Module1.MultiServerCameraNo(b, nCamIdx));
+            Module1.StopCamera(Module1.MultiServerForCamera(b, nCamIdx), Module1.MultiServerCameraNo(b, nCamIdx));
             Module1.ReleaseSemaphore(Module1.MultiServerMutex(b), 1, null);
             return;
         }

@@ -240,7 +240,7 @@ internal unsafe partial class Module1
     internal static void ViewerSetPanTiltZoomSpeed(CVstLiveViewer* b, int nPanDirSpeed, int nTiltDirSpeed, int nZoomDirSpeed) => LiveJoystickPtzMove(b, nPanDirSpeed, nTiltDirSpeed, nZoomDirSpeed);
     internal static void ViewerStopPanTilt(CVstLiveViewer* b) => LiveJoystickPtzStop(b);
     internal static void ViewerMovePanTilt(CVstLiveViewer* b, byte nDirection) => LiveManualPtzStart(b, nDirection);
-    internal static void ViewerResetPosition(CVstLiveViewer* b) => LiveManualPtzStop(b);
+    internal static void ViewerStopMovePanTilt(CVstLiveViewer* b) => LiveManualPtzStop(b);
     internal static void ViewerGoToPreset(CVstLiveViewer* b, int nPresetNo) => LiveCallPreset(b, nPresetNo);
     internal static void ViewerSetPosition(CVstLiveViewer* b, float nPanPos, float nTiltPos, float nZoomPos, bool bPan, bool bTilt, bool bZoom) => LivePtzAbsoluteMove(b, nPanPos, nTiltPos, nZoomPos, bPan, bTilt, bZoom);
     internal static void ViewerSetTrackArea(CVstLiveViewer* b, int nTrackType, int nX1, int nY1, int nX2, int nY2, int nImageWidth, int nImageHeight) => LivePtzWindowMove(b, nTrackType, nX1, nY1, nX2, nY2, nImageWidth, nImageHeight);

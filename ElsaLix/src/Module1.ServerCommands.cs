@@ -140,7 +140,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void HomeCamera(CServerInstance* pServer, int nCamNo)
+    internal static unsafe void StopCamera(CServerInstance* pServer, int nCamNo)
     {
         CCameraInstance* camera;
         if (Module1.WaitForSingleObject(*(int*)((nint)pServer + 2968), uint.MaxValue) == 0u)
@@ -148,7 +148,7 @@ internal partial class Module1
             camera = (CCameraInstance*)(*(int*)(((nint)pServer + (nint)(nCamNo << 2)) + (nint)20));
             if (camera != null)
             {
-                Module1.ResetPosition(camera);
+                Module1.StopMovePanTilt(camera);
             }
             Module1.ReleaseSemaphore(*(int*)((nint)pServer + 2968), 1, 0);
         }

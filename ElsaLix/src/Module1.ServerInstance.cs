@@ -784,7 +784,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void DisableAllCameras(CServerInstance* server)
+	internal static unsafe void PrepareRemoveAll(CServerInstance* server)
 	{
 		void* semaphore = (void*)(*(int*)((byte*)server + 2968));
 		if (WaitForSingleObject(semaphore, uint.MaxValue) == 0u)
@@ -795,14 +795,14 @@ partial class Module1
 				CCameraInstance* camera = (CCameraInstance*)(*(int*)((byte*)server + 20 + camNo * 4));
 				if (camera != null)
 				{
-					ResetDisplayLayout(camera);
+					PrepareRemoveAll(camera);
 				}
 			}
 			ReleaseSemaphore(semaphore, 1, null);
 		}
 	}
 
-	internal static unsafe void EnableAllCameras(CServerInstance* server)
+	internal static unsafe void RemoveAllWindows(CServerInstance* server)
 	{
 		void* semaphore = (void*)(*(int*)((byte*)server + 2968));
 		if (WaitForSingleObject(semaphore, uint.MaxValue) == 0u)
@@ -812,7 +812,7 @@ partial class Module1
 				CCameraInstance* camera = (CCameraInstance*)(*(int*)((byte*)server + 20 + camNo * 4));
 				if (camera != null)
 				{
-					CloseDisplaySystem(camera);
+					RemoveAllWindows(camera);
 				}
 			}
 			ReleaseSemaphore(semaphore, 1, null);

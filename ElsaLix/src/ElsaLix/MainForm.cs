@@ -688,13 +688,14 @@ namespace ElsaLix
       }
       else
       {
-        // Closing happens in two passes. The first pass saves the window position, sets m_bClosing
-        // and the thread stop flag, and cancels the close. The form stays open until a later close
-        // request runs the second pass, which stops the servers.
+        // Closing happens in two passes. The first pass saves the window position, prepares the
+        // removal of the video windows, sets m_bClosing and the thread stop flag, and cancels the
+        // close. The form stays open until a later close request runs the second pass, which
+        // removes the windows.
         if (!m_bClosing)
         {
           m_oFormPositionManager.SaveWindowPositionning((Form)this, 0, (CConfigSystemBase*)m_pConfigClientSystem, m_nCurrentViewMode, m_nCurrentCamIdx);
-          Module1.StartAllServers(m_pMultiServerInstance);
+          Module1.PrepareRemoveAll(m_pMultiServerInstance);
           m_bClosing = true;
           m_bThreadStop = true;
           e.Cancel = true;
@@ -707,7 +708,7 @@ namespace ElsaLix
           // never runs while the interface thread is inside InterfaceThreadEvent.
           if (m_pMutex.WaitOne(1000) || m_pMutex.WaitOne())
           {
-            Module1.StopAllServers(m_pMultiServerInstance);
+            Module1.RemoveAllWindows(m_pMultiServerInstance);
             Hide();
             Module1.RefreshServerState(m_pMultiServerInstance);
             m_pMutex.ReleaseMutex();
@@ -793,7 +794,7 @@ namespace ElsaLix
 
     private unsafe void UIMainDlg_PtzStop(object sender, System.EventArgs e)
     {
-      Module1.ResetCameraPosition(m_pMultiServerInstance, m_nCurrentCamIdx);
+      Module1.StopCameraDirection(m_pMultiServerInstance, m_nCurrentCamIdx);
     }
 
     private unsafe void UIMainDlg_PtzAbsolutePositionning(object sender, VstPublicDelegates.SimpleEventArgs e)
