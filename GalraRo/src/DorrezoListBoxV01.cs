@@ -212,9 +212,10 @@ namespace GalraRo
             }
 
             /// <summary>
-            /// Scrollbar messages are not passed to the base list. They only report the current
-            /// position to Scrolled as EndScroll. The wheel scrolls the list and is followed by
-            /// posted line-up or line-down messages.
+            /// Horizontal scrollbar messages, posted for the themed bar, go on to the base list,
+            /// which scrolls. Vertical ones are not passed on: they are posted after the wheel,
+            /// which has scrolled the list itself. Both report the current position to Scrolled as
+            /// EndScroll.
             /// </summary>
             protected override void WndProc(ref System.Windows.Forms.Message msg)
             {
@@ -222,6 +223,11 @@ namespace GalraRo
 
                 if (msg.Msg == WM_HSCROLL || msg.Msg == WM_VSCROLL)
                 {
+                    if (msg.Msg == WM_HSCROLL)
+                    {
+                        base.WndProc(ref msg);
+                    }
+
                     if (eh != null)
                     {
                         ScrollInfoStruct si = new ScrollInfoStruct();
@@ -267,10 +273,10 @@ namespace GalraRo
             /// </summary>
             public static int HiWord(IntPtr ptr)
             {
-                if (((int)ptr & 0x80000000) == 0x80000000)
-                    return ((int)ptr >> 16);
+                if (((int)(long)ptr & 0x80000000) == 0x80000000)
+                    return ((int)(long)ptr >> 16);
                 else
-                    return ((int)ptr >> 16) & 0xffff;
+                    return ((int)(long)ptr >> 16) & 0xffff;
             }
 
             public ScrollingListBox()
@@ -563,6 +569,7 @@ namespace GalraRo
             Graphics oGraphics = m_oListBox.CreateGraphics();
 
             int nWidth = (int)oGraphics.MeasureString(m_oListBox.Items[nIndex].ToString(), m_oListBox.Font).Width;
+            oGraphics.Dispose();
 
             if (m_bCheckBoxMode)
             {
@@ -1130,7 +1137,7 @@ namespace GalraRo
             {
                 int nSelIndex = value;
 
-                if (m_bCheckBoxMode && m_bCheckBoxShowAll)
+                if (m_bCheckBoxMode && m_bCheckBoxShowAll && nSelIndex != -1)
                 {
                     nSelIndex++;
                 }
@@ -1494,7 +1501,7 @@ namespace GalraRo
             {
                 if (!bChecked)
                 {
-                    SetChecks(0xffffffffffff);
+                    SetChecks(0xffffffffffffffff);
                 }
                 else
                 {
@@ -1903,6 +1910,7 @@ namespace GalraRo
             Graphics oGraphics = this.CreateGraphics();
 
             int nHeight = (int)oGraphics.MeasureString("test", m_oListBox.Font).Height;
+            oGraphics.Dispose();
 
             m_oListBox.ItemHeight = nHeight;
 

@@ -270,6 +270,8 @@ namespace GalraRo
 			// when none are checked.
 			if (m_bCheckBoxMode)
 			{
+				s = "";
+
 				if (m_oList != null)
 				{
 					for (int i = 0, ilen = m_oList.Count; i < ilen; i++)
@@ -281,8 +283,7 @@ namespace GalraRo
 								s += "; ";
 							}
 
-							// The item text is read from the list box, not from m_oList.
-							s += m_oListBox.Get(i).ToString();
+							s += m_oList[i].Text;
 						}
 					}
 
@@ -827,11 +828,15 @@ namespace GalraRo
 
 		public void SetCheck(int nIndex, bool bChecked)
 		{
-			// Checks are stored in the list box, which exists only after the first drop-down, so
-			// earlier calls change nothing.
+			// Checks are kept in the local list, from which every drop-down refills the list box.
 			if (!m_bCheckBoxMode)
 			{
 				return;
+			}
+
+			if (m_oList != null && nIndex >= 0 && nIndex < m_oList.Count)
+			{
+				m_oList[nIndex].Checked = bChecked;
 			}
 
 			if (m_oListBox != null)
@@ -861,13 +866,19 @@ namespace GalraRo
 		}
 
 		/// <summary>
-		/// Same rules as SetCheck; the mask is passed to the list box unchanged.
+		/// Same rules as SetCheck: bit i is item i, for the first 64 items; the mask is passed to
+		/// the list box unchanged.
 		/// </summary>
 		public void SetChecks(ulong nCheckBitMask)
 		{
 			if (!m_bCheckBoxMode)
 			{
 				return;
+			}
+
+			for (int i = 0; m_oList != null && i < m_oList.Count && i < 64; i++)
+			{
+				m_oList[i].Checked = ((nCheckBitMask >> i) & 1) != 0;
 			}
 
 			if (m_oListBox != null)

@@ -324,6 +324,80 @@ namespace GalraRo.Tests
         }
 
         [Fact]
+        public void ListBox_TheAllRowChecksEveryRowAndAClearedSelectionSelectsNoRow()
+        {
+            Ui.Run(() =>
+            {
+                DorrezoListBoxV01 oList = new DorrezoListBoxV01();
+                oList.CheckBoxMode = true;
+                oList.CheckBoxShowAll = true;
+                oList.Size = new Size(200, 120);
+                Form oForm = Ui.Show(oList, 200, 120);
+                oList.Clear();   // brings the "All" row in as row 0
+                for (int i = 0; i < 50; i++) oList.Add("Camera " + (i + 1));
+                ListBox oInner = All<ListBox>(oList).First();
+
+                // A press and release on the "All" row (the list raises its click on the release).
+                Ui.MouseDown(oInner, 20, oInner.ItemHeight / 2);
+                Ui.MouseUp(oInner, 20, oInner.ItemHeight / 2);
+                Assert.Equal((1UL << 50) - 1, oList.GetChecks());
+
+                oList.SelectedIndex = 3;
+                oList.SelectedIndex = -1;
+                Assert.Equal(-1, oInner.SelectedIndex);
+                oForm.Close();
+            });
+        }
+
+        static Bitmap Drawn(Control c)
+        {
+            Bitmap b = new Bitmap(c.Width, c.Height);
+            c.DrawToBitmap(b, new Rectangle(0, 0, b.Width, b.Height));
+            return b;
+        }
+
+        [Fact]
+        public void TestControl_ChecksSetByCodeStayInTheListAndTheTextNamesOnlyThem()
+        {
+            Ui.Run(() =>
+            {
+                TestControl oCombo = new TestControl();
+                oCombo.CheckBoxMode = true;
+                oCombo.Size = new Size(200, 22);
+                Form oForm = Ui.Show(oCombo, 300, 200);
+                oCombo.AddString("Cam 1");
+                oCombo.AddString("Cam 2");
+                oCombo.AddString("Cam 3");
+                oCombo.SetCheck(2, true);
+                Bitmap oOnlyChecked = Drawn(oCombo);
+
+                // A selected item does not join the checked ones in the text.
+                oCombo.SelectedIndex = 0;
+                Bitmap oWithSelection = Drawn(oCombo);
+                for (int x = 0; x < oOnlyChecked.Width; x++)
+                    for (int y = 0; y < oOnlyChecked.Height; y++)
+                        Assert.Equal(oOnlyChecked.GetPixel(x, y), oWithSelection.GetPixel(x, y));
+
+                // The user opens the list, twice, with a check set by code in between.
+                Action Open = () =>
+                {
+                    Thread.Sleep(150);
+                    Cursor.Position = oCombo.PointToScreen(new Point(190, 10));
+                    Ui.Click(oCombo, 190, 10);
+                    Ui.DoEvents();
+                };
+                Open();
+                Assert.True(oCombo.GetCheck(2));
+                Ui.Field<PoperContainer>(oCombo, "m_poperContainer").Close();
+                oCombo.SetCheck(0, true);
+                Open();
+                Assert.Equal(5UL, oCombo.GetChecks());
+                Ui.Field<PoperContainer>(oCombo, "m_poperContainer").Close();
+                oForm.Close();
+            });
+        }
+
+        [Fact]
         public void PtzControl_BullseyeRosaceAndZoomRaiseTheirEvents()
         {
             Ui.Run(() =>
