@@ -321,7 +321,7 @@ namespace ElsaLix.Tests
                 string[] a = File.ReadAllLines(sServer).Where(s => !s.StartsWith("user.count=")).ToArray();
                 File.WriteAllLines(sServer, a.Concat(new[] { "user.count=2", "user.1.name=viewer", "user.1.password=viewer", "user.1.global=4294967295", "user.1.camera=0" }));
             }
-            LogOnFromOptions("viewer", "viewer");
+            LogOnFromOptions("viewer", "viewer", false);
             Assert.False(Run(() => MainPanelProperty<bool>("ManualButtonEnabled")));
         }
 
@@ -351,11 +351,13 @@ namespace ElsaLix.Tests
         readonly ManualResetEvent m_oClosed = new ManualResetEvent(false);
 
         /// <summary>Logs on from the options and waits until the main dialog shows the server's cameras.</summary>
-        void LogOnFromOptions(string sUser, string sPassword)
+        void LogOnFromOptions(string sUser, string sPassword, bool bVideo = true)
         {
             Start("-sn:Lab", "-ad:localhost", "-po:" + ServerInt("port"), "-un:" + sUser, "-pa:" + sPassword);
             Assert.True(WaitFor(() => Run(() => Module1.IsServerOnline(Instance, 0) && Module1.GetCameraCount(Instance) > 0
                 && Ui.Field<long>(m_oDlg, "m_nCameraCount") == Module1.GetCameraCount(Instance))));
+            // A PTZ call reaches the camera only once its viewer is open, which its first frame shows.
+            Assert.True(!bVideo || WaitFor(() => { int w, h; Module1.GetImageSize(Instance, 0, &w, &h); return w > 0; }));
         }
 
         /// <summary>Closes the main window as the user does (its two passes) and waits until it has closed.</summary>
